@@ -1,0 +1,261 @@
+using System;
+using System.Text;
+using System.Data;
+
+namespace zennoNo.BLL
+{
+	/// <summary>
+	/// 表Client的管理层
+	/// </summary>
+	public class Client
+	{
+		private readonly zennoNo.IDAL.IClient dal = zennoNo.Factory.FClient.CreateClient();
+		public Client()
+		{
+		}
+
+		public int GetMaxId()
+		{
+			return dal.GetMaxId();
+		}
+
+		public bool Exists(zennoNo.Model.Client model)
+		{
+			return dal.Exists(model);
+		}
+
+		public int Add(zennoNo.Model.Client model)
+		{
+			return dal.Add(model);
+		}
+
+		public void Update(zennoNo.Model.Client model)
+		{
+			dal.Update(model);
+		}
+
+        public void Update(string uprow, string updata, int ID)
+        {
+            dal.Update(uprow, updata, "ClientID", ID);
+        }
+
+        public void Update(string uprow, int updata, int ID)
+        {
+            dal.Update(uprow, updata, "ClientID", ID);
+        }
+
+        public void Update(string uprow, string updata, string set, string value)
+        {
+            dal.Update(uprow, updata, set, value);
+        }
+
+        public void Update(string uprow, string updata, string set, int value)
+        {
+            dal.Update(uprow, updata, set, value);
+        }
+
+        public void Update(string uprow, int updata, string set, int value)
+        {
+            dal.Update(uprow, updata, set, value);
+        }
+
+        public void Update(string uprow, int updata, string set, string value)
+        {
+            dal.Update(uprow, updata, set, value);
+        }
+
+        public int Delete(int ClientID)
+        {
+            return dal.Delete("ClientID", ClientID);
+        }
+
+        public int Delete(string set, int value)
+        {
+            return dal.Delete(set, value);
+        }
+
+        public int Delete(string set, string value)
+        {
+            return dal.Delete(set, value);
+        }
+
+        public int Delete(zennoNo.Model.Client model)
+        {
+            return dal.Delete(model, (string)null);
+        }
+
+        public int Delete(zennoNo.Model.Client model, string key, string include)
+        {
+            return dal.Delete(model,include);
+        }
+
+        public zennoNo.Model.Client GetModel(int ClientID)
+		{
+			
+			return dal.GetModel(ClientID);
+		}
+
+        public string GetString(string get, string set, string value)
+        {
+            return dal.GetString(get, set, value);
+        }
+
+        public string GetString(string get, string set, int value)
+        {
+            return dal.GetString(get, set, value);
+        }
+
+        public int GetInt(string get, string set, string value)
+        {
+            return dal.GetInt(get, set, value);
+        }
+
+        public int GetInt(string get, string set, int value)
+        {
+            return dal.GetInt(get, set, value);
+        }
+
+        public int GetInt(string get, string ID)
+        {
+            return dal.GetInt(get, "ClientID", ID);
+        }
+
+        public int GetInt(string get, int ID)
+        {
+            return dal.GetInt(get, "ClientID", ID);
+        }
+
+        public string GetString(string get, string ID)
+        {
+            return dal.GetString(get, "ClientID", ID);
+        }
+
+        public string GetString(string get, int ID)
+        {
+            return dal.GetString(get, "ClientID", ID);
+        }
+
+		public DataTable GetList(string top, string strwhere, string order, int PageIndex, int PageSize)
+		{
+			return dal.GetList(top, strwhere, order, PageIndex, PageSize);
+		}
+
+		public DataTable GetList(zennoNo.Model.Client model, Nullable<int> top, string key, string include, string order)
+		{
+			return dal.GetList(model, top, key, include, order, null, null);
+		}
+
+        public int GetInt(string get, zennoNo.Model.Client model, string key, string include, string order)
+        {
+            DataTable dt= dal.GetList(model, null, key, include, order, null, null);
+            if (dt.Rows.Count == 0)
+            {
+                return 0;
+            }
+            return zennoNo.Common.StringHelper.Filter.ToInt(dt.Rows[0][get]);
+        }
+
+        public string GetString(string get, zennoNo.Model.Client model, string key, string include, string order)
+        {
+            DataTable dt = dal.GetList(model, null, key, include, order, null, null);
+            if (dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            return dt.Rows[0][get].ToString();
+        }
+
+		public DataTable GetList(zennoNo.Model.Client model)
+		{
+			return dal.GetList(model, null, null, null, null, null, null);
+		}
+
+        public DataTable GetList(zennoNo.Model.Client model, int top, bool order)
+        {
+            if (order)
+            {
+                return dal.GetList(model, top, null, null, "ClientID ASC", null, null);
+            }
+            else
+            {
+                return dal.GetList(model, top, null, null, "ClientID DESC", null, null);
+            }
+        }
+
+		public DataTable GetList()
+		{
+			return dal.GetList((zennoNo.Model.Client)null, null, null, null, null, null, null);
+		}
+        
+
+		public DataTable GetList(zennoNo.Model.Client model, Nullable<int> top, string key, string include, string order, Nullable<int> PageIndex, Nullable<int> PageSize)
+		{
+			return dal.GetList(model, top, key, include, order, PageIndex, PageSize);
+		}
+
+        public DataTable GetList(zennoNo.Model.Client model, string key, string include, string order, int PageIndex, int PageSize)
+        {
+            return dal.GetList(model, null, key, include, order, PageIndex, PageSize);
+        }
+
+        public DataTable GetList(string key, int PageIndex, int PageSize)
+        {
+            return dal.GetList((zennoNo.Model.Client)null, null, key, null, "ClientID DESC", PageIndex, PageSize);
+        }
+
+        public DataTable GetList(zennoNo.Model.Client model, bool order, int PageIndex, int PageSize)
+        {
+            if (order)
+            {
+                return dal.GetList(model, null, null, null, "ClientID ASC", PageIndex, PageSize);
+            }
+            else
+            {
+                return dal.GetList(model, null, null, null, "ClientID DESC", PageIndex, PageSize);
+            }
+        }
+
+        /// <summary>
+        /// 得到记录数
+        /// </summary>
+        public int GetCount(zennoNo.Model.Client model, string Key, string Include)
+        {
+            return dal.GetCount(model, Key, Include);
+        }
+        public int GetCount()
+        {
+            return dal.GetCount(null, null, null);
+        }
+
+        /// <summary>
+        /// 得到一个对象链接的模型
+        /// </summary>
+        public DataTable GetList(zennoNo.Model.Client model, Nullable<int> top, string key, string include, string order, Nullable<int> PageIndex, Nullable<int> PageSize, bool isLink)
+        {
+            DataTable dt = dal.GetList(model, top, key, include, order, PageIndex, PageSize);
+            if (isLink)
+            {
+                dt.Columns.Add("ClientClass_Name", System.Type.GetType("System.String"));
+                dt.Columns.Add("Member_Name", System.Type.GetType("System.String"));
+                DataTable tb = dt.Clone();
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    DataRow row = tb.NewRow();
+                    row.ItemArray = dt.Rows[i].ItemArray;
+                    row["ClientClass_Name"] = new zennoNo.BLL.ClientClass().GetString("Name", Convert.ToInt32(dt.Rows[i]["ClassID"].ToString()));
+                    row["Member_Name"] = new zennoNo.BLL.Member().GetString("Name", Convert.ToInt32(dt.Rows[i]["MemberID"].ToString()));
+                    
+ 
+                    tb.Rows.Add(row);
+                }
+                return tb;
+            }
+            else
+            {
+                return dt;
+            }
+        }
+
+       
+	}
+}
