@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using zennoNo.Common;
+using StringHelper = zennoNo.Common.StringHelper;
 using zennoNo.IDAL;
 using zennoNo.Factory;
 using zennoNo.Model;

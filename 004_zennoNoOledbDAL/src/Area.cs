@@ -3,6 +3,8 @@ using System.Data;
 using System.Data.OleDb;
 using System.Text;
 using zennoNo.Common;
+using StringHelper = zennoNo.Common.StringHelper;
+using DbHelper = zennoNo.Common.DbHelper;
 using zennoNo.IDAL;
 using zennoNo.Model;
 

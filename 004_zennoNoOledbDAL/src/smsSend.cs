@@ -5,6 +5,7 @@ using System.Text;
 using System.Data;
 using zennoNo.Common.StringHelper;
 using zennoNo.Common;
+using DbHelper = zennoNo.Common.DbHelper;
 
 /// <summary>
 /// 数据操作类：smsSend

@@ -4,6 +4,8 @@ using System.Text;
 using System.Data.SqlClient;
 using zennoNo.IDAL;
 using zennoNo.Common;
+using StringHelper = zennoNo.Common.StringHelper;
+using DbHelper = zennoNo.Common.DbHelper;
 namespace zennoNo.SqlserverDAL
 {
     /// <summary>

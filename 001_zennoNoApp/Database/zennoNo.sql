@@ -1,0 +1,25 @@
+-- zennoNo 数据库：十五张表与启动所需的初始数据
+CREATE TABLE [Area] ([AreaID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [ParentID] int, [Depth] int, [Image] nvarchar(255), [Remark] ntext, [Type] nvarchar(50));
+CREATE TABLE [Client] ([ClientID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(100), [SimName] nvarchar(50), [ClassID] int, [CompanyName] nvarchar(100), [CompanyKind] nvarchar(50), [MSN] nvarchar(50), [QQ] nvarchar(50), [Address] nvarchar(255), [Fox] nvarchar(50), [Website] nvarchar(255), [Postcode] nvarchar(20), [Email] nvarchar(100), [Phone] nvarchar(50), [Industry] nvarchar(50), [Remark] ntext, [AddDate] datetime, [Grade] nvarchar(50), [AreaID] int, [Type] nvarchar(50), [MemberID] int);
+CREATE TABLE [ClientClass] ([ClientClassID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [Depth] int, [ParentID] int, [Order] int, [Remark] ntext);
+CREATE TABLE [ClientLinkman] ([ClientLinkManID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [ClientID] int, [Sex] nvarchar(10), [Job] nvarchar(50), [Departman] nvarchar(50), [Mobile] nvarchar(50), [Email] nvarchar(100), [QQ] nvarchar(50), [MSN] nvarchar(50), [Phone] nvarchar(50), [Address] nvarchar(255), [BrithDay] nvarchar(50), [AddDate] datetime, [MemberID] int, [Remark] ntext, [ClientLinkmanClassID] int);
+CREATE TABLE [ClientLinkmanClass] ([ClientLinkmanClassID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [Intro] ntext);
+CREATE TABLE [Member] ([MemberID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [ClassID] int, [Password] nvarchar(50), [Email] nvarchar(100), [AddDate] datetime, [RealName] nvarchar(50), [Sex] nvarchar(10), [Intro] ntext, [Mobile] nvarchar(50), [IsPass] int, [QQ] nvarchar(50), [MSN] nvarchar(50), [Address] nvarchar(255), [Phone] nvarchar(50), [Departman] nvarchar(50), [Job] nvarchar(50));
+CREATE TABLE [MemberClass] ([MemberClassID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [ParentID] int, [Depth] int, [Image] nvarchar(255), [Remark] ntext);
+CREATE TABLE [Order] ([OrderID] int IDENTITY(1,1) PRIMARY KEY, [OrderNo] nvarchar(50), [MemberID] int, [ClientID] int, [ClientLinkmanID] int, [OrderDate] datetime, [ProductNo] nvarchar(50), [ProductName] nvarchar(100), [ProductNum] nvarchar(50), [ShipDate] datetime, [ReceiverDate] datetime, [BuyerPhone] nvarchar(50), [ReceiverName] nvarchar(50), [ReceiverPhone] nvarchar(50), [ReceiverEmail] nvarchar(100), [ReceiverAddress] nvarchar(255), [ReceiverPostalcode] nvarchar(20), [TotalPrice] decimal(18,2), [ProductPrice] decimal(18,2), [CustomPrice] decimal(18,2), [Quantity] int, [Step] nvarchar(50), [ManageHistory] ntext, [Remark] ntext, [ShipComp] nvarchar(50), [ShipNo] nvarchar(50));
+CREATE TABLE [OrderProduct] ([OrderProductID] int IDENTITY(1,1) PRIMARY KEY, [ProductID] int, [OrderID] int, [ProductNum] int);
+CREATE TABLE [Power] ([PowerID] int IDENTITY(1,1) PRIMARY KEY, [Application] nvarchar(100), [Operation] nvarchar(100), [MemberClassID] int);
+CREATE TABLE [Product] ([ProductID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(100), [ClassID] int, [Num] nvarchar(50), [MarketPrice] decimal(18,2), [MemberPrice] decimal(18,2), [Weight] nvarchar(50), [Storage] int, [Unit] nvarchar(20), [Image] nvarchar(255), [Thumb] nvarchar(255), [Images] ntext, [Intro] ntext, [Remark] ntext, [MemberID] int, [AddDate] datetime, [IsPass] int, [OrderNo] int, [Status] nvarchar(50));
+CREATE TABLE [ProductClass] ([ProductClassID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [ParentID] int, [Depth] int);
+CREATE TABLE [SMSTemplate] ([SMSTemplateID] int IDENTITY(1,1) PRIMARY KEY, [Name] nvarchar(50), [Content] ntext, [Condition] nvarchar(50), [Remark] ntext, [IsPass] int, [SMSType] nvarchar(50));
+CREATE TABLE [smsReveived] ([smsReveivedID] int IDENTITY(1,1) PRIMARY KEY, [Tel] nvarchar(50), [Content] ntext, [AddDate] datetime, [RevDate] datetime, [ReadDate] datetime, [Status] nvarchar(20), [MemberID] int, [ClientLinkmanID] int, [OrderID] int, [ReadMemberID] int, [ReadIP] nvarchar(50), [IsLock] int, [IsNotice] int, [IsDel] int, [Port] int, [Remark] ntext);
+CREATE TABLE [smsSend] ([smsSendID] int IDENTITY(1,1) PRIMARY KEY, [Tel] nvarchar(50), [Content] ntext, [AddDate] datetime, [SendDate] datetime, [Status] nvarchar(20), [Port] int, [MemberID] int, [ClientLinkmanID] int, [OrderID] int, [IsDel] int);
+
+INSERT INTO [MemberClass] ([MemberClassID],[Name],[ParentID],[Depth],[Image],[Remark]) VALUES (21,'系统管理员',0,1,'','');
+INSERT INTO [MemberClass] ([MemberClassID],[Name],[ParentID],[Depth],[Image],[Remark]) VALUES (22,'业务员',0,1,'','');
+INSERT INTO [Member] ([Name],[ClassID],[Password],[Email],[AddDate],[RealName],[Sex],[Intro],[Mobile],[IsPass],[QQ],[MSN],[Address],[Phone],[Departman],[Job]) VALUES ('admin',21,'admin','','','管理员','男','','',1,'','','','','','');
+INSERT INTO [ClientClass] ([Name],[Depth],[ParentID],[Order],[Remark]) VALUES ('普通客户',1,0,1,'');
+INSERT INTO [ClientClass] ([Name],[Depth],[ParentID],[Order],[Remark]) VALUES ('重要客户',1,0,2,'');
+INSERT INTO [ClientLinkmanClass] ([Name],[Intro]) VALUES ('普通联系人','');
+INSERT INTO [ClientLinkmanClass] ([Name],[Intro]) VALUES ('重要联系人','');
+INSERT INTO [ProductClass] ([Name],[ParentID],[Depth]) VALUES ('默认分类',0,1);
