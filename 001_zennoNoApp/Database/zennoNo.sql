@@ -17,7 +17,7 @@ CREATE TABLE [smsSend] ([smsSendID] int IDENTITY(1,1) PRIMARY KEY, [Tel] nvarcha
 
 INSERT INTO [MemberClass] ([MemberClassID],[Name],[ParentID],[Depth],[Image],[Remark]) VALUES (21,'系统管理员',0,1,'','');
 INSERT INTO [MemberClass] ([MemberClassID],[Name],[ParentID],[Depth],[Image],[Remark]) VALUES (22,'业务员',0,1,'','');
-INSERT INTO [Member] ([Name],[ClassID],[Password],[Email],[AddDate],[RealName],[Sex],[Intro],[Mobile],[IsPass],[QQ],[MSN],[Address],[Phone],[Departman],[Job]) VALUES ('admin',21,'admin','','','管理员','男','','',1,'','','','','','');
+INSERT INTO [Member] ([Name],[ClassID],[Password],[Email],[AddDate],[RealName],[Sex],[Intro],[Mobile],[IsPass],[QQ],[MSN],[Address],[Phone],[Departman],[Job]) VALUES ('admin',21,'admin','','2026-01-01 00:00:00','管理员','男','','',1,'','','','','','');
 INSERT INTO [ClientClass] ([Name],[Depth],[ParentID],[Order],[Remark]) VALUES ('普通客户',1,0,1,'');
 INSERT INTO [ClientClass] ([Name],[Depth],[ParentID],[Order],[Remark]) VALUES ('重要客户',1,0,2,'');
 INSERT INTO [ClientLinkmanClass] ([Name],[Intro]) VALUES ('普通联系人','');

@@ -476,7 +476,7 @@ namespace zennoNo.App
         /// This is a single static reference to the main window, visible to every form, and it
         /// starts as null until assigned.
         /// </summary>
-        public static Main formMain;
+        public static ClientMain formMain;
 
         /// <summary>
         /// Releases the designer-created components container along with the form.

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using zennoNo.BLL;
-using zennoNo.Control;
+using zennoNo.Controls;
 using zennoNo.Model;
 
 namespace zennoNo.App

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using zennoNo.Control;
+using zennoNo.Controls;
 using zennoNo.Model;
 
 namespace zennoNo.App
