@@ -13,6 +13,26 @@ namespace zennoNo.App
             InitializeComponent();
         }
 
+        /// <summary>
+        /// 当前用户是否系统管理员（员工分类21）；其他员工只看自己的记录
+        /// </summary>
+        public static bool IsAdmin
+        {
+            get { return AdminLogin.member.ClassID.Value == 21; }
+        }
+
+        /// <summary>
+        /// 把标签页（关闭过的重新）放进tcMain并选中
+        /// </summary>
+        public void ShowTab(TabPage tp)
+        {
+            if (!tcMain.TabPages.Contains(tp))
+            {
+                tcMain.TabPages.Add(tp);
+            }
+            tcMain.SelectedTab = tp;
+        }
+
         private void ClientMain_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
