@@ -1,29 +1,166 @@
+using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 using zennoNo.BLL;
 
 namespace zennoNo.Tests
 {
+    /// <summary>
+    /// Each BLL class through Factory -> DAL -> helper -> stand-in, with both DAL settings.
+    /// </summary>
     public class DataLayerTests
     {
+        public static readonly TheoryData<string, string> Classes = new TheoryData<string, string>();
+
+        static DataLayerTests()
+        {
+            foreach (string dal in new[] { "zennoNo.SqlserverDAL", "zennoNo.OledbDAL" })
+            {
+                foreach (string c in new[] { "Area", "Client", "ClientClass", "ClientLinkman", "ClientLinkmanClass", "Member", "MemberClass",
+                    "Order", "OrderProduct", "Power", "Product", "ProductClass", "SMSTemplate", "smsReveived", "smsSend" })
+                {
+                    Classes.Add(dal, c);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The text column each round trip writes, searches by key and updates.
+        /// </summary>
+        private static string TextColumn(string c)
+        {
+            switch (c)
+            {
+                case "Order": return "OrderNo";
+                case "Power": return "Application";
+                case "smsReveived": case "smsSend": return "Tel";
+                case "OrderProduct": return null;
+                default: return "Name";
+            }
+        }
+
+        private static string KeyColumn(string c)
+        {
+            return c == "ClientLinkman" ? "ClientLinkManID" : c + "ID";
+        }
+
+        [Theory]
+        [MemberData(nameof(Classes))]
+        public void RoundTrip(string dal, string c)
+        {
+            TestDb.UseDal(dal);
+            dynamic bll = Activator.CreateInstance(Type.GetType("zennoNo.BLL." + c + ", zennoNo.BLL"));
+            Type modelType = Type.GetType("zennoNo.Model." + c + ", zennoNo.Model");
+            string text = TextColumn(c), key = KeyColumn(c), value = c + dal.Length + "O'Neil";
+            dynamic model = Activator.CreateInstance(modelType);
+            if (text != null) modelType.GetProperty(text).SetValue(model, value);
+            if (c == "OrderProduct") model.ProductNum = 7;
+
+            int before = bll.GetCount();
+            bll.Add(model);
+            int id = bll.GetMaxId();
+            Assert.Equal(before + 1, (int)bll.GetCount());
+
+            dynamic filter = Activator.CreateInstance(modelType);
+            modelType.GetProperty(key == "ClientLinkManID" ? "ClientLinkManID" : key).SetValue(filter, (int?)id);
+            Assert.Equal(1, (int)bll.GetCount(filter, null, null));
+            dynamic got = bll.GetModel(id);
+            if (text != null)
+            {
+                // a value with a quote is stored, read back, found by model and by key
+                Assert.Equal(value, (string)modelType.GetProperty(text).GetValue(got));
+                dynamic byText = Activator.CreateInstance(modelType);
+                modelType.GetProperty(text).SetValue(byText, value);
+                Assert.Equal(id, (int)bll.GetInt(key, byText, null, null, null));
+                DataTable found = bll.GetList(null, null, "O'Neil", null, null, (int?)null, (int?)null);
+                Assert.Contains(found.Rows.Cast<DataRow>(), r => Convert.ToInt32(r[key]) == id);
+                bll.Update(text, value + "2", id);
+                Assert.Equal(value + "2", (string)bll.GetString(text, id));
+            }
+            else
+            {
+                bll.Update("ProductNum", 8, id);
+                Assert.Equal(8, (int)bll.GetInt("ProductNum", id));
+            }
+            DataTable top = bll.GetList(filter, (int?)1, null, " AND " + key + ">0", key + " DESC", (int?)null, (int?)null);
+            Assert.Single(top.Rows);
+
+            Assert.Equal(1, (int)bll.Delete(id));
+            Assert.Null(bll.GetModel(id));
+        }
+    
         [Theory]
         [InlineData("zennoNo.SqlserverDAL")]
         [InlineData("zennoNo.OledbDAL")]
-        public void AreaRoundTrip(string dal)
+        public void SecondPageHoldsTheRowsAfterTheFirst(string dal)
         {
             TestDb.UseDal(dal);
-            var bll = new Area();
-            bll.Add(new Model.Area { Name = "华东" + dal, ParentID = 0, Depth = 1, Type = "t" });
-            int id = bll.GetInt("AreaID", new Model.Area { Name = "华东" + dal }, null, null, null);
-            Assert.True(id > 0);
-            Assert.Equal("华东" + dal, bll.GetModel(id).Name);
-            bll.Update("Name", "华北" + dal, id);
-            Assert.Equal("华北" + dal, bll.GetString("Name", id));
-            Assert.Equal(1, bll.GetCount(new Model.Area { AreaID = id }, null, null));
-            DataTable dt = bll.GetList(null, null, "华北" + dal, null, null, 0, 10);
-            Assert.Single(dt.Rows);
-            bll.Delete(id);
-            Assert.Null(bll.GetModel(id));
+            var bll = new ProductClass();
+            for (int i = 1; i <= 5; i++) bll.Add(new Model.ProductClass { Name = "页" + dal + i, ParentID = 0, Depth = 1 });
+            var model = new Model.ProductClass { Depth = 1 };
+            string[] Names(DataTable dt) => dt.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToArray();
+            Assert.Equal(new[] { "页" + dal + "3", "页" + dal + "4" }, Names(bll.GetList(model, "页" + dal, null, "ProductClassID ASC", 2, 2)));
+            Assert.Equal(new[] { "页" + dal + "5" }, Names(bll.GetList(model, "页" + dal, null, "ProductClassID ASC", 4, 2)));
+            Assert.Equal(5, bll.GetCount(model, "页" + dal, null));
+            string[] all = Names(bll.GetList(null, " AND [Depth]=1", "[ProductClassID] ASC", 0, 100));
+            Assert.Equal(Enumerable.Range(1, 5).Select(i => "页" + dal + i), all.Where(n => n.StartsWith("页" + dal)));
+        }
+
+        [Theory]
+        [InlineData("zennoNo.SqlserverDAL")]
+        [InlineData("zennoNo.OledbDAL")]
+        public void LinkedListsAddTheJoinedNames(string dal)
+        {
+            TestDb.UseDal(dal);
+            new Member().Add(new Model.Member { Name = "链接员工" + dal, ClassID = 21, Password = "p" });
+            int memberID = new Member().GetMaxId();
+            new ClientLinkman().Add(new Model.ClientLinkman { Name = "链接联系人" + dal, MemberID = memberID, ClientID = 0, ClientLinkmanClassID = 1 });
+            int linkmanID = new ClientLinkman().GetMaxId();
+            new Order().Add(new Model.Order { OrderNo = "链接订单" + dal, MemberID = memberID, ClientLinkmanID = linkmanID, ClientID = 0 });
+            int orderID = new Order().GetMaxId();
+            new smsSend().Add(new Model.smsSend { Tel = "1", MemberID = memberID, ClientLinkmanID = linkmanID, OrderID = orderID, Status = "待发送", Port = 1 });
+            DataRow row = new smsSend().GetList(new Model.smsSend { smsSendID = new smsSend().GetMaxId() }, null, null, null, null, null, null, true).Rows[0];
+            Assert.Equal("链接员工" + dal, row["Member_Name"]);
+            Assert.Equal("链接联系人" + dal, row["ClientLinkman_Name"]);
+            Assert.Equal("链接订单" + dal, row["Order_OrderNo"]);
+            DataRow lm = new ClientLinkman().GetList(new Model.ClientLinkman { ClientLinkManID = linkmanID }, null, null, null, null, null, null, true).Rows[0];
+            Assert.Equal("普通联系人", lm["ClientLinkmanClass_Name"]);
+            Assert.Equal("链接员工" + dal, lm["Member_Name"]);
+        }
+
+        [Theory]
+        [InlineData("zennoNo.SqlserverDAL")]
+        [InlineData("zennoNo.OledbDAL")]
+        public void SendQueueMovesWaitingToQueuedThenSent(string dal)
+        {
+            TestDb.UseDal(dal);
+            var bll = new smsSend();
+            bll.Add(new Model.smsSend { Tel = "139", Content = "q", Status = "待发送", Port = 3 });
+            int onPort3 = bll.GetMaxId();
+            bll.Add(new Model.smsSend { Tel = "139", Content = "q", Status = "待发送", Port = 4 });
+            int onPort4 = bll.GetMaxId();
+            bll.C_Update(3);
+            Assert.Equal("队列中", bll.GetString("Status", onPort3));
+            Assert.Equal("待发送", bll.GetString("Status", onPort4));
+            string sent = DateTime.Now.ToString();
+            bll.C_Update(sent, onPort3);
+            Assert.Equal("已发送", bll.GetString("Status", onPort3));
+            Assert.Equal(sent, bll.GetString("SendDate", onPort3));
+        }
+
+        [Theory]
+        [InlineData("zennoNo.SqlserverDAL")]
+        [InlineData("zennoNo.OledbDAL")]
+        public void ReceivedUpdateBySelectingModel(string dal)
+        {
+            TestDb.UseDal(dal);
+            var bll = new smsReveived();
+            bll.Add(new Model.smsReveived { Tel = "选中" + dal, Status = "未读", IsDel = 0 });
+            bll.Add(new Model.smsReveived { Tel = "选中" + dal, Status = "已读", IsDel = 0 });
+            bll.Update(new Model.smsReveived { Tel = "选中" + dal, Status = "未读" }, new Model.smsReveived { IsDel = 1 }, null);
+            Assert.Equal(1, bll.GetCount(new Model.smsReveived { Tel = "选中" + dal, IsDel = 1 }, null, null));
+            Assert.Equal(1, bll.GetCount(new Model.smsReveived { Tel = "选中" + dal, IsDel = 0, Status = "已读" }, null, null));
         }
     }
 }

@@ -58,5 +58,29 @@ namespace zennoNo.Tests
             }
             return s;
         }
+    
+        /// <summary>
+        /// A private field of a form (a control, usually).
+        /// </summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Calls a form's event handler by name, as the wired event would.
+        /// </summary>
+        public static void Click(object form, string handler, EventArgs e = null)
+        {
+            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            try
+            {
+                m.Invoke(form, new object[] { form, e ?? EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace zennoNo.App
         /// </summary>
         public static string HelpFile
         {
-            get { return System.IO.Path.Combine(Application.StartupPath, "Help", "help.htm"); }
+            get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "help.htm"); }
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace zennoNo.App
         /// </summary>
         private static string SkinPath(string name)
         {
-            return System.IO.Path.Combine(Application.StartupPath, "Skins", name + ".ssk");
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Skins", name + ".ssk");
         }
 
         private void SetSkin(ToolStripMenuItem item)
@@ -109,27 +109,27 @@ namespace zennoNo.App
 
         private void longhornToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(longhornToolStripMenuItem);
         }
 
         private void mP10ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(mP10ToolStripMenuItem);
         }
 
         private void mSNToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(mSNToolStripMenuItem);
         }
 
         private void macOSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(macOSToolStripMenuItem);
         }
 
         private void midsummerColor1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(midsummerColor1ToolStripMenuItem);
         }
 
         private void msAboutus_Click(object sender, EventArgs e)
@@ -188,12 +188,12 @@ namespace zennoNo.App
 
         private void oneBlueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(oneBlueToolStripMenuItem);
         }
 
         private void steelBlueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(steelBlueToolStripMenuItem);
         }
 
         private void tcMain_MouseDown(object sender, MouseEventArgs e)
@@ -250,27 +250,27 @@ namespace zennoNo.App
 
         private void vista1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(vista1ToolStripMenuItem);
         }
 
         private void vista2color2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(vista2color2ToolStripMenuItem);
         }
 
         private void warmToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(warmToolStripMenuItem);
         }
 
         private void waveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(waveToolStripMenuItem);
         }
 
         private void xPBlueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SetSkin((ToolStripMenuItem)sender);
+            SetSkin(xPBlueToolStripMenuItem);
         }
 
         private void 系统自带ToolStripMenuItem_Click(object sender, EventArgs e)
