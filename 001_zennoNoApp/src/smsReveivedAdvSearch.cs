@@ -99,7 +99,7 @@ namespace zennoNo.App
             }
             else
             {
-                ClientMain.MemberID = 0;
+                ClientMain.smsReveivedList_MemberID = 0;
             }
 
             //所属联系人
@@ -134,6 +134,10 @@ namespace zennoNo.App
                 {
                     ClientMain.smsReveivedList_ClientLinkmanClassID = 0;
                 }
+            }
+            else
+            {
+                ClientMain.smsReveivedList_ClientLinkmanClassID = 0;
             }
             
             //重新绑定短信记录列表
