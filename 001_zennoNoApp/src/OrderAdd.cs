@@ -818,9 +818,9 @@ namespace zennoNo.App
                 //ClientLinkman
                 if (ClientMain.OrderAdd_ClientLinkmanID != 0)
                 {
-                    // When the form is opened from a contact, that contact id is put into the
-                    // customer dropdown and then cleared so it is used only once.
-                    dropClientID.SelectedValue = ClientMain.OrderAdd_ClientLinkmanID.ToString();
+                    // When the form is opened from a contact, that contact is chosen (and its
+                    // customer with it) and the id is then cleared so it is used only once.
+                    dropClientLinkmanID.SelectedValue = ClientMain.OrderAdd_ClientLinkmanID.ToString(); dropClientLinkmanID_DropDownClosed(null, null);
                     ClientMain.OrderAdd_ClientLinkmanID = 0;
                 }
 
@@ -848,9 +848,9 @@ namespace zennoNo.App
             txtMemberID.Text = cClientMain.GetMemberName(model.MemberID.Value);
             dropClientID.SelectedValue = model.ClientID.Value.ToString();
             dropClientLinkmanID.SelectedValue = model.ClientLinkmanID.Value.ToString();
-            txtOrderDate.Text = model.OrderDate.ToString();
-            txtShipDate.Text = model.ShipDate.ToString();
-            txtReceiverDate.Text = model.ReceiverDate.ToString();
+            txtOrderDate.Value = model.OrderDate.Value;
+            txtShipDate.Value = model.ShipDate.Value;
+            txtReceiverDate.Value = model.ReceiverDate.Value;
             txtReceiverName.Text = model.ReceiverName.ToString();
             txtReceiverPhone.Text = model.ReceiverPhone.ToString();
             txtReceiverEmail.Text = model.ReceiverEmail.ToString();
@@ -1038,7 +1038,7 @@ namespace zennoNo.App
                         // BuyerPhone, which holds the receiver name typed into txttmpName.
                         modelsse.Content = dtSMSTemplate.Rows[i]["Content"].ToString().Replace("[订单号]", model.OrderNo).Replace("[订单下单时间]", model.OrderDate.ToString()).Replace("[订单总价]", model.TotalPrice.Value.ToString()).
                             Replace("[订单状态]", model.Step).Replace("[订单配送时间]", model.ShipDate.ToString()).Replace("[订单到达时间]", model.ReceiverDate.ToString()).
-                            Replace("[订单物流公司]", model.ShipComp).Replace("[订单物流单号]", model.ShipNo).Replace("[签收人]", model.BuyerPhone).Replace("[本机号码", System.Configuration.ConfigurationManager.AppSettings["Port1Tel"].ToString());
+                            Replace("[订单物流公司]", model.ShipComp).Replace("[订单物流单号]", model.ShipNo).Replace("[签收人]", model.BuyerPhone).Replace("[本机号码]", System.Configuration.ConfigurationManager.AppSettings["Port1Tel"].ToString());
                         modelsse.MemberID = AdminLogin.member.MemberID.Value;
                         modelsse.Port = 1;
                         modelsse.SendDate = DateTime.Now;
