@@ -405,9 +405,7 @@ namespace zennoNo.App
                 MessageBox.Show("该短信没有所属订单", "提示信息");
                 return;
             }
-            OrderID = orderID;
-            OrderAddForm = new OrderAdd(this);
-            OrderAddForm.Show();
+            ShowOrderAdd(orderID, 0);
         }
     }
 }

@@ -38,6 +38,7 @@ namespace zennoNo.App.SMSLOG_ReceiveForm
             lblRead.Text = model.ReadDate + "  " + AdminLogin.member.Name + "  " + model.ReadIP;
             lblStatus.Text = model.Status + "（已锁定）  设备" + model.Port;
             txtContent.Text = model.Content;
+            ActiveControl = btnClose;
             cClientMain.BindsmsReveivedList();
         }
 

@@ -97,22 +97,22 @@ namespace zennoNo.App.SMSLOG_SendForm
             // 
             this.txtSendDate.Location = new System.Drawing.Point(85, 95);
             this.txtSendDate.Name = "txtSendDate";
-            this.txtSendDate.Size = new System.Drawing.Size(170, 21);
+            this.txtSendDate.Size = new System.Drawing.Size(185, 21);
             this.txtSendDate.CustomFormat = "yyyy年MM月dd日 HH:mm:ss";
             this.txtSendDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(275, 98);
+            this.label5.Location = new System.Drawing.Point(280, 98);
             this.label5.Name = "label5";
             this.label5.Text = "设备端口：";
             // 
             // dropPort
             // 
-            this.dropPort.Location = new System.Drawing.Point(345, 95);
+            this.dropPort.Location = new System.Drawing.Point(348, 95);
             this.dropPort.Name = "dropPort";
-            this.dropPort.Size = new System.Drawing.Size(50, 20);
+            this.dropPort.Size = new System.Drawing.Size(47, 20);
             this.dropPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.dropPort.FormattingEnabled = true;
             this.dropPort.Items.AddRange(new object[] {"1", "2", "3", "4", "5", "6", "7", "8"});

@@ -62,22 +62,22 @@ namespace zennoNo.App.SMSLOG_SendForm
             // 
             this.txtAddDateOP.Location = new System.Drawing.Point(120, 13);
             this.txtAddDateOP.Name = "txtAddDateOP";
-            this.txtAddDateOP.Size = new System.Drawing.Size(170, 21);
+            this.txtAddDateOP.Size = new System.Drawing.Size(185, 21);
             this.txtAddDateOP.CustomFormat = "yyyy年MM月dd日 HH:mm:ss";
             this.txtAddDateOP.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(295, 17);
+            this.label1.Location = new System.Drawing.Point(310, 17);
             this.label1.Name = "label1";
             this.label1.Text = "至";
             // 
             // txtAddDateED
             // 
-            this.txtAddDateED.Location = new System.Drawing.Point(315, 13);
+            this.txtAddDateED.Location = new System.Drawing.Point(330, 13);
             this.txtAddDateED.Name = "txtAddDateED";
-            this.txtAddDateED.Size = new System.Drawing.Size(170, 21);
+            this.txtAddDateED.Size = new System.Drawing.Size(185, 21);
             this.txtAddDateED.CustomFormat = "yyyy年MM月dd日 HH:mm:ss";
             this.txtAddDateED.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
@@ -92,22 +92,22 @@ namespace zennoNo.App.SMSLOG_SendForm
             // 
             this.txtSendDateOP.Location = new System.Drawing.Point(120, 43);
             this.txtSendDateOP.Name = "txtSendDateOP";
-            this.txtSendDateOP.Size = new System.Drawing.Size(170, 21);
+            this.txtSendDateOP.Size = new System.Drawing.Size(185, 21);
             this.txtSendDateOP.CustomFormat = "yyyy年MM月dd日 HH:mm:ss";
             this.txtSendDateOP.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(295, 47);
+            this.label2.Location = new System.Drawing.Point(310, 47);
             this.label2.Name = "label2";
             this.label2.Text = "至";
             // 
             // txtSendDateED
             // 
-            this.txtSendDateED.Location = new System.Drawing.Point(315, 43);
+            this.txtSendDateED.Location = new System.Drawing.Point(330, 43);
             this.txtSendDateED.Name = "txtSendDateED";
-            this.txtSendDateED.Size = new System.Drawing.Size(170, 21);
+            this.txtSendDateED.Size = new System.Drawing.Size(185, 21);
             this.txtSendDateED.CustomFormat = "yyyy年MM月dd日 HH:mm:ss";
             this.txtSendDateED.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             // 
@@ -174,7 +174,7 @@ namespace zennoNo.App.SMSLOG_SendForm
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(410, 163);
+            this.btnSave.Location = new System.Drawing.Point(440, 163);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.Text = "确定";
@@ -182,7 +182,7 @@ namespace zennoNo.App.SMSLOG_SendForm
             // 
             // smsSendAdvSearch
             // 
-            this.ClientSize = new System.Drawing.Size(500, 200);
+            this.ClientSize = new System.Drawing.Size(530, 200);
             this.Controls.Add(this.cbxAddDate);
             this.Controls.Add(this.txtAddDateOP);
             this.Controls.Add(this.label1);
