@@ -1,58 +1,188 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using zennoNo.Common.PageHelper;
+using zennoNo.Common.StringHelper;
 
 namespace zennoNo.App
 {
     public partial class ClientMain
     {
-        public void BindClientList()
+        /// <summary>
+        /// 客户、联系人、员工三个标签页：分类下拉框（全部=不筛选）和三个列表
+        /// </summary>
+        public void BindClientArea()
         {
-
+            ControlBind.BindDropCS(new BLL.ClientClass().GetList(), "Name", "ClientClassID", tsdropClientClassID.ComboBox, "全部", "0", null);
+            BindDropClientLinkmanClass();
+            ControlBind.BindDropCS(new BLL.MemberClass().GetList(), "Name", "MemberClassID", tsdropMemberClassID.ComboBox, "全部", "0", null);
+            BindClientList();
+            BindClientLinkmanList();
+            BindMemberList();
         }
 
-        public void BindDropClient(ComboBox drop)
+        /// <summary>
+        /// 按分类、关键字分页绑定客户列表；不是系统管理员只看自己的客户
+        /// </summary>
+        public void BindClientList()
         {
+            Model.Client model = new Model.Client();
+            if (!IsAdmin) model.MemberID = AdminLogin.member.MemberID;
+            int intClassID = Filter.ToInt(tsdropClientClassID.ComboBox.SelectedValue);
+            if (intClassID != 0) model.ClassID = intClassID;
+            string key = tstxtClientKey.Text.Trim();
+            BLL.Client bll = new BLL.Client();
+            PagerClient.RecordCount = bll.GetCount(model, key, null);
+            if (PagerClient.PageIndex > PagerClient.PageCount) PagerClient.PageIndex = PagerClient.PageCount;
+            gvClient.AutoGenerateColumns = false;
+            gvClient.DataSource = bll.GetList(model, null, key, null, null, (PagerClient.PageIndex - 1) * PagerClient.PageSize, PagerClient.PageSize, true);
+        }
 
+        /// <summary>
+        /// 客户下拉框（值为ClientID）；firstText不为null时先加一项，值为0。不是系统管理员只列自己的客户
+        /// </summary>
+        public void BindDropClient(ComboBox drop, string firstText = null)
+        {
+            Model.Client model = new Model.Client();
+            if (!IsAdmin) model.MemberID = AdminLogin.member.MemberID;
+            ControlBind.BindDropCS(new BLL.Client().GetList(model, null, null, null, "[ClientID] ASC"), "Name", "ClientID", drop, firstText, "0", null);
+        }
+
+        /// <summary>
+        /// 打开客户窗口（只开一个，ClientMain.ClientAddForm）：clientID为0是新客户
+        /// </summary>
+        public void ShowClientAdd(int clientID)
+        {
+            if (ClientAddForm != null && !ClientAddForm.IsDisposed) ClientAddForm.Close();
+            ClientID = clientID;
+            ClientAddForm = new ClientAdd(this);
+            ClientAddForm.Show();
         }
 
         private void PagerClient_PageChanged(object sender, EventArgs e)
         {
+            BindClientList();
         }
 
         private void gvClient_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
+            LcGrid.ShowMenu(gvClient, e, cmsClient);
         }
 
         private void gvClient_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
+            LcGrid.PaintRowNumber(gvClient, e);
         }
 
         private void tsClientAddClientLinkman_Click(object sender, EventArgs e)
         {
+            int id = LcGrid.CurrentID(gvClient, "lctxtClientID");
+            if (id != 0) ShowClientLinkmanAdd(0, id);
         }
 
         private void tsClientAdd_Click(object sender, EventArgs e)
         {
+            ShowClientAdd(0);
         }
 
         private void tsClientDel_Click(object sender, EventArgs e)
         {
+            if (LcGrid.DeleteChecked(gvClient, "lctxtClientID", "客户", id => new BLL.Client().Delete(id))) BindClientList();
         }
 
         private void tsClientEdit_Click(object sender, EventArgs e)
         {
+            int id = LcGrid.CurrentID(gvClient, "lctxtClientID");
+            if (id != 0) ShowClientAdd(id);
         }
 
         private void tsClientViewLinkman_Click(object sender, EventArgs e)
         {
+            int id = LcGrid.CurrentID(gvClient, "lctxtClientID");
+            if (id == 0) return;
+            ClientLinkmanList_ClientID = id;
+            PagerClientLinkman.PageIndex = 1;
+            BindClientLinkmanList();
+            ShowTab(tpClientLinkman);
         }
 
         private void tsbtnClient_Click(object sender, EventArgs e)
         {
+            PagerClient.PageIndex = 1;
+            BindClientList();
         }
 
         private void tsdropClientClassID_DropDownClosed(object sender, EventArgs e)
         {
+            PagerClient.PageIndex = 1;
+            BindClientList();
+        }
+
+        /// <summary>
+        /// 客户、联系人、员工列表共用的表格操作
+        /// </summary>
+        private static class LcGrid
+        {
+            /// <summary>
+            /// 当前行col列的ID，没有当前行时为0
+            /// </summary>
+            public static int CurrentID(DataGridView gv, string col)
+            {
+                return gv.CurrentRow == null ? 0 : Filter.ToInt(gv.CurrentRow.Cells[col].Value);
+            }
+
+            /// <summary>
+            /// 删除打勾（第0列）的行：没有打勾的提示，确认后逐个删除；返回是否删除了
+            /// </summary>
+            public static bool DeleteChecked(DataGridView gv, string col, string name, Action<int> delete)
+            {
+                gv.EndEdit();
+                List<int> ids = new List<int>();
+                foreach (DataGridViewRow row in gv.Rows)
+                {
+                    if (Convert.ToBoolean(row.Cells[0].Value)) ids.Add(Filter.ToInt(row.Cells[col].Value));
+                }
+                if (ids.Count == 0)
+                {
+                    MessageBox.Show("请先勾选要删除的" + name, "提示信息");
+                    return false;
+                }
+                if (MessageBox.Show("确定要删除勾选的" + ids.Count + "个" + name + "吗？", "提示信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return false;
+                ids.ForEach(delete);
+                return true;
+            }
+
+            /// <summary>
+            /// 右键选中该行并弹出菜单
+            /// </summary>
+            public static void ShowMenu(DataGridView gv, DataGridViewCellMouseEventArgs e, ContextMenuStrip cms)
+            {
+                if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                gv.ClearSelection();
+                gv.Rows[e.RowIndex].Selected = true;
+                gv.CurrentCell = gv.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                cms.Show(Control.MousePosition);
+            }
+
+            /// <summary>
+            /// 在行头画行号
+            /// </summary>
+            public static void PaintRowNumber(DataGridView gv, DataGridViewRowPostPaintEventArgs e)
+            {
+                Rectangle rect = new Rectangle(e.RowBounds.X, e.RowBounds.Y, gv.RowHeadersWidth - 4, e.RowBounds.Height);
+                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), gv.RowHeadersDefaultCellStyle.Font, rect,
+                    gv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+            }
+
+            /// <summary>
+            /// 筛选按钮：条件生效时显示“前缀:名称”，否则隐藏
+            /// </summary>
+            public static void ShowFilter(ToolStripButton btn, string prefix, int id, string name)
+            {
+                btn.Visible = id != 0;
+                btn.Text = prefix + (id != 0 ? name : "");
+            }
         }
     }
 }
