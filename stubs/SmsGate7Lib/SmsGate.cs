@@ -31,7 +31,7 @@ namespace ShouYan_SmsGate7Lib
         {
             if (Port == 0) throw new InvalidOperationException("设备端口没有打开");
             File.AppendAllText(Path.Combine(Folder, "outbox.txt"),
-                tel + "," + (content ?? "").Replace("\r\n", " ").Replace('\n', ' ').Replace('\r', ' ') + Environment.NewLine, Encoding.UTF8);
+                tel + "," + (content ?? "").Replace("\r\n", " ").Replace('\n', ' ').Replace('\r', ' ') + Environment.NewLine, new UTF8Encoding(false));
         }
 
         /// <summary>收取短信：取走 inbox.txt 的全部行，返回 {号码, 内容} 对</summary>
