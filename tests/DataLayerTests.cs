@@ -50,6 +50,7 @@ namespace zennoNo.Tests
         public void RoundTrip(string dal, string c)
         {
             TestDb.UseDal(dal);
+            Assert.Equal(dal, zennoNo.Factory.DataAccess.Create(c).GetType().Namespace);
             dynamic bll = Activator.CreateInstance(Type.GetType("zennoNo.BLL." + c + ", zennoNo.BLL"));
             Type modelType = Type.GetType("zennoNo.Model." + c + ", zennoNo.Model");
             string text = TextColumn(c), key = KeyColumn(c), value = c + dal.Length + "O'Neil";

@@ -96,6 +96,9 @@ namespace zennoNo.App
         {
             tsUser.Text = "当前用户：" + AdminLogin.member.Name;
             tsIP.Text = "当前IP：" + GetIP();
+            BindOrderArea();
+            BindSmsArea();
+            BindSMSBatArea();
         }
 
         private void ClientMain_SizeChanged(object sender, EventArgs e)

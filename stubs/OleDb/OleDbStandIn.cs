@@ -68,7 +68,10 @@ namespace System.Data.OleDb
                         dt.Columns.Add("F" + (dt.Columns.Count + 1), typeof(object));
                     }
                     object[] values = new object[reader.FieldCount];
-                    reader.GetValues(values);
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        values[i] = reader.GetValue(i);
+                    }
                     dt.Rows.Add(values);
                 }
             }
