@@ -96,6 +96,7 @@ namespace zennoNo.App
         {
             tsUser.Text = "当前用户：" + AdminLogin.member.Name;
             tsIP.Text = "当前IP：" + GetIP();
+            BindClientArea();
             BindOrderArea();
             BindSmsArea();
             BindSMSBatArea();
