@@ -44,6 +44,8 @@ namespace zennoNo.Tests
             // closing the main window would end the program (Application.Exit)
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
             main.Dispose();
+            ClientMain.OrderList_ClientLinkmanID = 0;
+            AdminLogin.member = new BLL.Member().GetModel(1);
         }
 
         private static T Get<T>(object o, string name)
@@ -315,7 +317,7 @@ namespace zennoNo.Tests
         }
 
         [Fact]
-        public void OrdersOfTheNumberShowTheContactsOrderList()
+        public void OrdersOfTheNumberShowTheContactsOrderListAndAnOrderSendsToItsContact()
         {
             BLL.ClientLinkman bll = new BLL.ClientLinkman();
             bll.Add(new Model.ClientLinkman { Name = tag, Mobile = "139" + tag.Substring(2, 6), ClientID = 0, MemberID = 1, ClientLinkmanClassID = 1, AddDate = DateTime.Now });
@@ -327,6 +329,15 @@ namespace zennoNo.Tests
             Assert.Equal(linkman, ClientMain.OrderList_ClientLinkmanID);
             Assert.Equal("tpOrder", Get<TabControl>(main, "tcMain").SelectedTab.Name);
             Assert.Contains("没有所属订单", Click(main, "tssmsReveivedViewOrder_Click").Single());
+
+            BLL.Order order = new BLL.Order();
+            order.Add(new Model.Order { OrderNo = tag, ClientLinkmanID = linkman, ClientID = 0, MemberID = 1, OrderDate = DateTime.Now, TotalPrice = 0 });
+            main.BindOrderList();
+            DataGridView gv = Get<DataGridView>(main, "gvOrder");
+            gv.CurrentCell = gv.Rows[0].Cells[1];
+            Click(main, "tsOrderAddsmsSend_Click");
+            smsSendAdd add = Opened<smsSendAdd>();
+            Assert.Equal(new[] { "139" + tag.Substring(2, 6), tag }, new[] { Get<TextBox>(add, "txtTel").Text, Get<Label>(add, "lblOrder").Text });
         }
 
         [Fact]

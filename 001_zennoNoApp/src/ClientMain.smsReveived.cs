@@ -52,8 +52,7 @@ namespace zennoNo.App
                 "ReadDate", smsReveivedList_ReadDateOP, smsReveivedList_ReadDateED);
             PagersmsReveived.RecordCount = bll.GetCount(model, key, include);
             if (PagersmsReveived.PageIndex > PagersmsReveived.PageCount) PagersmsReveived.PageIndex = PagersmsReveived.PageCount;
-            gvsmsReveived.AutoGenerateColumns = false;
-            gvsmsReveived.DataSource = bll.GetList(model, null, key, include, null, (PagersmsReveived.PageIndex - 1) * PagersmsReveived.PageSize, PagersmsReveived.PageSize, true);
+            smsBind(gvsmsReveived, bvsmsReveived, bll.GetList(model, null, key, include, null, (PagersmsReveived.PageIndex - 1) * PagersmsReveived.PageSize, PagersmsReveived.PageSize, true));
 
             smsShowFilter(tsbtnsmsReveivedDelClientLinkmanID, "联系人:", smsReveivedList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsReveivedList_ClientLinkmanID));
             smsShowFilter(tsbtnsmsReveivedDelMemberID, "员工:", IsAdmin ? smsReveivedList_MemberID : 0, new BLL.Member().GetString("Name", smsReveivedList_MemberID));
@@ -61,6 +60,18 @@ namespace zennoNo.App
             smsShowFilter(tsbtnsmsReveivedDelClientLinkmanClassID, "联系人分类:", smsReveivedList_ClientLinkmanClassID, new BLL.ClientLinkmanClass().GetString("Name", smsReveivedList_ClientLinkmanClassID));
             tsbtnsmsReveivedDelReal.Visible = tsbtnsmsReveivedClose.Visible = smsReveivedBin;
             tsbtnsmsReveivedDel.Visible = !smsReveivedBin;
+        }
+
+        /// <summary>
+        /// 表格和它的导航条绑定同一页数据
+        /// </summary>
+        private static void smsBind(DataGridView gv, BindingNavigator bv, DataTable dt)
+        {
+            BindingSource bs = new BindingSource();
+            bs.DataSource = dt;
+            bv.BindingSource = bs;
+            gv.AutoGenerateColumns = false;
+            gv.DataSource = bs;
         }
 
         /// <summary>

@@ -21,10 +21,13 @@ namespace zennoNo.App.SMSForm
 
         private void SMSTemplateManage_Load(object sender, EventArgs e)
         {
-            BindList();
+            BindList(0);
         }
 
-        private void BindList()
+        /// <summary>
+        /// 绑定模板列表并选中id那一行（没有时是表格自己选的行）
+        /// </summary>
+        private void BindList(int id)
         {
             DataTable dt = new zennoNo.BLL.SMSTemplate().GetList(null, null, null, null, "[SMSTemplateID]");
             DataTable show = new DataTable();
@@ -34,6 +37,10 @@ namespace zennoNo.App.SMSForm
                 show.Rows.Add(row["SMSTemplateID"], row["Name"], row["Condition"], row["IsPass"].ToString() == "1" ? "是" : "否", row["SMSType"], row["Content"]);
             }
             gvSMSTemplate.DataSource = show;
+            foreach (DataGridViewRow row in gvSMSTemplate.Rows)
+            {
+                if (Filter.ToInt(row.Cells[0].Value) == id) gvSMSTemplate.CurrentCell = row.Cells[1];
+            }
             if (gvSMSTemplate.Rows.Count == 0) Clear();
         }
 
@@ -87,9 +94,10 @@ namespace zennoNo.App.SMSForm
             {
                 model.Remark = "";
                 bll.Add(model);
+                SMSTemplateID = bll.GetMaxId();
             }
             MessageBox.Show("保存成功", "提示信息");
-            BindList();
+            BindList(SMSTemplateID);
         }
 
         private void btnDel_Click(object sender, EventArgs e)
@@ -101,7 +109,7 @@ namespace zennoNo.App.SMSForm
             }
             if (MessageBox.Show("确定要删除模板“" + txtName.Text + "”吗？", "提示信息", MessageBoxButtons.OKCancel) != DialogResult.OK) return;
             new zennoNo.BLL.SMSTemplate().Delete(SMSTemplateID);
-            BindList();
+            BindList(0);
         }
     }
 }
