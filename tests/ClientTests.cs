@@ -135,12 +135,11 @@ namespace zennoNo.Tests
                 Assert.Equal(3, pager.RecordCount);
                 Assert.Equal(2, Ids(t[0]).Count);
                 pager.GoTo(2);
-                List<int> last = Ids(t[0]);
-                Assert.Single(last);
+                Assert.Single(Ids(t[0]));
 
                 DataGridView gv = Get<DataGridView>(main, t[0]);
                 pager.GoTo(1);
-                TestUi.Click(main, t[0] + "_CellMouseDown", new DataGridViewCellMouseEventArgs(2, 1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                TestUi.Click(main, t[0] + "_CellMouseDown", new DataGridViewCellMouseEventArgs(1, 1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                 Assert.Equal(1, gv.CurrentRow.Index);
                 ContextMenuStrip cms = Get<ContextMenuStrip>(main, t[2]);
                 Assert.True(cms.Visible);
