@@ -85,9 +85,10 @@ namespace zennoNo.App
 
         private void ClientMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // 注销时只关闭主窗口，其余情况结束程序
-            if (!logout)
+            // 关闭主窗口结束程序（注销时只关闭它）；Application.Exit会再次关闭各窗口，先清掉formMain以免重入
+            if (!logout && this == formMain)
             {
+                formMain = null;
                 Application.Exit();
             }
         }
