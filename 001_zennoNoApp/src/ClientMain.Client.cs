@@ -14,8 +14,6 @@ namespace zennoNo.App
         /// </summary>
         public void BindClientArea()
         {
-            // Mono排版工具栏文本框时宽度为0，给关键字框一个最小宽度
-            foreach (ToolStripTextBox key in new[] { tstxtClientKey, tstxtClientLinkmanKey, tstxtMemberKey }) key.TextBox.MinimumSize = new Size(100, 0);
             ControlBind.BindDropCS(new BLL.ClientClass().GetList(), "Name", "ClientClassID", tsdropClientClassID.ComboBox, "全部", "0", null);
             BindDropClientLinkmanClass();
             ControlBind.BindDropCS(new BLL.MemberClass().GetList(), "Name", "MemberClassID", tsdropMemberClassID.ComboBox, "全部", "0", null);

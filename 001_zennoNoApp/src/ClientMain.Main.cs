@@ -61,6 +61,11 @@ namespace zennoNo.App
         public ClientMain()
         {
             InitializeComponent();
+            // Mono排版工具栏文本框时宽度为0，给各关键字框一个最小宽度
+            foreach (ToolStripTextBox key in new[] { tstxtClientKey, tstxtClientLinkmanKey, tstxtProductKey, tstxtOrderKey, tstxtsmsReveivedKey, tstxtsmsSendKey, tstxtMemberKey })
+            {
+                key.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+            }
         }
 
         /// <summary>
