@@ -17,53 +17,14 @@ namespace zennoNo.Tests
     /// <summary>
     /// Client, contact and staff tabs and their forms (issue 5).
     /// </summary>
-    public class ClientTests : IDisposable
+    public class ClientTests : WindowTest
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        private readonly ClientMain main;
-        private readonly string tag = "T5" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public ClientTests()
+        public ClientTests() : base("T5")
         {
-            TestDb.UseDal("zennoNo.SqlserverDAL");
-            AdminLogin.member = new BLL.Member().GetModel(1);
-            foreach (FieldInfo f in typeof(ClientMain).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (f.FieldType == typeof(int) && f.Name.Contains("_")) f.SetValue(null, 0);
-            }
-            ClientMain.ClientLinkmanAdd_Tel = null;
-            main = new ClientMain();
-            ClientMain.formMain = main;
-            main.Show();
             // every list searches by this test's tag, so rows of other tests do not count
             foreach (string key in new[] { "tstxtClientKey", "tstxtClientLinkmanKey", "tstxtMemberKey" }) Get<ToolStripTextBox>(main, key).Text = tag;
             main.BindClientArea();
-        }
-
-        public void Dispose()
-        {
-            // closing the main window would end the program (Application.Exit)
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
-            main.Dispose();
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static List<string> Click(object o, string handler, DialogResult answer = DialogResult.OK)
-        {
-            return TestUi.Answer(answer, () =>
-            {
-                try { o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty }); }
-                catch (TargetInvocationException ex) { throw ex.InnerException; }
-            });
-        }
-
-        private static T Opened<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().Last();
         }
 
         /// <summary>

@@ -33,16 +33,6 @@ namespace zennoNo.Tests
             return "139" + (Environment.TickCount % 10000).ToString("D4") + (++seq).ToString("D4");
         }
 
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Call(object o, string handler, EventArgs e = null)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
-        }
-
         private static int AddLinkman(string name, string tel, int classID, int memberID = 1)
         {
             var b = new BLL.ClientLinkman();
@@ -57,8 +47,8 @@ namespace zennoNo.Tests
 
         private static void Type(ClientMain main, string tel)
         {
-            Get<TextBox>(main, "txtSMSTel").Text = tel;
-            Call(main, "btnSMSAddTel_Click");
+            TestUi.Field<TextBox>(main, "txtSMSTel").Text = tel;
+            TestUi.Click(main, "btnSMSAddTel_Click");
         }
 
         [Fact]
@@ -78,19 +68,19 @@ namespace zennoNo.Tests
             main.BindSMSBatArea();
 
             Type(main, t[0]);
-            Get<ComboBox>(main, "dropSMSClientLinkmanLClassID").SelectedValue = cls.ToString();
-            Call(main, "btnSMSAddClassID_Click");
+            TestUi.Field<ComboBox>(main, "dropSMSClientLinkmanLClassID").SelectedValue = cls.ToString();
+            TestUi.Click(main, "btnSMSAddClassID_Click");
             string txt = Path.GetTempFileName();
             File.WriteAllLines(txt, new[] { t[3], "", t[4] });
-            Get<OpenFileDialog>(main, "ofdPutinTXT").FileName = txt;
-            Call(main, "ofdPutinTXT_FileOk", new CancelEventArgs());
-            Get<ComboBox>(main, "dropSMSMemberClassID").SelectedValue = mcls.ToString();
-            Call(main, "btnSMSAddMemberClassID_Click");
-            var queue = Get<ListBox>(main, "lbSMSList");
+            TestUi.Field<OpenFileDialog>(main, "ofdPutinTXT").FileName = txt;
+            TestUi.Click(main, "ofdPutinTXT_FileOk", new CancelEventArgs());
+            TestUi.Field<ComboBox>(main, "dropSMSMemberClassID").SelectedValue = mcls.ToString();
+            TestUi.Click(main, "btnSMSAddMemberClassID_Click");
+            var queue = TestUi.Field<ListBox>(main, "lbSMSList");
             Assert.Equal(t, queue.Items.Cast<string>().Select(s => ClientMain.SplitSMSEntry(s)[1]).OrderBy(s => Array.IndexOf(t, s)).ToArray());
 
-            Get<TextBox>(main, "txtSMSContent").Text = "群发内容";
-            var shown = TestUi.Answer(DialogResult.OK, () => Call(main, "btnSMSSend_Click"));
+            TestUi.Field<TextBox>(main, "txtSMSContent").Text = "群发内容";
+            var shown = TestUi.Answer(DialogResult.OK, () => TestUi.Click(main, "btnSMSSend_Click"));
             Assert.Contains("6", shown.Single());
             Assert.Empty(queue.Items);
             foreach (string tel in t)
@@ -107,14 +97,14 @@ namespace zennoNo.Tests
             string contact = Tel(), staff = Tel(), unknown = Tel();
             AddLinkman("张_三", contact, 0);
             new BLL.Member().Add(new Model.Member { Name = "s" + staff, RealName = "李四", Password = "x", ClassID = 22, Mobile = staff, IsPass = 1 });
-            Get<DateTimePicker>(main, "txtSMSSendDate").Value = new DateTime(2030, 1, 2, 3, 4, 5);
-            Get<ComboBox>(main, "dropSMSPort").SelectedItem = "3";
+            TestUi.Field<DateTimePicker>(main, "txtSMSSendDate").Value = new DateTime(2030, 1, 2, 3, 4, 5);
+            TestUi.Field<ComboBox>(main, "dropSMSPort").SelectedItem = "3";
             Type(main, contact);
             Type(main, staff);
             Type(main, unknown);
             Assert.Contains("请输入号码", TestUi.Answer(DialogResult.OK, () => Type(main, "  ")).Single());
 
-            var items = Get<ListBox>(main, "lbSMSList").Items.Cast<string>().ToArray();
+            var items = TestUi.Field<ListBox>(main, "lbSMSList").Items.Cast<string>().ToArray();
             Assert.Equal(new[] { "张_三_" + contact + "_2030-01-02 03:04:05_3", "李四_" + staff + "_2030-01-02 03:04:05_3", "未知_" + unknown + "_2030-01-02 03:04:05_3" }, items);
             Assert.Equal(new[] { "张_三", contact, "2030-01-02 03:04:05", "3" }, ClientMain.SplitSMSEntry(items[0]));
         }
@@ -125,19 +115,19 @@ namespace zennoNo.Tests
             var main = Start();
             string a = Tel(), b = Tel();
             Type(main, a);
-            Assert.Contains("请输入短信内容", TestUi.Answer(DialogResult.OK, () => Call(main, "btnSMSSend_Click")).Single());
+            Assert.Contains("请输入短信内容", TestUi.Answer(DialogResult.OK, () => TestUi.Click(main, "btnSMSSend_Click")).Single());
             Assert.Equal(0, Sent(a).Rows.Count);
 
-            Get<TextBox>(main, "txtSMSContent").Text = "你好";
-            Get<CheckBox>(main, "cbxAutoAddClientLinkman").Checked = true;
-            TestUi.Answer(DialogResult.OK, () => Call(main, "btnSMSSend_Click"));
+            TestUi.Field<TextBox>(main, "txtSMSContent").Text = "你好";
+            TestUi.Field<CheckBox>(main, "cbxAutoAddClientLinkman").Checked = true;
+            TestUi.Answer(DialogResult.OK, () => TestUi.Click(main, "btnSMSSend_Click"));
             DataRow linkman = new BLL.ClientLinkman().GetList(new Model.ClientLinkman { Mobile = a }).Rows.Cast<DataRow>().Single();
             Assert.Equal(a + "|1", linkman["Name"] + "|" + linkman["MemberID"]);
             Assert.Equal(linkman["ClientLinkManID"].ToString(), Sent(a).Rows[0]["ClientLinkmanID"].ToString());
 
-            Get<CheckBox>(main, "cbxAutoAddClientLinkman").Checked = false;
+            TestUi.Field<CheckBox>(main, "cbxAutoAddClientLinkman").Checked = false;
             Type(main, b);
-            TestUi.Answer(DialogResult.OK, () => Call(main, "btnSMSSend_Click"));
+            TestUi.Answer(DialogResult.OK, () => TestUi.Click(main, "btnSMSSend_Click"));
             Assert.Equal(0, new BLL.ClientLinkman().GetList(new Model.ClientLinkman { Mobile = b }).Rows.Count);
             Assert.Equal("0", Sent(b).Rows[0]["ClientLinkmanID"].ToString());
         }
@@ -161,11 +151,11 @@ namespace zennoNo.Tests
                 int linkmanID = AddLinkman("收信人", known, 0, 5);
                 File.WriteAllLines(Path.Combine(dir, "inbox.txt"), new[] { known + ",第一条,有逗号", stranger + ",第二条" });
 
-                Call(new ClientMain(), "tsmsReveieved_Tick"); // another window's timer leaves the device alone
+                TestUi.Click(new ClientMain(), "tsmsReveieved_Tick"); // another window's timer leaves the device alone
                 Assert.Equal("待发送", Sent(due).Rows[0]["Status"]);
                 Assert.Equal(2, File.ReadAllLines(Path.Combine(dir, "inbox.txt")).Length);
 
-                Call(main, "tsmsReveieved_Tick");
+                TestUi.Click(main, "tsmsReveieved_Tick");
                 Assert.Equal(new[] { due + ",内容" + due }, File.ReadAllLines(Path.Combine(dir, "outbox.txt")));
                 Assert.Equal("已发送|队列中|待发送", Sent(due).Rows[0]["Status"] + "|" + Sent(later).Rows[0]["Status"] + "|" + Sent(otherPort).Rows[0]["Status"]);
                 Assert.Empty(File.ReadAllLines(Path.Combine(dir, "inbox.txt")));
@@ -188,20 +178,20 @@ namespace zennoNo.Tests
             string[] old = { ClientMain.SMSSetting("Port1Tel"), ClientMain.SMSSetting("SMSGateFolder"), ClientMain.SMSSetting("SMSGatePort") };
             try
             {
-                Call(main, "tssysSMSConfig_Click");
+                TestUi.Click(main, "tssysSMSConfig_Click");
                 SMSConfig f = Application.OpenForms.OfType<SMSConfig>().Last();
-                Assert.Equal(old[1], Get<TextBox>(f, "txtSMSGateFolder").Text);
-                Get<TextBox>(f, "txtSMSGateFolder").Text = " ";
-                Assert.Contains("设备文件夹不能为空", TestUi.Answer(DialogResult.OK, () => Call(f, "btnSave_Click")).Single());
+                Assert.Equal(old[1], TestUi.Field<TextBox>(f, "txtSMSGateFolder").Text);
+                TestUi.Field<TextBox>(f, "txtSMSGateFolder").Text = " ";
+                Assert.Contains("设备文件夹不能为空", TestUi.Answer(DialogResult.OK, () => TestUi.Click(f, "btnSave_Click")).Single());
                 Assert.Equal(old[1], ClientMain.SMSSetting("SMSGateFolder"));
 
-                Get<TextBox>(f, "txtPort1Tel").Text = "13900000000";
-                Get<TextBox>(f, "txtSMSGateFolder").Text = "gate2";
-                Get<ComboBox>(f, "dropSMSGatePort").SelectedItem = "5";
-                TestUi.Answer(DialogResult.OK, () => Call(f, "btnSave_Click"));
-                Call(main, "tssysSMSConfig_Click");
+                TestUi.Field<TextBox>(f, "txtPort1Tel").Text = "13900000000";
+                TestUi.Field<TextBox>(f, "txtSMSGateFolder").Text = "gate2";
+                TestUi.Field<ComboBox>(f, "dropSMSGatePort").SelectedItem = "5";
+                TestUi.Answer(DialogResult.OK, () => TestUi.Click(f, "btnSave_Click"));
+                TestUi.Click(main, "tssysSMSConfig_Click");
                 f = Application.OpenForms.OfType<SMSConfig>().Last();
-                Assert.Equal("13900000000|gate2|5", Get<TextBox>(f, "txtPort1Tel").Text + "|" + Get<TextBox>(f, "txtSMSGateFolder").Text + "|" + Get<ComboBox>(f, "dropSMSGatePort").Text);
+                Assert.Equal("13900000000|gate2|5", TestUi.Field<TextBox>(f, "txtPort1Tel").Text + "|" + TestUi.Field<TextBox>(f, "txtSMSGateFolder").Text + "|" + TestUi.Field<ComboBox>(f, "dropSMSGatePort").Text);
                 f.Close();
             }
             finally
@@ -214,7 +204,7 @@ namespace zennoNo.Tests
         public void RegisterComponentReportsThatItCannotHere()
         {
             var main = Start();
-            Assert.Contains("无法注册组件", TestUi.Answer(DialogResult.OK, () => Call(main, "tsRegControl_Click")).Single());
+            Assert.Contains("无法注册组件", TestUi.Answer(DialogResult.OK, () => TestUi.Click(main, "tsRegControl_Click")).Single());
         }
     }
 }

@@ -15,48 +15,18 @@ namespace zennoNo.Tests
     /// <summary>
     /// Product and order tabs, ProductAdd, ProductOrderAdd and OrderAdd joined to them (issue 6).
     /// </summary>
-    public class ProductOrderTests : IDisposable
+    public class ProductOrderTests : WindowTest
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        private readonly ClientMain main;
-        private readonly string tag = "T6" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public ProductOrderTests()
+        public ProductOrderTests() : base("T6")
         {
-            TestDb.UseDal("zennoNo.SqlserverDAL");
-            AdminLogin.member = new BLL.Member().GetModel(1);
-            ClientMain.ProductList_OrderID = ClientMain.OrderList_ClientLinkmanID = ClientMain.OrderList_MemberID = ClientMain.OrderID = 0;
+            ClientMain.OrderID = 0;
             ClientMain.OrderAddForm = null;
             ProductOrderAdd.arrTmpOrderList = null;
-            main = new ClientMain();
-            ClientMain.formMain = main;
-            main.Show();
             // both lists search by this test's tag, so rows of other tests do not count
             Get<ToolStripTextBox>(main, "tstxtProductKey").Text = tag;
             Get<ToolStripTextBox>(main, "tstxtOrderKey").Text = tag;
             main.BindOrderArea();
-        }
-
-        public void Dispose()
-        {
-            // closing the main window would end the program (Application.Exit)
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
-            main.Dispose();
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static List<string> Click(object o, string handler, DialogResult answer = DialogResult.OK)
-        {
-            return TestUi.Answer(answer, () => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty }));
-        }
-
-        private static T Opened<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().Last();
         }
 
         private int Product(string name, decimal price, int classID = 1)

@@ -16,51 +16,15 @@ namespace zennoNo.Tests
     /// <summary>
     /// Received and sent SMS tabs, their forms and the template manager (issue 7).
     /// </summary>
-    public class SmsTests : IDisposable
+    public class SmsTests : WindowTest
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        private readonly ClientMain main;
-        private readonly string tag = "T7" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        public SmsTests()
+        public SmsTests() : base("T7")
         {
-            TestDb.UseDal("zennoNo.SqlserverDAL");
-            AdminLogin.member = new BLL.Member().GetModel(1);
-            foreach (FieldInfo f in typeof(ClientMain).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if (f.Name.StartsWith("smsReveivedList_") || f.Name.StartsWith("smsSendList_")) f.SetValue(null, f.FieldType == typeof(int) ? (object)0 : null);
-            }
-            main = new ClientMain();
-            ClientMain.formMain = main;
-            main.Show();
             // every list searches by this test's tag, so rows of other tests do not count
             Get<ToolStripTextBox>(main, "tstxtsmsReveivedKey").Text = tag;
             Get<ToolStripTextBox>(main, "tstxtsmsSendKey").Text = tag;
             main.BindSmsArea();
-        }
-
-        public void Dispose()
-        {
-            // closing the main window would end the program (Application.Exit)
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
-            main.Dispose();
-            ClientMain.OrderList_ClientLinkmanID = 0;
-            AdminLogin.member = new BLL.Member().GetModel(1);
-        }
-
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static List<string> Click(object o, string handler, DialogResult answer = DialogResult.OK)
-        {
-            return TestUi.Answer(answer, () => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty }));
-        }
-
-        private static T Opened<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().Last();
         }
 
         private int Rev(string status, int member = 1, string add = "2025-03-10", int isDel = 0, int linkman = 0, int order = 0)
