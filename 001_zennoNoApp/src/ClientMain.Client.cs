@@ -67,17 +67,17 @@ namespace zennoNo.App
 
         private void gvClient_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            LcGrid.ShowMenu(gvClient, e, cmsClient);
+            Grid.ShowMenu(gvClient, e, cmsClient);
         }
 
         private void gvClient_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            LcGrid.PaintRowNumber(gvClient, e);
+            Grid.PaintRowNumber(gvClient, e);
         }
 
         private void tsClientAddClientLinkman_Click(object sender, EventArgs e)
         {
-            int id = LcGrid.CurrentID(gvClient, "lctxtClientID");
+            int id = Grid.CurrentID(gvClient, "lctxtClientID");
             if (id != 0) ShowClientLinkmanAdd(0, id);
         }
 
@@ -88,18 +88,18 @@ namespace zennoNo.App
 
         private void tsClientDel_Click(object sender, EventArgs e)
         {
-            if (LcGrid.DeleteChecked(gvClient, "lctxtClientID", "客户", id => new BLL.Client().Delete(id))) BindClientList();
+            if (Grid.DeleteChecked(gvClient, "lctxtClientID", "客户", id => new BLL.Client().Delete(id))) BindClientList();
         }
 
         private void tsClientEdit_Click(object sender, EventArgs e)
         {
-            int id = LcGrid.CurrentID(gvClient, "lctxtClientID");
+            int id = Grid.CurrentID(gvClient, "lctxtClientID");
             if (id != 0) ShowClientAdd(id);
         }
 
         private void tsClientViewLinkman_Click(object sender, EventArgs e)
         {
-            int id = LcGrid.CurrentID(gvClient, "lctxtClientID");
+            int id = Grid.CurrentID(gvClient, "lctxtClientID");
             if (id == 0) return;
             ClientLinkmanList_ClientID = id;
             PagerClientLinkman.PageIndex = 1;
@@ -117,72 +117,6 @@ namespace zennoNo.App
         {
             PagerClient.PageIndex = 1;
             BindClientList();
-        }
-
-        /// <summary>
-        /// 客户、联系人、员工列表共用的表格操作
-        /// </summary>
-        private static class LcGrid
-        {
-            /// <summary>
-            /// 当前行col列的ID，没有当前行时为0
-            /// </summary>
-            public static int CurrentID(DataGridView gv, string col)
-            {
-                return gv.CurrentRow == null ? 0 : Filter.ToInt(gv.CurrentRow.Cells[col].Value);
-            }
-
-            /// <summary>
-            /// 删除打勾（第0列）的行：没有打勾的提示，确认后逐个删除；返回是否删除了
-            /// </summary>
-            public static bool DeleteChecked(DataGridView gv, string col, string name, Action<int> delete)
-            {
-                gv.EndEdit();
-                List<int> ids = new List<int>();
-                foreach (DataGridViewRow row in gv.Rows)
-                {
-                    if (Convert.ToBoolean(row.Cells[0].Value)) ids.Add(Filter.ToInt(row.Cells[col].Value));
-                }
-                if (ids.Count == 0)
-                {
-                    MessageBox.Show("请先勾选要删除的" + name, "提示信息");
-                    return false;
-                }
-                if (MessageBox.Show("确定要删除勾选的" + ids.Count + "个" + name + "吗？", "提示信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return false;
-                ids.ForEach(delete);
-                return true;
-            }
-
-            /// <summary>
-            /// 右键选中该行并弹出菜单
-            /// </summary>
-            public static void ShowMenu(DataGridView gv, DataGridViewCellMouseEventArgs e, ContextMenuStrip cms)
-            {
-                if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                gv.ClearSelection();
-                gv.Rows[e.RowIndex].Selected = true;
-                gv.CurrentCell = gv.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                cms.Show(Control.MousePosition);
-            }
-
-            /// <summary>
-            /// 在行头画行号
-            /// </summary>
-            public static void PaintRowNumber(DataGridView gv, DataGridViewRowPostPaintEventArgs e)
-            {
-                Rectangle rect = new Rectangle(e.RowBounds.X, e.RowBounds.Y, gv.RowHeadersWidth - 4, e.RowBounds.Height);
-                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), gv.RowHeadersDefaultCellStyle.Font, rect,
-                    gv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
-            }
-
-            /// <summary>
-            /// 筛选按钮：条件生效时显示“前缀:名称”，否则隐藏
-            /// </summary>
-            public static void ShowFilter(ToolStripButton btn, string prefix, int id, string name)
-            {
-                btn.Visible = id != 0;
-                btn.Text = prefix + (id != 0 ? name : "");
-            }
         }
     }
 }

@@ -27,8 +27,8 @@ namespace zennoNo.App
             gvClientLinkman.AutoGenerateColumns = false;
             gvClientLinkman.DataSource = bll.GetList(model, null, key, null, null, (PagerClientLinkman.PageIndex - 1) * PagerClientLinkman.PageSize, PagerClientLinkman.PageSize, true);
 
-            LcGrid.ShowFilter(tsClientLinkmanDelClientID, "客户:", ClientLinkmanList_ClientID, new BLL.Client().GetString("Name", ClientLinkmanList_ClientID));
-            LcGrid.ShowFilter(tsClientLinkmanDelMemberID, "员工:", IsAdmin ? ClientLinkmanList_MemberID : 0, new BLL.Member().GetString("Name", ClientLinkmanList_MemberID));
+            Grid.ShowFilter(tsClientLinkmanDelClientID, "客户:", ClientLinkmanList_ClientID, new BLL.Client().GetString("Name", ClientLinkmanList_ClientID));
+            Grid.ShowFilter(tsClientLinkmanDelMemberID, "员工:", IsAdmin ? ClientLinkmanList_MemberID : 0, new BLL.Member().GetString("Name", ClientLinkmanList_MemberID));
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace zennoNo.App
 
         private int ClientLinkmanCurrentID()
         {
-            return LcGrid.CurrentID(gvClientLinkman, "lclmtxtClientLinkmanID");
+            return Grid.CurrentID(gvClientLinkman, "lclmtxtClientLinkmanID");
         }
 
         private void PagerClientLinkman_PageChanged(object sender, EventArgs e)
@@ -78,12 +78,12 @@ namespace zennoNo.App
 
         private void gvClientLinkman_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            LcGrid.ShowMenu(gvClientLinkman, e, cmsClientLinkman);
+            Grid.ShowMenu(gvClientLinkman, e, cmsClientLinkman);
         }
 
         private void gvClientLinkman_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            LcGrid.PaintRowNumber(gvClientLinkman, e);
+            Grid.PaintRowNumber(gvClientLinkman, e);
         }
 
         private void tsClientLinkmanAddOrder_Click(object sender, EventArgs e)
@@ -116,7 +116,7 @@ namespace zennoNo.App
 
         private void tsClientLinkmanDel_Click(object sender, EventArgs e)
         {
-            if (LcGrid.DeleteChecked(gvClientLinkman, "lclmtxtClientLinkmanID", "联系人", id => new BLL.ClientLinkman().Delete(id))) BindClientLinkmanList();
+            if (Grid.DeleteChecked(gvClientLinkman, "lclmtxtClientLinkmanID", "联系人", id => new BLL.ClientLinkman().Delete(id))) BindClientLinkmanList();
         }
 
         private void tsClientLinkmanEdit_Click(object sender, EventArgs e)

@@ -57,7 +57,7 @@ namespace zennoNo.App
         /// </summary>
         private void MemberView(Action<int> setFilter, Controls.CutPager pager, Action bind, TabPage tp)
         {
-            int id = LcGrid.CurrentID(gvMember, "lmtxtMemberID");
+            int id = Grid.CurrentID(gvMember, "lmtxtMemberID");
             if (id == 0) return;
             setFilter(id);
             pager.PageIndex = 1;
@@ -72,17 +72,17 @@ namespace zennoNo.App
 
         private void gvMember_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            LcGrid.ShowMenu(gvMember, e, cmsMember);
+            Grid.ShowMenu(gvMember, e, cmsMember);
         }
 
         private void gvMember_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            LcGrid.PaintRowNumber(gvMember, e);
+            Grid.PaintRowNumber(gvMember, e);
         }
 
         private void tsMemberEdit_Click(object sender, EventArgs e)
         {
-            int id = LcGrid.CurrentID(gvMember, "lmtxtMemberID");
+            int id = Grid.CurrentID(gvMember, "lmtxtMemberID");
             if (id != 0) ShowMemberAdd(id);
         }
 
@@ -123,7 +123,7 @@ namespace zennoNo.App
                 MessageBox.Show("只有系统管理员可以删除员工", "提示信息");
                 return;
             }
-            if (LcGrid.DeleteChecked(gvMember, "lmtxtMemberID", "员工", id => new BLL.Member().Delete(id))) BindMemberList();
+            if (Grid.DeleteChecked(gvMember, "lmtxtMemberID", "员工", id => new BLL.Member().Delete(id))) BindMemberList();
         }
 
         private void tsbtnMemberGo_Click(object sender, EventArgs e)

@@ -40,7 +40,7 @@ namespace zennoNo.App
             {
                 PagerOrder.PageIndex = PagerOrder.PageCount;
             }
-            PoGrid.Bind(gvOrder, bvOrder, bll.GetList(model, null, key, null, null, (PagerOrder.PageIndex - 1) * PagerOrder.PageSize, PagerOrder.PageSize, true));
+            Grid.Bind(gvOrder, bvOrder, bll.GetList(model, null, key, null, null, (PagerOrder.PageIndex - 1) * PagerOrder.PageSize, PagerOrder.PageSize, true));
 
             tsbtnOrderDelClientLinkmanID.Visible = OrderList_ClientLinkmanID != 0;
             tsbtnOrderDelClientLinkmanID.Text = "当前联系人:" + (OrderList_ClientLinkmanID != 0 ? new BLL.ClientLinkman().GetString("Name", OrderList_ClientLinkmanID) : "");
@@ -89,12 +89,12 @@ namespace zennoNo.App
 
         private void gvOrder_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            PoGrid.ShowMenu(gvOrder, e, cmsOrder);
+            Grid.ShowMenu(gvOrder, e, cmsOrder);
         }
 
         private void gvOrder_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            PoGrid.PaintRowNumber(gvOrder, e);
+            Grid.PaintRowNumber(gvOrder, e);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsOrderEdit_Click(object sender, EventArgs e)
         {
-            int intOrderID = PoGrid.CurrentID(gvOrder, 1);
+            int intOrderID = Grid.CurrentID(gvOrder, "lotxtOrderID");
             if (intOrderID == 0)
             {
                 return;
@@ -126,7 +126,7 @@ namespace zennoNo.App
 
         private void tsbtnOrderDel_Click(object sender, EventArgs e)
         {
-            if (PoGrid.DeleteChecked(gvOrder, 1, "订单", id =>
+            if (Grid.DeleteChecked(gvOrder, "lotxtOrderID", "订单", id =>
             {
                 new BLL.OrderProduct().Delete("OrderID", id);
                 new BLL.Order().Delete(id);

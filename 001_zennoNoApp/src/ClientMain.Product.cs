@@ -38,7 +38,7 @@ namespace zennoNo.App
             {
                 PagerProduct.PageIndex = PagerProduct.PageCount;
             }
-            PoGrid.Bind(gvProduct, bvProduct, bll.GetList(model, null, key, null, null, (PagerProduct.PageIndex - 1) * PagerProduct.PageSize, PagerProduct.PageSize, true));
+            Grid.Bind(gvProduct, bvProduct, bll.GetList(model, null, key, null, null, (PagerProduct.PageIndex - 1) * PagerProduct.PageSize, PagerProduct.PageSize, true));
 
             tsbtnProductDelOrderID.Visible = tsProductAddProductOrder.Visible = ProductList_OrderID != 0;
             tsbtnProductDelOrderID.Text = "当前订单:" + (ProductList_OrderID != 0 ? new BLL.Order().GetString("OrderNo", ProductList_OrderID) : "");
@@ -56,17 +56,17 @@ namespace zennoNo.App
 
         private void gvProduct_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            PoGrid.ShowMenu(gvProduct, e, cmsProduct);
+            Grid.ShowMenu(gvProduct, e, cmsProduct);
         }
 
         private void gvProduct_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            PoGrid.PaintRowNumber(gvProduct, e);
+            Grid.PaintRowNumber(gvProduct, e);
         }
 
         private void tsProductAddProductOrder_Click(object sender, EventArgs e)
         {
-            ProductOrderAdd_ProductID = PoGrid.CurrentID(gvProduct, 1);
+            ProductOrderAdd_ProductID = Grid.CurrentID(gvProduct, "lptxtProductID");
             if (ProductList_OrderID == 0 || ProductOrderAdd_ProductID == 0)
             {
                 return;
@@ -78,7 +78,7 @@ namespace zennoNo.App
 
         private void tsProductEdit_Click(object sender, EventArgs e)
         {
-            ProductID = PoGrid.CurrentID(gvProduct, 1);
+            ProductID = Grid.CurrentID(gvProduct, "lptxtProductID");
             if (ProductID != 0)
             {
                 new ProductAdd(this).Show();
@@ -99,7 +99,7 @@ namespace zennoNo.App
 
         private void tsbtnProductDel_Click(object sender, EventArgs e)
         {
-            if (PoGrid.DeleteChecked(gvProduct, 1, "产品", id => new BLL.Product().Delete(id)))
+            if (Grid.DeleteChecked(gvProduct, "lptxtProductID", "产品", id => new BLL.Product().Delete(id)))
             {
                 BindProductList();
             }
@@ -115,92 +115,6 @@ namespace zennoNo.App
         {
             PagerProduct.PageIndex = 1;
             BindProductList();
-        }
-
-        /// <summary>
-        /// 产品、订单列表共用的表格操作
-        /// </summary>
-        private static class PoGrid
-        {
-            /// <summary>
-            /// 表格和它的导航条绑定同一数据
-            /// </summary>
-            public static void Bind(DataGridView gv, BindingNavigator bv, object data)
-            {
-                BindingSource bsource = new BindingSource();
-                bsource.DataSource = data;
-                bv.BindingSource = bsource;
-                gv.AutoGenerateColumns = false;
-                gv.DataSource = bsource;
-            }
-
-            /// <summary>
-            /// 表格中当前行第col列的ID，没有当前行时为0
-            /// </summary>
-            public static int CurrentID(DataGridView gv, int col)
-            {
-                return gv.CurrentRow == null ? 0 : Filter.ToInt(gv.CurrentRow.Cells[col].Value);
-            }
-
-            /// <summary>
-            /// 打勾（第0列）各行第col列的ID
-            /// </summary>
-            private static List<int> CheckedIDs(DataGridView gv, int col)
-            {
-                gv.EndEdit();
-                List<int> ids = new List<int>();
-                foreach (DataGridViewRow row in gv.Rows)
-                {
-                    if (Convert.ToBoolean(row.Cells[0].Value))
-                    {
-                        ids.Add(Filter.ToInt(row.Cells[col].Value));
-                    }
-                }
-                return ids;
-            }
-
-            /// <summary>
-            /// 删除打勾的行：没有打勾的提示，确认后逐个删除；返回是否删除了
-            /// </summary>
-            public static bool DeleteChecked(DataGridView gv, int col, string name, Action<int> delete)
-            {
-                List<int> ids = CheckedIDs(gv, col);
-                if (ids.Count == 0)
-                {
-                    MessageBox.Show("请先勾选要删除的" + name, "提示信息");
-                    return false;
-                }
-                if (MessageBox.Show("确定要删除勾选的" + ids.Count + "个" + name + "吗？", "提示信息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
-                {
-                    return false;
-                }
-                ids.ForEach(delete);
-                return true;
-            }
-
-            /// <summary>
-            /// 右键选中该行并弹出菜单
-            /// </summary>
-            public static void ShowMenu(DataGridView gv, DataGridViewCellMouseEventArgs e, ContextMenuStrip cms)
-            {
-                if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
-                {
-                    gv.ClearSelection();
-                    gv.Rows[e.RowIndex].Selected = true;
-                    gv.CurrentCell = gv.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                    cms.Show(Control.MousePosition.X, Control.MousePosition.Y);
-                }
-            }
-
-            /// <summary>
-            /// 在行头画行号
-            /// </summary>
-            public static void PaintRowNumber(DataGridView gv, DataGridViewRowPostPaintEventArgs e)
-            {
-                Rectangle rectangle = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, gv.RowHeadersWidth - 4, e.RowBounds.Height);
-                TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), gv.RowHeadersDefaultCellStyle.Font,
-                    rectangle, gv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
-            }
         }
     }
 }

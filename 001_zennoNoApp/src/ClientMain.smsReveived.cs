@@ -132,28 +132,6 @@ namespace zennoNo.App
             return gv.CurrentRow == null ? null : gv.CurrentRow.Cells[column].Value;
         }
 
-        /// <summary>
-        /// 行头画行号
-        /// </summary>
-        private static void smsRowNo(DataGridView gv, DataGridViewRowPostPaintEventArgs e)
-        {
-            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), gv.RowHeadersDefaultCellStyle.Font ?? gv.Font,
-                new System.Drawing.Rectangle(e.RowBounds.Left, e.RowBounds.Top, gv.RowHeadersWidth, e.RowBounds.Height),
-                gv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
-        }
-
-        /// <summary>
-        /// 右键选中该行并弹出菜单
-        /// </summary>
-        private static void smsRightClick(DataGridView gv, ContextMenuStrip cms, DataGridViewCellMouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Right || e.RowIndex < 0) return;
-            gv.ClearSelection();
-            gv.Rows[e.RowIndex].Selected = true;
-            gv.CurrentCell = gv.Rows[e.RowIndex].Cells[e.ColumnIndex >= 0 ? e.ColumnIndex : 1];
-            cms.Show(Control.MousePosition);
-        }
-
         private int smsReveivedCurrentID()
         {
             return Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtsmsReveivedID"));
@@ -195,7 +173,7 @@ namespace zennoNo.App
 
         private void gvsmsReveived_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            smsRightClick(gvsmsReveived, cmssmsReveived, e);
+            Grid.ShowMenu(gvsmsReveived, e, cmssmsReveived);
         }
 
         private void gvsmsReveived_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -205,7 +183,7 @@ namespace zennoNo.App
 
         private void gvsmsReveived_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            smsRowNo(gvsmsReveived, e);
+            Grid.PaintRowNumber(gvsmsReveived, e);
         }
 
         private void tsbtnsmsReveivedAdvSearch_Click(object sender, EventArgs e)

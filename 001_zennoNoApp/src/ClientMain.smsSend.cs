@@ -59,7 +59,7 @@ namespace zennoNo.App
 
         private void gvsmsSend_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            smsRightClick(gvsmsSend, cmssmsSend, e);
+            Grid.ShowMenu(gvsmsSend, e, cmssmsSend);
         }
 
         private void gvsmsSend_DoubleClick(object sender, EventArgs e)
@@ -70,7 +70,7 @@ namespace zennoNo.App
 
         private void gvsmsSend_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            smsRowNo(gvsmsSend, e);
+            Grid.PaintRowNumber(gvsmsSend, e);
         }
 
         /// <summary>
