@@ -820,7 +820,8 @@ namespace zennoNo.App
                 {
                     // When the form is opened from a contact, that contact is chosen (and its
                     // customer with it) and the id is then cleared so it is used only once.
-                    dropClientLinkmanID.SelectedValue = ClientMain.OrderAdd_ClientLinkmanID.ToString(); dropClientID.SelectedValue = new zennoNo.BLL.ClientLinkman().GetString("ClientID", ClientMain.OrderAdd_ClientLinkmanID);
+                    dropClientLinkmanID.SelectedValue = ClientMain.OrderAdd_ClientLinkmanID.ToString();
+                    dropClientID.SelectedValue = new zennoNo.BLL.ClientLinkman().GetString("ClientID", ClientMain.OrderAdd_ClientLinkmanID);
                     ClientMain.OrderAdd_ClientLinkmanID = 0;
                 }
 
