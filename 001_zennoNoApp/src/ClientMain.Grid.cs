@@ -34,9 +34,9 @@ namespace zennoNo.App
             }
 
             /// <summary>
-            /// 删除打勾（第0列）的行：没有打勾的提示，确认后逐个删除；返回是否删除了
+            /// 打勾（第0列）各行col列的ID
             /// </summary>
-            public static bool DeleteChecked(DataGridView gv, string col, string name, Action<int> delete)
+            public static List<int> CheckedIDs(DataGridView gv, string col)
             {
                 gv.EndEdit();
                 List<int> ids = new List<int>();
@@ -44,6 +44,15 @@ namespace zennoNo.App
                 {
                     if (Convert.ToBoolean(row.Cells[0].Value)) ids.Add(Filter.ToInt(row.Cells[col].Value));
                 }
+                return ids;
+            }
+
+            /// <summary>
+            /// 删除打勾（第0列）的行：没有打勾的提示，确认后逐个删除；返回是否删除了
+            /// </summary>
+            public static bool DeleteChecked(DataGridView gv, string col, string name, Action<int> delete)
+            {
+                List<int> ids = CheckedIDs(gv, col);
                 if (ids.Count == 0)
                 {
                     MessageBox.Show("请先勾选要删除的" + name, "提示信息");

@@ -111,20 +111,6 @@ namespace zennoNo.App
         }
 
         /// <summary>
-        /// 打勾的行的ID
-        /// </summary>
-        private static List<int> smsTickedIDs(DataGridView gv, string idColumn)
-        {
-            gv.EndEdit();
-            List<int> ids = new List<int>();
-            foreach (DataGridViewRow row in gv.Rows)
-            {
-                if (Convert.ToBoolean(row.Cells[0].Value)) ids.Add(Convert.ToInt32(row.Cells[idColumn].Value));
-            }
-            return ids;
-        }
-
-        /// <summary>
         /// 当前行某列的值（没有当前行时为null）
         /// </summary>
         private static object smsCurrent(DataGridView gv, string column)
@@ -231,7 +217,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsbtnsmsReveivedDelReal_Click(object sender, EventArgs e)
         {
-            List<int> ids = smsTickedIDs(gvsmsReveived, "lsrtxtsmsReveivedID");
+            List<int> ids = Grid.CheckedIDs(gvsmsReveived, "lsrtxtsmsReveivedID");
             if (ids.Count == 0)
             {
                 MessageBox.Show("请先勾选要删除的短信", "提示信息");
@@ -248,7 +234,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsbtnsmsReveivedDel_Click(object sender, EventArgs e)
         {
-            List<int> ids = smsTickedIDs(gvsmsReveived, "lsrtxtsmsReveivedID");
+            List<int> ids = Grid.CheckedIDs(gvsmsReveived, "lsrtxtsmsReveivedID");
             if (ids.Count == 0)
             {
                 MessageBox.Show("请先勾选要删除的短信", "提示信息");

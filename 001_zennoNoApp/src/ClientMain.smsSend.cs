@@ -122,7 +122,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsbtnsmsSendDel_Click(object sender, EventArgs e)
         {
-            List<int> ids = smsTickedIDs(gvsmsSend, "lsstxtsmsSendID");
+            List<int> ids = Grid.CheckedIDs(gvsmsSend, "lsstxtsmsSendID");
             if (ids.Count == 0)
             {
                 MessageBox.Show("请先勾选要删除的短信", "提示信息");
