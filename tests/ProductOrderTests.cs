@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Xunit;
 using zennoNo.App;
 using zennoNo.App.ProductForm;
+using zennoNo.App.SMSForm;
 using BLL = zennoNo.BLL;
 using Model = zennoNo.Model;
 
@@ -198,25 +199,31 @@ namespace zennoNo.Tests
             Assert.Same(Opened<OrderAdd>(), add);
             Assert.Contains("已有一个订单正在编辑", Click(main, "tsbtnOderAdd_Click")[0]);
             Get<TextBox>(add, "txtOrderNo").Text = tag + "N1";
+            Get<ComboBox>(add, "dropStep").SelectedItem = "打包出库";
             Click(add, "tsOrderProeuctAdd_Click");
             Assert.False(add.Visible);
             SaveProductRow(p1, 3);
             Assert.True(add.Visible);
             Assert.Equal("30", Get<TextBox>(add, "txtTotalPrice").Text.Split('.')[0]);
-            Assert.Contains("保存成功", Click(add, "btnSave_Click")[0]);
+            // a number saved in 服务配置 is used by the next message without a restart
+            string[] old = { ClientMain.SMSSetting("Port1Tel"), ClientMain.SMSSetting("SMSGateFolder"), ClientMain.SMSSetting("SMSGatePort") };
+            SMSConfig.SaveSettings("13900000000", old[1], old[2]);
+            try { Assert.Contains("保存成功", Click(add, "btnSave_Click")[0]); }
+            finally { SMSConfig.SaveSettings(old[0], old[1], old[2]); }
 
             Model.Order order = new BLL.Order().GetModel(new BLL.Order().GetMaxId());
-            Assert.Equal(tag + "N1", order.OrderNo);
+            Assert.Equal(tag + "N1/打包出库", order.OrderNo + "/" + order.Step);
             Assert.Equal(1, Rows(order.OrderID.Value).Rows.Count);
             Assert.Null(ProductOrderAdd.arrTmpOrderList);
             DataTable sms = new BLL.smsSend().GetList(new Model.smsSend { OrderID = order.OrderID });
-            Assert.Equal(tag + "订单" + tag + "N1已收到，咨询", sms.Rows[0]["Content"]);
+            Assert.Equal(tag + "订单" + tag + "N1已收到，咨询13900000000", sms.Rows[0]["Content"]);
             Assert.Equal(new List<int> { order.OrderID.Value }, Ids(Get<DataGridView>(main, "gvOrder")));
 
             // reopened: its row and total; a second row of a saved order is written at once
             Choose(Get<DataGridView>(main, "gvOrder"), order.OrderID.Value);
             Click(main, "tsOrderEdit_Click");
             OrderAdd edit = ClientMain.OrderAddForm;
+            Assert.Equal("打包出库", Get<ComboBox>(edit, "dropStep").SelectedItem);
             Assert.Equal(1, Get<DataGridView>(edit, "gvProductOrder").Rows.Count);
             Click(edit, "tsOrderProeuctAdd_Click");
             SaveProductRow(p2, 2);
@@ -224,6 +231,25 @@ namespace zennoNo.Tests
             Assert.Equal(2, Get<DataGridView>(edit, "gvProductOrder").Rows.Count);
             Assert.Equal(35m, decimal.Parse(Get<TextBox>(edit, "txtTotalPrice").Text));
             Assert.Equal(35m, new BLL.Order().GetModel(order.OrderID.Value).TotalPrice);
+        }
+
+        [Fact]
+        public void StatusChangesAddToTheHistoryAndQueueTheirTemplates()
+        {
+            new BLL.SMSTemplate().Add(new Model.SMSTemplate { Name = tag, Content = tag + "发货", Condition = "[订单状态修改-发货中]", IsPass = 1 });
+            new BLL.SMSTemplate().Add(new Model.SMSTemplate { Name = tag, Content = tag + "签收", Condition = "[订单状态修改-已签收]", IsPass = 1 });
+            new BLL.Order().Add(new Model.Order { OrderNo = tag + "S", MemberID = 1, ClientID = 0, ClientLinkmanID = 0, TotalPrice = 0, Step = "备货中", ManageHistory = "" });
+            int o = new BLL.Order().GetMaxId();
+            foreach (string step in new[] { "打包出库", "签收入库" })
+            {
+                main.ShowOrderAdd(o, 0);
+                Get<ComboBox>(ClientMain.OrderAddForm, "dropStep").SelectedItem = step;
+                Click(ClientMain.OrderAddForm, "btnSave_Click");
+            }
+            string[] history = new BLL.Order().GetModel(o).ManageHistory.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { "从备货中更新到打包出库", "从打包出库更新到签收入库" }, history.Select(h => h.Substring(h.IndexOf("从"))));
+            DataTable sms = new BLL.smsSend().GetList(new Model.smsSend { OrderID = o });
+            Assert.Equal(new[] { tag + "发货", tag + "签收" }, sms.Rows.Cast<DataRow>().Select(r => r["Content"].ToString()).OrderBy(c => c, StringComparer.Ordinal));
         }
 
         [Fact]

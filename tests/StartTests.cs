@@ -162,10 +162,16 @@ namespace zennoNo.Tests
             int orderID = new BLL.Order().GetInt("OrderID", "OrderNo", "X2026001");
             Assert.Equal(2, new BLL.OrderProduct().GetInt("ProductNum", "OrderID", orderID));
             Assert.True(new BLL.ClientLinkman().Exists(new Model.ClientLinkman { Name = "导入联系人", Mobile = "13900000001" }));
+            // the second row's total cell is empty: it does not take the first row's 99.5
+            Assert.Equal(0m, new BLL.Order().GetModel(new BLL.Order().GetInt("OrderID", "OrderNo", "X2026002")).TotalPrice);
 
             TestUi.Field<TextBox>(op, "txtClientLinkmanPath").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "contacts.xls");
+            // the sheet lists 表格联系人 twice and is imported twice: each contact is stored once
+            TestUi.Answer(DialogResult.OK, () => TestUi.Click(op, "btnClientLinkmanPutin_Click"));
             TestUi.Answer(DialogResult.OK, () => TestUi.Click(op, "btnClientLinkmanPutin_Click"));
             Assert.True(new BLL.ClientLinkman().Exists(new Model.ClientLinkman { Name = "表格联系人", Phone = "010-1234" }));
+            Assert.Equal(new[] { 1, 1 }, new[] { "表格联系人", "表格联系人2" }.Select(n => new BLL.ClientLinkman().GetList(new Model.ClientLinkman { Name = n }).Rows.Count));
+            Assert.Equal("导入客户2", new BLL.Client().GetModel(new BLL.Client().GetInt("ClientID", "Name", "导入客户2")).SimName);
             op.Close();
         }
     }

@@ -89,9 +89,6 @@ namespace zennoNo.App
         /// <param name="e"></param>
         private void btnOrderPutin_Click(object sender, EventArgs e)
         {
-            // One order object is reused for every row, so a field that is not assigned for a row
-            // keeps the value from the row before.
-            Model.Order mOrder = new Model.Order();
             BLL.Order bOrder = new BLL.Order();
             // The order sheet is read by column position, not by header: 0 order no., 1 client, 2
             // contact, 3 products, 4 step, 5 total, 6–10 receiver, 11 delivery date, 12–14
@@ -101,6 +98,7 @@ namespace zennoNo.App
             {
                 for (int i = 0; i < Dts.Rows.Count; i++)
                 {
+                    Model.Order mOrder = new Model.Order();
                     mOrder.OrderNo = Dts.Rows[i][0].ToString();
 
                     //客户名称
@@ -258,7 +256,6 @@ namespace zennoNo.App
         private void btnClientLinkmanPutin_Click(object sender, EventArgs e)
         {
             BLL.ClientLinkman bClientLinkman = new BLL.ClientLinkman();
-            Model.ClientLinkman mClientLinkman = new Model.ClientLinkman();
             // The contact sheet is read by position: 0 client, 1 contact name, 2 contact group, 3
             // department, 4 job, 5 sex, 6 phone, 7 QQ, 8 MSN, 9 email, 10 address, 11 remark.
             DataTable Dts = LoadDataFromExcel(txtClientLinkmanPath.Text);
@@ -266,7 +263,7 @@ namespace zennoNo.App
             {
                 for (int i = 0; i < Dts.Rows.Count; i++)
                 {
-
+                    Model.ClientLinkman mClientLinkman = new Model.ClientLinkman();
                     int ClientID = 0;
                     if (!string.IsNullOrEmpty(Dts.Rows[i][0].ToString()))
                     {
@@ -275,9 +272,8 @@ namespace zennoNo.App
                         ClientID = bClient.GetInt("ClientID", "Name", Dts.Rows[i][0].ToString());
                         if (ClientID == 0)
                         {
-                            // Unlike the order import, a client created here gets only a Name, and
-                            // SimName is not set.
                             mClient.Name = Dts.Rows[i][0].ToString();
+                            mClient.SimName = Dts.Rows[i][0].ToString();
                             bClient.Add(mClient);
                             ClientID = bClient.GetMaxId();
                         }

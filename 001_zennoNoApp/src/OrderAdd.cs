@@ -912,21 +912,18 @@ namespace zennoNo.App
 
                 model.OrderID = ClientMain.OrderID;
                 // Status history and notifications only apply when the chosen step differs from
-                // the step loaded in LoadData; ostep is empty for a new order.
+                // the step loaded in LoadData.
                 if (dropStep.SelectedItem.ToString() != ostep)
                 {
                     
                     model.Step = dropStep.SelectedItem.ToString();
-                    // model is a fresh object here, so ManageHistory starts from its default value
-                    // and the entry is built from this change alone rather than appended to the
-                    // history shown in the form.
-                    model.ManageHistory = model.ManageHistory + "员工:" + AdminLogin.member.Name + "于" + System.DateTime.Now.ToString() + "把订单从" + ostep + "更新到" + dropStep.SelectedItem.ToString() + "\r\n";
+                    model.ManageHistory = txtManageHistory.Text + "员工:" + AdminLogin.member.Name + "于" + System.DateTime.Now.ToString() + "把订单从" + ostep + "更新到" + dropStep.SelectedItem.ToString() + "\r\n";
                     //send sms
-                    if (model.Step == "发货中")
+                    if (model.Step == "打包出库")
                     {
                         smsTemplateOrder("[订单状态修改-发货中]", model);
                     }
-                    else if (model.Step == "已签收")
+                    else if (model.Step == "签收入库")
                     {
                         smsTemplateOrder("[订单状态修改-已签收]", model);
                     }
@@ -939,6 +936,7 @@ namespace zennoNo.App
             else
             {
                 model.MemberID = AdminLogin.member.MemberID.Value;
+                model.Step = dropStep.SelectedItem.ToString();
                 // A new order is saved only if no stored order has the same number; single quotes
                 // are doubled because the number is placed inside a quoted condition string.
                 if (bll.GetCount(null, null, " AND OrderNo='" + txtOrderNo.Text.Replace("'", "''") + "'") == 0)
@@ -1039,7 +1037,7 @@ namespace zennoNo.App
                         // BuyerPhone, which holds the receiver name typed into txttmpName.
                         modelsse.Content = dtSMSTemplate.Rows[i]["Content"].ToString().Replace("[订单号]", model.OrderNo).Replace("[订单下单时间]", model.OrderDate.ToString()).Replace("[订单总价]", model.TotalPrice.Value.ToString()).
                             Replace("[订单状态]", model.Step).Replace("[订单配送时间]", model.ShipDate.ToString()).Replace("[订单到达时间]", model.ReceiverDate.ToString()).
-                            Replace("[订单物流公司]", model.ShipComp).Replace("[订单物流单号]", model.ShipNo).Replace("[签收人]", model.BuyerPhone).Replace("[本机号码]", System.Configuration.ConfigurationManager.AppSettings["Port1Tel"].ToString());
+                            Replace("[订单物流公司]", model.ShipComp).Replace("[订单物流单号]", model.ShipNo).Replace("[签收人]", model.BuyerPhone).Replace("[本机号码]", ClientMain.SMSSetting("Port1Tel"));
                         modelsse.MemberID = AdminLogin.member.MemberID.Value;
                         modelsse.Port = 1;
                         modelsse.SendDate = DateTime.Now;
