@@ -86,7 +86,7 @@ namespace zennoNo.Tests
         [Fact]
         public void ListsPageAndRightClickSelectsRowAndOpensMenu()
         {
-            var tabs = new[] { new[] { "gvClient", "PagerClient", "cmsClient" }, new[] { "gvClientLinkman", "PagerClientLinkman", "cmsClientLinkman" }, new[] { "gvMember", "PagerMember", "cmsMember" } };
+            var tabs = new[] { new[] { "gvClient", "PagerClient", "cmsClient", "bvClient" }, new[] { "gvClientLinkman", "PagerClientLinkman", "cmsClientLinkman", "bvClientLinkman" }, new[] { "gvMember", "PagerMember", "cmsMember", "bvMember" } };
             for (int i = 0; i < 3; i++) { Client("c" + i); Linkman("l" + i); Member("m" + i); }
             foreach (string[] t in tabs) Get<CutPager>(main, t[1]).PageSize = 2;
             main.BindClientArea();
@@ -97,6 +97,7 @@ namespace zennoNo.Tests
                 Assert.Equal(2, Ids(t[0]).Count);
                 pager.GoTo(2);
                 Assert.Single(Ids(t[0]));
+                Assert.Equal(1, Get<BindingNavigator>(main, t[3]).BindingSource.Count);
 
                 DataGridView gv = Get<DataGridView>(main, t[0]);
                 pager.GoTo(1);
@@ -323,6 +324,7 @@ namespace zennoNo.Tests
             Click(f, "btnEdit_Click");
             Assert.Equal(tag + "改", new BLL.ClientLinkmanClass().GetString("Name", id));
             Assert.Contains(tag + "改", Get<ToolStripComboBox>(main, "tsdropClientLinkmanClassID").ComboBox.Items.Cast<object>().Select(o => o.ToString()));
+            Assert.Contains(tag + "改", Get<ComboBox>(main, "dropSMSClientLinkmanLClassID").Items.Cast<object>().Select(o => o.ToString()));
 
             Linkman("a", classID: id);
             Select(lb, tag + "改");

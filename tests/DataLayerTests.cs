@@ -89,6 +89,9 @@ namespace zennoNo.Tests
 
             Assert.Equal(1, (int)bll.Delete(id));
             Assert.Null(bll.GetModel(id));
+            // like SQL Server and Access, a deleted row's id is not handed to the next row
+            bll.Add(model);
+            Assert.True((int)bll.GetMaxId() > id);
         }
     
         [Theory]

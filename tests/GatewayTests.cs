@@ -66,6 +66,7 @@ namespace zennoNo.Tests
             AddLinkman("乙", t[2], cls);
             new BLL.Member().Add(new Model.Member { Name = "s" + t[5], RealName = "丙", Password = "x", ClassID = mcls, Mobile = t[5], IsPass = 1 });
             main.BindSMSBatArea();
+            main.BindDropClientLinkmanClass();
 
             Type(main, t[0]);
             TestUi.Field<ComboBox>(main, "dropSMSClientLinkmanLClassID").SelectedValue = cls.ToString();
@@ -107,6 +108,17 @@ namespace zennoNo.Tests
             var items = TestUi.Field<ListBox>(main, "lbSMSList").Items.Cast<string>().ToArray();
             Assert.Equal(new[] { "张_三_" + contact + "_2030-01-02 03:04:05_3", "李四_" + staff + "_2030-01-02 03:04:05_3", "未知_" + unknown + "_2030-01-02 03:04:05_3" }, items);
             Assert.Equal(new[] { "张_三", contact, "2030-01-02 03:04:05", "3" }, ClientMain.SplitSMSEntry(items[0]));
+
+            // ">>" removes exactly the picked entries: the 1st and 4th of five
+            Type(main, Tel());
+            Type(main, Tel());
+            var queue = TestUi.Field<ListBox>(main, "lbSMSList");
+            string[] all = queue.Items.Cast<string>().ToArray();
+            queue.ClearSelected();
+            queue.SetSelected(0, true);
+            queue.SetSelected(3, true);
+            TestUi.Click(main, "btnSMSDelList_Click");
+            Assert.Equal(new[] { all[1], all[2], all[4] }, queue.Items.Cast<string>());
         }
 
         [Fact]
@@ -149,6 +161,9 @@ namespace zennoNo.Tests
                     bSend.Add(new Model.smsSend { Tel = s.Item1, Content = "内容" + s.Item1, AddDate = DateTime.Now, SendDate = DateTime.Now.AddSeconds(s.Item2), Status = "待发送", Port = s.Item3, MemberID = 1, IsDel = 0 });
                 }
                 int linkmanID = AddLinkman("收信人", known, 0, 5);
+                // a reply belongs to the order of the latest message sent to that number that has one
+                bSend.Add(new Model.smsSend { Tel = known, Content = "订单短信", Status = "已发送", Port = 7, OrderID = 42, IsDel = 0 });
+                bSend.Add(new Model.smsSend { Tel = known, Content = "普通短信", Status = "已发送", Port = 7, OrderID = 0, IsDel = 0 });
                 File.WriteAllLines(Path.Combine(dir, "inbox.txt"), new[] { known + ",第一条,有逗号", stranger + ",第二条" });
 
                 TestUi.Click(new ClientMain(), "tsmsReveieved_Tick"); // another window's timer leaves the device alone
@@ -162,8 +177,15 @@ namespace zennoNo.Tests
                 var bRev = new BLL.smsReveived();
                 DataRow r1 = bRev.GetList(new Model.smsReveived { Tel = known }).Rows.Cast<DataRow>().Single();
                 DataRow r2 = bRev.GetList(new Model.smsReveived { Tel = stranger }).Rows.Cast<DataRow>().Single();
-                Assert.Equal("第一条,有逗号|未读|7|0|0|" + linkmanID + "|5", string.Join("|", new[] { "Content", "Status", "Port", "IsDel", "IsLock", "ClientLinkmanID", "MemberID" }.Select(c => r1[c].ToString())));
-                Assert.Equal("0|0", r2["ClientLinkmanID"] + "|" + r2["MemberID"]);
+                Assert.Equal("第一条,有逗号|未读|7|0|0|" + linkmanID + "|5|42", string.Join("|", new[] { "Content", "Status", "Port", "IsDel", "IsLock", "ClientLinkmanID", "MemberID", "OrderID" }.Select(c => r1[c].ToString())));
+                Assert.Equal("0|0|0", r2["ClientLinkmanID"] + "|" + r2["MemberID"] + "|" + r2["OrderID"]);
+
+                // a tick that only queues still shows the new status in the sent list
+                string queued = Tel();
+                bSend.Add(new Model.smsSend { Tel = queued, Content = "定时", AddDate = DateTime.Now, SendDate = DateTime.Now.AddDays(1), Status = "待发送", Port = 7, MemberID = 1, IsDel = 0 });
+                TestUi.Field<ToolStripTextBox>(main, "tstxtsmsSendKey").Text = queued;
+                TestUi.Click(main, "tsmsReveieved_Tick");
+                Assert.Equal("队列中", TestUi.Field<DataGridView>(main, "gvsmsSend").Rows.Cast<DataGridViewRow>().Single().Cells["lsstxtStatus"].Value);
             }
             finally
             {

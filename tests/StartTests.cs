@@ -28,6 +28,11 @@ namespace zennoNo.Tests
             Assert.Equal(21, AdminLogin.CheckLogin("admin", "admin").ClassID);
             Assert.Null(AdminLogin.CheckLogin("admin", "wrong"));
             Assert.Null(AdminLogin.CheckLogin("", ""));
+            // staff saved with 启用 unticked (IsPass 0) are refused until it is ticked again
+            new BLL.Member().Add(new Model.Member { Name = "停用", ClassID = 22, Password = "1", IsPass = 0 });
+            Assert.Null(AdminLogin.CheckLogin("停用", "1"));
+            new BLL.Member().Update("IsPass", 1, "Name", "停用");
+            Assert.NotNull(AdminLogin.CheckLogin("停用", "1"));
             var login = new AdminLogin();
             TestUi.Field<TextBox>(login, "txtName").Text = "admin";
             TestUi.Field<TextBox>(login, "txtPassword").Text = "wrong";
@@ -82,10 +87,9 @@ namespace zennoNo.Tests
         [Fact]
         public void TrayClickRestoresTheHiddenWindow()
         {
-            // Xvfb has no window manager to minimize a window, so the window starts hidden in the tray.
+            // Xvfb has no window manager to minimize a window: it starts minimized and hidden
             ClientMain main = Start();
-            main.Show();
-            main.Hide();
+            main.WindowState = FormWindowState.Minimized;
             TestUi.Click(main, "nfcClientMain_Click");
             Assert.True(main.Visible);
             Assert.Equal(FormWindowState.Normal, main.WindowState);

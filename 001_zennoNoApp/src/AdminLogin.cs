@@ -35,7 +35,7 @@ namespace zennoNo.App
                 return null;
             }
             BLL.Member bll = new BLL.Member();
-            DataTable dt = bll.GetList(new Model.Member { Name = name, Password = password });
+            DataTable dt = bll.GetList(new Model.Member { Name = name, Password = password, IsPass = 1 });
             if (dt.Rows.Count == 0)
             {
                 return null;

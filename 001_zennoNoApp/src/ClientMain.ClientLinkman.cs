@@ -24,19 +24,19 @@ namespace zennoNo.App
             BLL.ClientLinkman bll = new BLL.ClientLinkman();
             PagerClientLinkman.RecordCount = bll.GetCount(model, key, null);
             if (PagerClientLinkman.PageIndex > PagerClientLinkman.PageCount) PagerClientLinkman.PageIndex = PagerClientLinkman.PageCount;
-            gvClientLinkman.AutoGenerateColumns = false;
-            gvClientLinkman.DataSource = bll.GetList(model, null, key, null, null, (PagerClientLinkman.PageIndex - 1) * PagerClientLinkman.PageSize, PagerClientLinkman.PageSize, true);
+            Grid.Bind(gvClientLinkman, bvClientLinkman, bll.GetList(model, null, key, null, null, (PagerClientLinkman.PageIndex - 1) * PagerClientLinkman.PageSize, PagerClientLinkman.PageSize, true));
 
             Grid.ShowFilter(tsClientLinkmanDelClientID, "客户:", ClientLinkmanList_ClientID, new BLL.Client().GetString("Name", ClientLinkmanList_ClientID));
             Grid.ShowFilter(tsClientLinkmanDelMemberID, "员工:", IsAdmin ? ClientLinkmanList_MemberID : 0, new BLL.Member().GetString("Name", ClientLinkmanList_MemberID));
         }
 
         /// <summary>
-        /// 联系人列表的分类下拉框（全部=不筛选）；分类改动后重新绑定
+        /// 联系人列表和短信群发页的分类下拉框（全部=不筛选）；分类改动后重新绑定
         /// </summary>
         public void BindDropClientLinkmanClass()
         {
             ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList(), "Name", "ClientLinkmanClassID", tsdropClientLinkmanClassID.ComboBox, "全部", "0", null);
+            ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList(), "Name", "ClientLinkmanClassID", dropSMSClientLinkmanLClassID, "全部", "0", null);
         }
 
         /// <summary>

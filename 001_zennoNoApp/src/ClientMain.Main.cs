@@ -191,8 +191,8 @@ namespace zennoNo.App
 
         private void nfcClientMain_Click(object sender, EventArgs e)
         {
-            Show();
             WindowState = FormWindowState.Normal;
+            Show();
             Activate();
         }
 

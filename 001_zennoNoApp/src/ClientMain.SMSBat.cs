@@ -33,11 +33,10 @@ namespace zennoNo.App
         }
 
         /// <summary>
-        /// 填充短信群发页的下拉框（联系人分类、员工分类、设备端口）
+        /// 填充短信群发页的下拉框（员工分类、设备端口；联系人分类见BindDropClientLinkmanClass）
         /// </summary>
         public void BindSMSBatArea()
         {
-            ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList(), "Name", "ClientLinkmanClassID", dropSMSClientLinkmanLClassID, "全部", "0", null);
             ControlBind.BindDropCS(new BLL.MemberClass().GetList(), "Name", "MemberClassID", dropSMSMemberClassID, "全部", "0", null);
             dropSMSPort.DropDownStyle = ComboBoxStyle.DropDownList;
             dropSMSPort.SelectedIndex = Math.Max(0, dropSMSPort.Items.IndexOf(SMSSetting("SMSGatePort")));
@@ -175,9 +174,11 @@ namespace zennoNo.App
                 ShowSMSMessage("请在队列中选择要移除的号码！");
                 return;
             }
-            while (lbSMSList.SelectedItems.Count > 0)
+            int[] picked = new int[lbSMSList.SelectedIndices.Count];
+            lbSMSList.SelectedIndices.CopyTo(picked, 0);
+            for (int i = picked.Length - 1; i >= 0; i--)
             {
-                lbSMSList.Items.Remove(lbSMSList.SelectedItems[0]);
+                lbSMSList.Items.RemoveAt(picked[i]);
             }
         }
 
@@ -323,8 +324,9 @@ namespace zennoNo.App
             }
 
             BLL.smsSend bsmsSend = new BLL.smsSend();
+            // 改动的行：排进队列的和发出的
+            int changed = bsmsSend.GetList(new Model.smsSend { Status = "待发送", Port = port }).Rows.Count;
             bsmsSend.C_Update(port);
-            int sent = 0;
             foreach (DataRow r in bsmsSend.GetList(new Model.smsSend { Status = "队列中", Port = port, IsDel = 0 }).Rows)
             {
                 DateTime sendDate;
@@ -334,7 +336,7 @@ namespace zennoNo.App
                 }
                 smsGate.Send(r["Tel"].ToString(), r["Content"].ToString());
                 bsmsSend.C_Update(DateTime.Now.ToString(), Filter.ToInt(r["smsSendID"]));
-                sent++;
+                changed++;
             }
 
             BLL.smsReveived bsmsReveived = new BLL.smsReveived();
@@ -353,12 +355,14 @@ namespace zennoNo.App
                     IsDel = 0,
                     IsLock = 0,
                     ClientLinkmanID = r == null ? 0 : Filter.ToInt(r["ClientLinkManID"]),
-                    MemberID = r == null ? 0 : Filter.ToInt(r["MemberID"])
+                    MemberID = r == null ? 0 : Filter.ToInt(r["MemberID"]),
+                    // 回复的是最近发给这个号码的、有订单的短信
+                    OrderID = bsmsSend.GetInt("OrderID", new Model.smsSend { Tel = m[0], Status = "已发送" }, null, " AND [smsSend].[OrderID]<>0", "[smsSend].[smsSendID] DESC")
                 });
                 received++;
             }
 
-            if (sent > 0) BindsmsSendList();
+            if (changed > 0) BindsmsSendList();
             if (received > 0)
             {
                 nfcClientMain.Visible = true;

@@ -1,8 +1,9 @@
 // Stand-in for SQL Server and the Jet engine (Access): a DbProviderFactory registered in App.config
 // whose connection, command and data adapter hand the work to SQLite through Mono.Data.Sqlite.
 // It translates only what SQLite lacks of the SQL the DALs and the schema send: SELECT TOP n,
-// int IDENTITY(1,1) and datetime columns (kept as text). A database file that does not exist yet
-// is made from the schema script that the connection string names (Schema=...).
+// int IDENTITY(1,1) PRIMARY KEY (as AUTOINCREMENT) and datetime columns (kept as text). A
+// database file that does not exist yet is made from the schema script that the connection
+// string names (Schema=...).
 using System;
 using System.Data;
 using System.Data.Common;
@@ -141,7 +142,8 @@ namespace DbStandIn
             if (sql == null) return null;
             if (Regex.IsMatch(sql, @"\bCREATE\s+TABLE\b", RegexOptions.IgnoreCase))
             {
-                sql = Regex.Replace(sql, @"\bint\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)", "INTEGER", RegexOptions.IgnoreCase);
+                // AUTOINCREMENT: like SQL Server and Access, SQLite then never hands a deleted row's id on
+                sql = Regex.Replace(sql, @"\bint\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)\s+PRIMARY\s+KEY\b", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
                 sql = Regex.Replace(sql, @"\bdatetime\b", "text", RegexOptions.IgnoreCase);
             }
             Match m;
