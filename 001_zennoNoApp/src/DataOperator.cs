@@ -17,6 +17,8 @@ namespace zennoNo.App
         private ClientMain cClientMain = new ClientMain();
         public DataOperator(ClientMain fClientMain)
         {
+            // 占位的ClientMain没有显示过，不释放的话Mono的终结器会在别的线程排版它的工具栏而崩溃
+            cClientMain.Dispose();
             cClientMain = fClientMain;
             InitializeComponent();
         }

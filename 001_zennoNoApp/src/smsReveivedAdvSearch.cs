@@ -12,6 +12,8 @@ namespace zennoNo.App
 
         public smsReveivedAdvSearch(ClientMain fClientMain)
         {
+            // 占位的ClientMain没有显示过，不释放的话Mono的终结器会在别的线程排版它的工具栏而崩溃
+            cClientMain.Dispose();
             // Keep the caller's main form so the list refresh below updates the window the user
             // sees, not the instance made by the field initializer.
             cClientMain = fClientMain;
