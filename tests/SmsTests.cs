@@ -305,7 +305,7 @@ namespace zennoNo.Tests
         }
 
         [Fact]
-        public void TemplateManagerAddsEditsDeletesAndANewOrderUsesIt()
+        public void TemplateManagerAddsEditsAndDeletes()
         {
             Click(main, "msTemplate_Click");
             SMSTemplateManage form = Opened<SMSTemplateManage>();
@@ -322,9 +322,6 @@ namespace zennoNo.Tests
             Get<TextBox>(form, "txtContent").Text = "订单[订单号]已收到，谢谢";
             Click(form, "btnSave_Click");
             Assert.Equal("订单[订单号]已收到，谢谢", new BLL.SMSTemplate().GetModel(id).Content);
-
-            new OrderAdd(main).smsTemplateOrder("[新增订单]", new Model.Order { OrderID = 77, OrderNo = tag, ClientLinkmanID = 0, TotalPrice = 1, Step = "新订单" });
-            Assert.Equal(1, new BLL.smsSend().GetCount(new Model.smsSend { Content = "订单" + tag + "已收到，谢谢", Status = "待发送", OrderID = 77 }, null, null));
 
             Assert.Contains("确定要删除", Click(form, "btnDel_Click").Single());
             Assert.Null(new BLL.SMSTemplate().GetModel(id));

@@ -42,10 +42,8 @@ namespace zennoNo.App
             }
             Grid.Bind(gvOrder, bvOrder, bll.GetList(model, null, key, null, null, (PagerOrder.PageIndex - 1) * PagerOrder.PageSize, PagerOrder.PageSize, true));
 
-            tsbtnOrderDelClientLinkmanID.Visible = OrderList_ClientLinkmanID != 0;
-            tsbtnOrderDelClientLinkmanID.Text = "当前联系人:" + (OrderList_ClientLinkmanID != 0 ? new BLL.ClientLinkman().GetString("Name", OrderList_ClientLinkmanID) : "");
-            tsbtnOrderDelMemberID.Visible = OrderList_MemberID != 0;
-            tsbtnOrderDelMemberID.Text = "当前员工:" + (OrderList_MemberID != 0 ? new BLL.Member().GetString("Name", OrderList_MemberID) : "");
+            Grid.ShowFilter(tsbtnOrderDelClientLinkmanID, "当前联系人:", OrderList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", OrderList_ClientLinkmanID));
+            Grid.ShowFilter(tsbtnOrderDelMemberID, "当前员工:", OrderList_MemberID, new BLL.Member().GetString("Name", OrderList_MemberID));
         }
 
         /// <summary>

@@ -40,8 +40,8 @@ namespace zennoNo.App
             }
             Grid.Bind(gvProduct, bvProduct, bll.GetList(model, null, key, null, null, (PagerProduct.PageIndex - 1) * PagerProduct.PageSize, PagerProduct.PageSize, true));
 
-            tsbtnProductDelOrderID.Visible = tsProductAddProductOrder.Visible = ProductList_OrderID != 0;
-            tsbtnProductDelOrderID.Text = "当前订单:" + (ProductList_OrderID != 0 ? new BLL.Order().GetString("OrderNo", ProductList_OrderID) : "");
+            Grid.ShowFilter(tsbtnProductDelOrderID, "当前订单:", ProductList_OrderID, new BLL.Order().GetString("OrderNo", ProductList_OrderID));
+            tsProductAddProductOrder.Visible = ProductList_OrderID != 0;
         }
 
         public string GetProductName(int ProductID)

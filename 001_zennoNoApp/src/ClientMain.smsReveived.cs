@@ -52,35 +52,14 @@ namespace zennoNo.App
                 "ReadDate", smsReveivedList_ReadDateOP, smsReveivedList_ReadDateED);
             PagersmsReveived.RecordCount = bll.GetCount(model, key, include);
             if (PagersmsReveived.PageIndex > PagersmsReveived.PageCount) PagersmsReveived.PageIndex = PagersmsReveived.PageCount;
-            smsBind(gvsmsReveived, bvsmsReveived, bll.GetList(model, null, key, include, null, (PagersmsReveived.PageIndex - 1) * PagersmsReveived.PageSize, PagersmsReveived.PageSize, true));
+            Grid.Bind(gvsmsReveived, bvsmsReveived, bll.GetList(model, null, key, include, null, (PagersmsReveived.PageIndex - 1) * PagersmsReveived.PageSize, PagersmsReveived.PageSize, true));
 
-            smsShowFilter(tsbtnsmsReveivedDelClientLinkmanID, "联系人:", smsReveivedList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsReveivedList_ClientLinkmanID));
-            smsShowFilter(tsbtnsmsReveivedDelMemberID, "员工:", IsAdmin ? smsReveivedList_MemberID : 0, new BLL.Member().GetString("Name", smsReveivedList_MemberID));
-            smsShowFilter(tsbtnsmsReveivedDelOrderID, "订单:", smsReveivedList_OrderID, new BLL.Order().GetString("OrderNo", smsReveivedList_OrderID));
-            smsShowFilter(tsbtnsmsReveivedDelClientLinkmanClassID, "联系人分类:", smsReveivedList_ClientLinkmanClassID, new BLL.ClientLinkmanClass().GetString("Name", smsReveivedList_ClientLinkmanClassID));
+            Grid.ShowFilter(tsbtnsmsReveivedDelClientLinkmanID, "联系人:", smsReveivedList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsReveivedList_ClientLinkmanID));
+            Grid.ShowFilter(tsbtnsmsReveivedDelMemberID, "员工:", IsAdmin ? smsReveivedList_MemberID : 0, new BLL.Member().GetString("Name", smsReveivedList_MemberID));
+            Grid.ShowFilter(tsbtnsmsReveivedDelOrderID, "订单:", smsReveivedList_OrderID, new BLL.Order().GetString("OrderNo", smsReveivedList_OrderID));
+            Grid.ShowFilter(tsbtnsmsReveivedDelClientLinkmanClassID, "联系人分类:", smsReveivedList_ClientLinkmanClassID, new BLL.ClientLinkmanClass().GetString("Name", smsReveivedList_ClientLinkmanClassID));
             tsbtnsmsReveivedDelReal.Visible = tsbtnsmsReveivedClose.Visible = smsReveivedBin;
             tsbtnsmsReveivedDel.Visible = !smsReveivedBin;
-        }
-
-        /// <summary>
-        /// 表格和它的导航条绑定同一页数据
-        /// </summary>
-        private static void smsBind(DataGridView gv, BindingNavigator bv, DataTable dt)
-        {
-            BindingSource bs = new BindingSource();
-            bs.DataSource = dt;
-            bv.BindingSource = bs;
-            gv.AutoGenerateColumns = false;
-            gv.DataSource = bs;
-        }
-
-        /// <summary>
-        /// 过滤按钮：有条件时显示“名称:值”，点击清除
-        /// </summary>
-        private static void smsShowFilter(ToolStripButton btn, string title, int id, string name)
-        {
-            btn.Visible = id > 0;
-            btn.Text = title + name;
         }
 
         /// <summary>
@@ -217,16 +196,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsbtnsmsReveivedDelReal_Click(object sender, EventArgs e)
         {
-            List<int> ids = Grid.CheckedIDs(gvsmsReveived, "lsrtxtsmsReveivedID");
-            if (ids.Count == 0)
-            {
-                MessageBox.Show("请先勾选要删除的短信", "提示信息");
-                return;
-            }
-            if (MessageBox.Show("确定要彻底删除选中的" + ids.Count + "条短信吗？删除后不能恢复", "提示信息", MessageBoxButtons.OKCancel) != DialogResult.OK) return;
-            BLL.smsReveived bll = new BLL.smsReveived();
-            foreach (int id in ids) bll.Delete(id);
-            BindsmsReveivedList();
+            if (Grid.DeleteChecked(gvsmsReveived, "lsrtxtsmsReveivedID", "短信", id => new BLL.smsReveived().Delete(id))) BindsmsReveivedList();
         }
 
         /// <summary>

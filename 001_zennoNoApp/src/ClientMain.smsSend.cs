@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using zennoNo.App.SMSForm;
 using zennoNo.App.SMSLOG_SendForm;
@@ -28,11 +27,11 @@ namespace zennoNo.App
                 "SendDate", smsSendList_SendDateOP, smsSendList_SendDateED);
             PagersmsSend.RecordCount = bll.GetCount(model, key, include);
             if (PagersmsSend.PageIndex > PagersmsSend.PageCount) PagersmsSend.PageIndex = PagersmsSend.PageCount;
-            smsBind(gvsmsSend, bvsmsSend, bll.GetList(model, null, key, include, null, (PagersmsSend.PageIndex - 1) * PagersmsSend.PageSize, PagersmsSend.PageSize, true));
+            Grid.Bind(gvsmsSend, bvsmsSend, bll.GetList(model, null, key, include, null, (PagersmsSend.PageIndex - 1) * PagersmsSend.PageSize, PagersmsSend.PageSize, true));
 
-            smsShowFilter(tsbtnsmsSendDelClientLinkmanID, "联系人:", smsSendList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsSendList_ClientLinkmanID));
-            smsShowFilter(tsbtnsmsSendDelMemberID, "员工:", IsAdmin ? smsSendList_MemberID : 0, new BLL.Member().GetString("Name", smsSendList_MemberID));
-            smsShowFilter(tsbtnsmsSendDelOrderID, "订单:", smsSendList_OrderID, new BLL.Order().GetString("OrderNo", smsSendList_OrderID));
+            Grid.ShowFilter(tsbtnsmsSendDelClientLinkmanID, "联系人:", smsSendList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsSendList_ClientLinkmanID));
+            Grid.ShowFilter(tsbtnsmsSendDelMemberID, "员工:", IsAdmin ? smsSendList_MemberID : 0, new BLL.Member().GetString("Name", smsSendList_MemberID));
+            Grid.ShowFilter(tsbtnsmsSendDelOrderID, "订单:", smsSendList_OrderID, new BLL.Order().GetString("OrderNo", smsSendList_OrderID));
         }
 
         /// <summary>
@@ -122,16 +121,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsbtnsmsSendDel_Click(object sender, EventArgs e)
         {
-            List<int> ids = Grid.CheckedIDs(gvsmsSend, "lsstxtsmsSendID");
-            if (ids.Count == 0)
-            {
-                MessageBox.Show("请先勾选要删除的短信", "提示信息");
-                return;
-            }
-            if (MessageBox.Show("确定要删除选中的" + ids.Count + "条短信吗？", "提示信息", MessageBoxButtons.OKCancel) != DialogResult.OK) return;
-            BLL.smsSend bll = new BLL.smsSend();
-            foreach (int id in ids) bll.Delete(id);
-            BindsmsSendList();
+            if (Grid.DeleteChecked(gvsmsSend, "lsstxtsmsSendID", "短信", id => new BLL.smsSend().Delete(id))) BindsmsSendList();
         }
 
         private void tsbtnsmsSendGo_Click(object sender, EventArgs e)

@@ -55,10 +55,5 @@ namespace ShouYan_SmsGate7Lib
             }
             return list;
         }
-
-        public void Close()
-        {
-            Port = 0;
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using zennoNo.Common.PageHelper;
 using zennoNo.Common.StringHelper;
@@ -36,46 +35,24 @@ namespace zennoNo.App.ProductForm
         private void InitializeComponent()
         {
             SuspendLayout();
-            AutoScaleDimensions = new SizeF(6F, 12F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(530, 390);
-            txtName = AddField("名称：", new TextBox(), 0, 20);
-            dropClassID = AddField("分类：", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 1, 20);
-            txtNum = AddField("型号：", new TextBox(), 0, 55);
-            txtUnit = AddField("单位：", new TextBox(), 1, 55);
-            txtMarketPrice = AddField("市场价：", new TextBox { Text = "0" }, 0, 90);
-            txtMemberPrice = AddField("会员价：", new TextBox { Text = "0" }, 1, 90);
-            txtStorage = AddField("库存：", new TextBox { Text = "0" }, 0, 125);
-            txtWeight = AddField("重量：", new TextBox(), 1, 125);
-            txtStatus = AddField("状态：", new TextBox(), 0, 160);
-            txtIntro = AddField("简介：", new TextBox { Multiline = true, Size = new Size(415, 61) }, 0, 195);
-            txtRemark = AddField("备注：", new TextBox { Multiline = true, Size = new Size(415, 61) }, 0, 270);
-            btnSave = new Button { Name = "btnSave", Text = "保存", Location = new Point(92, 345), Size = new Size(75, 23) };
+            txtName = FormLayout.Field(this, "名称：", new TextBox(), 0, 0);
+            dropClassID = FormLayout.Field(this, "分类：", FormLayout.Drop(), 1, 0);
+            txtNum = FormLayout.Field(this, "型号：", new TextBox(), 0, 1);
+            txtUnit = FormLayout.Field(this, "单位：", new TextBox(), 1, 1);
+            txtMarketPrice = FormLayout.Field(this, "市场价：", new TextBox { Text = "0" }, 0, 2);
+            txtMemberPrice = FormLayout.Field(this, "会员价：", new TextBox { Text = "0" }, 1, 2);
+            txtStorage = FormLayout.Field(this, "库存：", new TextBox { Text = "0" }, 0, 3);
+            txtWeight = FormLayout.Field(this, "重量：", new TextBox(), 1, 3);
+            txtStatus = FormLayout.Field(this, "状态：", new TextBox(), 0, 4);
+            txtIntro = FormLayout.Field(this, "简介：", new TextBox(), 0, 5, 500, 3);
+            txtRemark = FormLayout.Field(this, "备注：", new TextBox(), 0, 8, 500, 3);
+            btnSave = new Button { Name = "btnSave" };
             btnSave.Click += new EventHandler(btnSave_Click);
-            Controls.Add(btnSave);
+            FormLayout.Setup(this, intProductID == 0 ? "添加产品" : "修改产品", btnSave, 11);
             Name = "ProductAdd";
-            Text = intProductID == 0 ? "添加产品" : "修改产品";
             ResumeLayout(false);
             PerformLayout();
             Load += new EventHandler(ProductAdd_Load);
-        }
-
-        /// <summary>
-        /// 放一个标签和控件：col 0在左、1在右，y为行位置
-        /// </summary>
-        private T AddField<T>(string label, T control, int col, int y) where T : Control
-        {
-            int x = col == 0 ? 92 : 357;
-            Label lb = new Label { Text = label, AutoSize = false, TextAlign = ContentAlignment.MiddleRight, Location = new Point(x - 87, y), Size = new Size(85, 21) };
-            control.Location = new Point(x, y);
-            TextBox txt = control as TextBox;
-            if (txt == null || !txt.Multiline)
-            {
-                control.Size = new Size(150, 21);
-            }
-            Controls.Add(lb);
-            Controls.Add(control);
-            return control;
         }
 
         private void ProductAdd_Load(object sender, EventArgs e)
