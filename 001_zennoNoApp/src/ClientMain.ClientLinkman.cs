@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using zennoNo.App.ClientLinkmanForm;
 using zennoNo.Common.PageHelper;
@@ -35,8 +36,9 @@ namespace zennoNo.App
         /// </summary>
         public void BindDropClientLinkmanClass()
         {
-            ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList(), "Name", "ClientLinkmanClassID", tsdropClientLinkmanClassID.ComboBox, "全部", "0", null);
-            ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList(), "Name", "ClientLinkmanClassID", dropSMSClientLinkmanLClassID, "全部", "0", null);
+            DataTable dt = new BLL.ClientLinkmanClass().GetList();
+            ControlBind.BindDropCS(dt, "Name", "ClientLinkmanClassID", tsdropClientLinkmanClassID.ComboBox, "全部", "0", null);
+            ControlBind.BindDropCS(dt, "Name", "ClientLinkmanClassID", dropSMSClientLinkmanLClassID, "全部", "0", null);
         }
 
         /// <summary>

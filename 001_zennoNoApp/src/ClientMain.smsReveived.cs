@@ -99,7 +99,7 @@ namespace zennoNo.App
 
         private int smsReveivedCurrentID()
         {
-            return Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtsmsReveivedID"));
+            return Grid.CurrentID(gvsmsReveived, "lsrtxtsmsReveivedID");
         }
 
         /// <summary>
@@ -115,18 +115,25 @@ namespace zennoNo.App
         }
 
         /// <summary>
+        /// 当前行短信的ID；没有当前行，或已被别人锁定（提示）时为0
+        /// </summary>
+        private int smsReveivedFreeID()
+        {
+            int id = smsReveivedCurrentID();
+            if (id == 0) return 0;
+            string locked = smsLockedByOther(new BLL.smsReveived().GetModel(id));
+            if (locked == null) return id;
+            MessageBox.Show(locked, "提示信息");
+            return 0;
+        }
+
+        /// <summary>
         /// 查看当前行的短信（已被别人锁定的不能查看）
         /// </summary>
         private void OpensmsReveived()
         {
-            int id = smsReveivedCurrentID();
+            int id = smsReveivedFreeID();
             if (id == 0) return;
-            string locked = smsLockedByOther(new BLL.smsReveived().GetModel(id));
-            if (locked != null)
-            {
-                MessageBox.Show(locked, "提示信息");
-                return;
-            }
             smsReveivedID = id;
             new smsReveivedView(this).Show();
         }
@@ -227,14 +234,8 @@ namespace zennoNo.App
         /// </summary>
         private void tssmsReveievedRead_Click(object sender, EventArgs e)
         {
-            int id = smsReveivedCurrentID();
+            int id = smsReveivedFreeID();
             if (id == 0) return;
-            string locked = smsLockedByOther(new BLL.smsReveived().GetModel(id));
-            if (locked != null)
-            {
-                MessageBox.Show(locked, "提示信息");
-                return;
-            }
             new BLL.smsReveived().Update("Status", "未读", id);
             BindsmsReveivedList();
         }
@@ -285,8 +286,8 @@ namespace zennoNo.App
             if (smsReveivedCurrentID() == 0) return;
             smsSendID = 0;
             smsSendAdd_Tel = Convert.ToString(smsCurrent(gvsmsReveived, "lsrtxtTel"));
-            smsSendAdd_ClientLinkmanID = Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtClientLinkmanID"));
-            smsSendAdd_OrderID = Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtOrderID"));
+            smsSendAdd_ClientLinkmanID = Grid.CurrentID(gvsmsReveived, "lsrtxtClientLinkmanID");
+            smsSendAdd_OrderID = Grid.CurrentID(gvsmsReveived, "lsrtxtOrderID");
             new smsSendAdd(this).Show();
         }
 
@@ -294,20 +295,20 @@ namespace zennoNo.App
         {
             int id = smsReveivedCurrentID();
             if (id == 0) return;
-            smsViewClientLinkman(Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtClientLinkmanID")),
+            smsViewClientLinkman(Grid.CurrentID(gvsmsReveived, "lsrtxtClientLinkmanID"),
                 Convert.ToString(smsCurrent(gvsmsReveived, "lsrtxtTel")), id, 0);
         }
 
         private void tssmsReveivedViewOrderList_Click(object sender, EventArgs e)
         {
             if (smsReveivedCurrentID() == 0) return;
-            smsViewOrderList(Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtClientLinkmanID")), Convert.ToString(smsCurrent(gvsmsReveived, "lsrtxtTel")));
+            smsViewOrderList(Grid.CurrentID(gvsmsReveived, "lsrtxtClientLinkmanID"), Convert.ToString(smsCurrent(gvsmsReveived, "lsrtxtTel")));
         }
 
         private void tssmsReveivedViewOrder_Click(object sender, EventArgs e)
         {
             if (smsReveivedCurrentID() == 0) return;
-            smsViewOrder(Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsReveived, "lsrtxtOrderID")));
+            smsViewOrder(Grid.CurrentID(gvsmsReveived, "lsrtxtOrderID"));
         }
 
         /// <summary>

@@ -48,7 +48,7 @@ namespace zennoNo.App
 
         private int smsSendCurrentID()
         {
-            return Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsSend, "lsstxtsmsSendID"));
+            return Grid.CurrentID(gvsmsSend, "lsstxtsmsSendID");
         }
 
         private void PagersmsSend_PageChanged(object sender, EventArgs e)
@@ -85,8 +85,7 @@ namespace zennoNo.App
         /// </summary>
         private void tsOrderAddsmsSend_Click(object sender, EventArgs e)
         {
-            if (gvOrder.CurrentRow == null) return;
-            int orderID = Common.StringHelper.Filter.ToInt(gvOrder.CurrentRow.Cells["lotxtOrderID"].Value);
+            int orderID = Grid.CurrentID(gvOrder, "lotxtOrderID");
             Model.Order order = new BLL.Order().GetModel(orderID);
             if (order == null) return;
             int clientLinkmanID = order.ClientLinkmanID ?? 0;
@@ -151,20 +150,20 @@ namespace zennoNo.App
         {
             int id = smsSendCurrentID();
             if (id == 0) return;
-            smsViewClientLinkman(Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsSend, "lsstxtClientLinkmanID")),
+            smsViewClientLinkman(Grid.CurrentID(gvsmsSend, "lsstxtClientLinkmanID"),
                 Convert.ToString(smsCurrent(gvsmsSend, "lsstxtTel")), 0, id);
         }
 
         private void tssmsSendViewOrderList_Click(object sender, EventArgs e)
         {
             if (smsSendCurrentID() == 0) return;
-            smsViewOrderList(Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsSend, "lsstxtClientLinkmanID")), Convert.ToString(smsCurrent(gvsmsSend, "lsstxtTel")));
+            smsViewOrderList(Grid.CurrentID(gvsmsSend, "lsstxtClientLinkmanID"), Convert.ToString(smsCurrent(gvsmsSend, "lsstxtTel")));
         }
 
         private void tssmsSendViewOrder_Click(object sender, EventArgs e)
         {
             if (smsSendCurrentID() == 0) return;
-            smsViewOrder(Common.StringHelper.Filter.ToInt(smsCurrent(gvsmsSend, "lsstxtOrderID")));
+            smsViewOrder(Grid.CurrentID(gvsmsSend, "lsstxtOrderID"));
         }
     }
 }
