@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.ComponentModel;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -191,8 +191,11 @@ namespace zennoNo.App
 
         private void nfcClientMain_Click(object sender, EventArgs e)
         {
+            // Show() of the iconified window raises SizeChanged while it still reads Minimized: keep it from hiding again
+            SizeChanged -= ClientMain_SizeChanged;
             WindowState = FormWindowState.Normal;
             Show();
+            SizeChanged += ClientMain_SizeChanged;
             Activate();
         }
 
