@@ -95,20 +95,56 @@ namespace zennoNo.Tests
         }
     
         [Theory]
-        [InlineData("zennoNo.SqlserverDAL")]
-        [InlineData("zennoNo.OledbDAL")]
-        public void SecondPageHoldsTheRowsAfterTheFirst(string dal)
+        [MemberData(nameof(Classes))]
+        public void PagesFollowOneAnotherAndDeletesKeepToTheirCondition(string dal, string c)
         {
             TestDb.UseDal(dal);
-            var bll = new ProductClass();
-            for (int i = 1; i <= 5; i++) bll.Add(new Model.ProductClass { Name = "页" + dal + i, ParentID = 0, Depth = 1 });
-            var model = new Model.ProductClass { Depth = 1 };
-            string[] Names(DataTable dt) => dt.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToArray();
-            Assert.Equal(new[] { "页" + dal + "3", "页" + dal + "4" }, Names(bll.GetList(model, "页" + dal, null, "ProductClassID ASC", 2, 2)));
-            Assert.Equal(new[] { "页" + dal + "5" }, Names(bll.GetList(model, "页" + dal, null, "ProductClassID ASC", 4, 2)));
-            Assert.Equal(5, bll.GetCount(model, "页" + dal, null));
-            string[] all = Names(bll.GetList(null, " AND [Depth]=1", "[ProductClassID] ASC", 0, 100));
-            Assert.Equal(Enumerable.Range(1, 5).Select(i => "页" + dal + i), all.Where(n => n.StartsWith("页" + dal)));
+            dynamic bll = Activator.CreateInstance(Type.GetType("zennoNo.BLL." + c + ", zennoNo.BLL"));
+            Type modelType = Type.GetType("zennoNo.Model." + c + ", zennoNo.Model");
+            string text = TextColumn(c), key = KeyColumn(c), marker = "翻页" + c + dal.Length;
+            dynamic filter = null, model = null;
+            var ids = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < 3; i++)
+            {
+                model = Activator.CreateInstance(modelType);
+                if (text != null) modelType.GetProperty(text).SetValue(model, marker + (i == 0 ? "甲" : "乙"));
+                else { model.OrderID = 900000 + dal.Length; filter = model; }
+                bll.Add(model);
+                ids.Add((int)bll.GetMaxId());
+            }
+            string where = text != null ? " AND [" + text + "] LIKE '" + marker + "%'" : " AND [OrderID]=" + (900000 + dal.Length);
+            int[] IDs(DataTable dt) => dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[key])).ToArray();
+            // PageIndex counts pages from 0: page 1 of two rows holds the third row only
+            Assert.Equal(new[] { ids[2] }, IDs(bll.GetList(filter, (int?)null, text != null ? marker : null, null, key + " ASC", (int?)1, (int?)2)));
+            Assert.Equal(new[] { ids[2] }, IDs(bll.GetList(null, where, key + " ASC", 1, 2)));
+            if (text != null)
+            {
+                // a key narrows a delete by model to the rows it matches
+                Assert.Equal(1, (int)bll.Delete((dynamic)Activator.CreateInstance(modelType), marker + "甲", null));
+                Assert.Equal(2, (int)bll.GetCount(null, marker, null));
+            }
+            else
+            {
+                // order products have no text column for a key to match
+                Assert.Equal(0, (int)bll.GetCount(filter, "甲", null));
+                Assert.Equal(0, (int)bll.Delete(filter, "甲", null));
+            }
+            // without a model, the delete keeps to its own condition
+            Assert.Equal(1, (int)bll.Delete(null, null, " WHERE " + key + "=" + ids[2]));
+            Assert.Equal(text != null ? 1 : 2, (int)bll.GetCount(filter, text != null ? marker : null, null));
+        }
+
+        [Theory]
+        [InlineData("zennoNo.SqlserverDAL")]
+        [InlineData("zennoNo.OledbDAL")]
+        public void StaffKeyDoesNotSearchPasswords(string dal)
+        {
+            TestDb.UseDal(dal);
+            var bll = new Member();
+            bll.Add(new Model.Member { Name = "口令员工" + dal, ClassID = 21, Password = "暗号" + dal });
+            Assert.Equal(0, bll.GetCount(null, "暗号" + dal, null));
+            Assert.Equal(0, bll.GetList(null, null, "暗号" + dal, null, null, 0, 10).Rows.Count);
+            Assert.Equal(1, bll.GetCount(null, "口令员工" + dal, null));
         }
 
         [Theory]

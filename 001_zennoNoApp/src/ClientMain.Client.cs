@@ -35,7 +35,7 @@ namespace zennoNo.App
             BLL.Client bll = new BLL.Client();
             PagerClient.RecordCount = bll.GetCount(model, key, null);
             if (PagerClient.PageIndex > PagerClient.PageCount) PagerClient.PageIndex = PagerClient.PageCount;
-            Grid.Bind(gvClient, bvClient, bll.GetList(model, null, key, null, null, (PagerClient.PageIndex - 1) * PagerClient.PageSize, PagerClient.PageSize, true));
+            Grid.Bind(gvClient, bvClient, bll.GetList(model, null, key, null, null, PagerClient.PageIndex - 1, PagerClient.PageSize, true));
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace zennoNo.App
             BLL.ClientLinkman bll = new BLL.ClientLinkman();
             PagerClientLinkman.RecordCount = bll.GetCount(model, key, null);
             if (PagerClientLinkman.PageIndex > PagerClientLinkman.PageCount) PagerClientLinkman.PageIndex = PagerClientLinkman.PageCount;
-            Grid.Bind(gvClientLinkman, bvClientLinkman, bll.GetList(model, null, key, null, null, (PagerClientLinkman.PageIndex - 1) * PagerClientLinkman.PageSize, PagerClientLinkman.PageSize, true));
+            Grid.Bind(gvClientLinkman, bvClientLinkman, bll.GetList(model, null, key, null, null, PagerClientLinkman.PageIndex - 1, PagerClientLinkman.PageSize, true));
 
             Grid.ShowFilter(tsClientLinkmanDelClientID, "客户:", ClientLinkmanList_ClientID, new BLL.Client().GetString("Name", ClientLinkmanList_ClientID));
             Grid.ShowFilter(tsClientLinkmanDelMemberID, "员工:", IsAdmin ? ClientLinkmanList_MemberID : 0, new BLL.Member().GetString("Name", ClientLinkmanList_MemberID));

@@ -21,7 +21,7 @@ namespace zennoNo.App
             BLL.Member bll = new BLL.Member();
             PagerMember.RecordCount = bll.GetCount(model, key, null);
             if (PagerMember.PageIndex > PagerMember.PageCount) PagerMember.PageIndex = PagerMember.PageCount;
-            Grid.Bind(gvMember, bvMember, bll.GetList(model, null, key, null, null, (PagerMember.PageIndex - 1) * PagerMember.PageSize, PagerMember.PageSize, true));
+            Grid.Bind(gvMember, bvMember, bll.GetList(model, null, key, null, null, PagerMember.PageIndex - 1, PagerMember.PageSize, true));
         }
 
         /// <summary>

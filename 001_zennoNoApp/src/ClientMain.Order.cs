@@ -40,7 +40,7 @@ namespace zennoNo.App
             {
                 PagerOrder.PageIndex = PagerOrder.PageCount;
             }
-            Grid.Bind(gvOrder, bvOrder, bll.GetList(model, null, key, null, null, (PagerOrder.PageIndex - 1) * PagerOrder.PageSize, PagerOrder.PageSize, true));
+            Grid.Bind(gvOrder, bvOrder, bll.GetList(model, null, key, null, null, PagerOrder.PageIndex - 1, PagerOrder.PageSize, true));
 
             Grid.ShowFilter(tsbtnOrderDelClientLinkmanID, "当前联系人:", OrderList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", OrderList_ClientLinkmanID));
             Grid.ShowFilter(tsbtnOrderDelMemberID, "当前员工:", OrderList_MemberID, new BLL.Member().GetString("Name", OrderList_MemberID));

@@ -38,7 +38,7 @@ namespace zennoNo.App
             {
                 PagerProduct.PageIndex = PagerProduct.PageCount;
             }
-            Grid.Bind(gvProduct, bvProduct, bll.GetList(model, null, key, null, null, (PagerProduct.PageIndex - 1) * PagerProduct.PageSize, PagerProduct.PageSize, true));
+            Grid.Bind(gvProduct, bvProduct, bll.GetList(model, null, key, null, null, PagerProduct.PageIndex - 1, PagerProduct.PageSize, true));
 
             Grid.ShowFilter(tsbtnProductDelOrderID, "当前订单:", ProductList_OrderID, new BLL.Order().GetString("OrderNo", ProductList_OrderID));
             tsProductAddProductOrder.Visible = ProductList_OrderID != 0;

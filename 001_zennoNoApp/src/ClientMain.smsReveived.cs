@@ -52,7 +52,7 @@ namespace zennoNo.App
                 "ReadDate", smsReveivedList_ReadDateOP, smsReveivedList_ReadDateED);
             PagersmsReveived.RecordCount = bll.GetCount(model, key, include);
             if (PagersmsReveived.PageIndex > PagersmsReveived.PageCount) PagersmsReveived.PageIndex = PagersmsReveived.PageCount;
-            Grid.Bind(gvsmsReveived, bvsmsReveived, bll.GetList(model, null, key, include, null, (PagersmsReveived.PageIndex - 1) * PagersmsReveived.PageSize, PagersmsReveived.PageSize, true));
+            Grid.Bind(gvsmsReveived, bvsmsReveived, bll.GetList(model, null, key, include, null, PagersmsReveived.PageIndex - 1, PagersmsReveived.PageSize, true));
 
             Grid.ShowFilter(tsbtnsmsReveivedDelClientLinkmanID, "联系人:", smsReveivedList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsReveivedList_ClientLinkmanID));
             Grid.ShowFilter(tsbtnsmsReveivedDelMemberID, "员工:", IsAdmin ? smsReveivedList_MemberID : 0, new BLL.Member().GetString("Name", smsReveivedList_MemberID));

@@ -27,7 +27,7 @@ namespace zennoNo.App
                 "SendDate", smsSendList_SendDateOP, smsSendList_SendDateED);
             PagersmsSend.RecordCount = bll.GetCount(model, key, include);
             if (PagersmsSend.PageIndex > PagersmsSend.PageCount) PagersmsSend.PageIndex = PagersmsSend.PageCount;
-            Grid.Bind(gvsmsSend, bvsmsSend, bll.GetList(model, null, key, include, null, (PagersmsSend.PageIndex - 1) * PagersmsSend.PageSize, PagersmsSend.PageSize, true));
+            Grid.Bind(gvsmsSend, bvsmsSend, bll.GetList(model, null, key, include, null, PagersmsSend.PageIndex - 1, PagersmsSend.PageSize, true));
 
             Grid.ShowFilter(tsbtnsmsSendDelClientLinkmanID, "联系人:", smsSendList_ClientLinkmanID, new BLL.ClientLinkman().GetString("Name", smsSendList_ClientLinkmanID));
             Grid.ShowFilter(tsbtnsmsSendDelMemberID, "员工:", IsAdmin ? smsSendList_MemberID : 0, new BLL.Member().GetString("Name", smsSendList_MemberID));

@@ -136,7 +136,12 @@ namespace zennoNo.BLL
 		/// </summary>
 		public int Delete(zennoNo.Model.ClientClass model,string key,string include)
 		{
-             // key is accepted but never forwarded; only model and include reach the data layer.
+             if (!string.IsNullOrEmpty(key))
+             {
+                 int count = 0; // 关键词由数据层的列表查询匹配，再按主键逐条删除
+                 foreach (System.Data.DataRow row in dal.GetList(model, null, key, include, null, null, null).Rows) count += Delete(System.Convert.ToInt32(row["ClientClassID"]));
+                 return count;
+             }
              return dal.Delete(model, include);
 		}
 

@@ -107,6 +107,12 @@ namespace zennoNo.BLL{
         }
         public int Delete(zennoNo.Model.ProductClass model, string key, string include)
         {
+            if (!string.IsNullOrEmpty(key))
+            {
+                int count = 0; // 关键词由数据层的列表查询匹配，再按主键逐条删除
+                foreach (System.Data.DataRow row in dal.GetList(model, null, key, include, null, null, null).Rows) count += Delete(System.Convert.ToInt32(row["ProductClassID"]));
+                return count;
+            }
             return dal.Delete(model, include);
         }
 

@@ -154,8 +154,12 @@ namespace zennoNo.BLL
 		/// </summary>
 		public int Delete(zennoNo.Model.Member model, string key, string include)
 		{			
-			// Only include reaches the data layer; key is accepted but never passed on, so it has
-			// no effect on which rows are deleted.
+			if (!string.IsNullOrEmpty(key))
+			{
+				int count = 0; // 关键词由数据层的列表查询匹配，再按主键逐条删除
+				foreach (System.Data.DataRow row in dal.GetList(model, null, key, include, null, null, null).Rows) count += Delete(System.Convert.ToInt32(row["MemberID"]));
+				return count;
+			}
 			return dal.Delete(model, include);
 		}
 

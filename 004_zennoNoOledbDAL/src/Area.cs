@@ -154,7 +154,7 @@ namespace zennoNo.OledbDAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [Area] ");
 
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
 
             strSql.Append(model.AreaID != null ? " AND [AreaID]=" + model.AreaID : "");
             strSql.Append(model.Name != null ? " AND [Name]='" + StringHelper.Filter.CheckSQL(model.Name) + "'" : "");
@@ -163,6 +163,7 @@ namespace zennoNo.OledbDAL
             strSql.Append(model.Image != null ? " AND [Image]='" + StringHelper.Filter.CheckSQL(model.Image) + "'" : "");
             strSql.Append(model.Remark != null ? " AND [Remark]='" + StringHelper.Filter.CheckSQL(model.Remark) + "'" : "");
             strSql.Append(model.Type != null ? " AND [Type]='" + StringHelper.Filter.CheckSQL(model.Type) + "'" : "");
+            }
             if (Include != null) {
                 strSql.Append("  " + Include);
             }
@@ -283,7 +284,7 @@ namespace zennoNo.OledbDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return DbHelper.OleDbHelper.GetTable(StringHelper.Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return DbHelper.OleDbHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
 
         }
 
@@ -354,7 +355,7 @@ namespace zennoNo.OledbDAL
                 }
                 else
                 {
-                    strSql.Append(" WHERE [Area].[AreaID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [AreaID] FROM [Area] WHERE 1=1 " + strWhere + strWhereKey + Include + Order + ")");
+                    strSql.Append(" WHERE [Area].[AreaID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [AreaID] FROM [Area] WHERE 1=1 " + strWhere + strWhereKey + Include + Order + ")");
                 }
             }
             else

@@ -243,7 +243,7 @@ public class Client : zennoNo.IDAL.IClient
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
         strSQL.Append("DELETE FROM [Client] ");
-        if (model != null) strSQL.Append(" WHERE 1=1 ");
+        if (model != null) { strSQL.Append(" WHERE 1=1 ");
         if (model.ClientID != null) { strSQL.Append(" AND [ClientID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ClientID", model.ClientID)); }
         if (model.Name != null) { strSQL.Append(" AND [Name]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Name", model.Name)); }
         if (model.SimName != null) { strSQL.Append(" AND [SimName]=?"); parms.Add(DbHelper.OleDbHelper.Param("@SimName", model.SimName)); }
@@ -265,6 +265,7 @@ public class Client : zennoNo.IDAL.IClient
         if (model.AreaID != null) { strSQL.Append(" AND [AreaID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@AreaID", model.AreaID)); }
         if (model.Type != null) { strSQL.Append(" AND [Type]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Type", model.Type)); }
         if (model.MemberID != null) { strSQL.Append(" AND [MemberID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@MemberID", model.MemberID)); }
+        }
         if (Include != null)
         {
             strSQL.Append("  " + Include);
@@ -440,7 +441,7 @@ public class Client : zennoNo.IDAL.IClient
             strSQL.Append(" ORDER BY " + order);
         }
 
-        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(Filter.CheckSQL(strSQL.ToString()), PageIndex, PageSize);
+        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSQL.ToString(), PageIndex, PageSize);
     }
     #endregion
 
@@ -556,7 +557,7 @@ public class Client : zennoNo.IDAL.IClient
             }
             else
             {
-                strSQL.Append(" WHERE [Client].[ClientID] NOT IN" + " (" + "SELECT TOP " + PageIndex.ToString() + " [ClientID]" + " FROM [Client] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [Client].[ClientID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [ClientID]" + " FROM [Client] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {

@@ -107,13 +107,14 @@ namespace zennoNo.OledbDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [ClientClass] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append((model.ClientClassID!=null) ? " AND [ClientClassID]=" + model.ClientClassID : "");
             strSql.Append((model.Name!=null) ? " AND [Name]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Name) + "'" : "");
             strSql.Append((model.Depth!=null) ? " AND [Depth]=" + model.Depth : "");
             strSql.Append((model.ParentID!=null) ? " AND [ParentID]=" + model.ParentID : "");
             strSql.Append((model.Order!=null) ? " AND [Order]=" + model.Order : "");
             strSql.Append((model.Remark!=null) ? " AND [Remark]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Remark) + "'" : "");
+            }
             if(Include!=null)
             {
                 strSql.Append("  " + Include);
@@ -215,7 +216,7 @@ namespace zennoNo.OledbDAL
             {
                 strSql.Append(" ORDER BY " + order );
             }
-            return zennoNo.Common.DbHelper.OleDbHelper.GetTable(zennoNo.Common.StringHelper.Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -282,7 +283,7 @@ namespace zennoNo.OledbDAL
                 }
                 else
                 {
-                    strSql.Append(" WHERE [ClientClass].[ClientClassID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [ClientClassID] FROM [ClientClass] WHERE 1=1 " + tWhere + kWhere + Include + Order + ")");
+                    strSql.Append(" WHERE [ClientClass].[ClientClassID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [ClientClassID] FROM [ClientClass] WHERE 1=1 " + tWhere + kWhere + Include + Order + ")");
                 }
             }
             else

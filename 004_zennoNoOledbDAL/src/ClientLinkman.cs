@@ -231,7 +231,7 @@ public class ClientLinkman : zennoNo.IDAL.IClientLinkman
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
         strSQL.Append("DELETE FROM [ClientLinkman] ");
-        if (model != null) strSQL.Append(" WHERE 1=1 ");
+        if (model != null) { strSQL.Append(" WHERE 1=1 ");
         if (model.ClientLinkManID != null) { strSQL.Append(" AND [ClientLinkManID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ClientLinkManID", model.ClientLinkManID)); }
         if (model.Name != null) { strSQL.Append(" AND [Name]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Name", model.Name)); }
         if (model.ClientID != null) { strSQL.Append(" AND [ClientID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ClientID", model.ClientID)); }
@@ -249,6 +249,7 @@ public class ClientLinkman : zennoNo.IDAL.IClientLinkman
         if (model.MemberID != null) { strSQL.Append(" AND [MemberID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@MemberID", model.MemberID)); }
         if (model.Remark != null) { strSQL.Append(" AND [Remark]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Remark", model.Remark)); }
         if (model.ClientLinkmanClassID != null) { strSQL.Append(" AND [ClientLinkmanClassID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ClientLinkmanClassID", model.ClientLinkmanClassID)); }
+        }
         if (Include != null)
         {
             strSQL.Append("  " + Include);
@@ -420,7 +421,7 @@ public class ClientLinkman : zennoNo.IDAL.IClientLinkman
             strSQL.Append(" ORDER BY " + order);
         }
 
-        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(Filter.CheckSQL(strSQL.ToString()), PageIndex, PageSize);
+        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSQL.ToString(), PageIndex, PageSize);
     }
     #endregion
 
@@ -524,7 +525,7 @@ public class ClientLinkman : zennoNo.IDAL.IClientLinkman
             }
             else
             {
-                strSQL.Append(" WHERE [ClientLinkman].[ClientLinkManID] NOT IN" + " (" + "SELECT TOP " + PageIndex.ToString() + " [ClientLinkManID]" + " FROM [ClientLinkman] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [ClientLinkman].[ClientLinkManID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [ClientLinkManID]" + " FROM [ClientLinkman] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {

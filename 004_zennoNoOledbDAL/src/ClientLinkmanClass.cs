@@ -142,10 +142,11 @@ namespace zennoNo.OledbDAL
 		{
 		StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [ClientLinkmanClass] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append(model.ClientLinkmanClassID.HasValue ? " AND [ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
             strSql.Append(model.Name != null ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
             strSql.Append(model.Intro != null ? " AND [Intro]='" + Filter.CheckSQL(model.Intro) + "'" : "");
+            }
 			if(Include!=null){strSql.Append("  "+Include+"");}
             return OleDbHelper.ExecuteSql(strSql.ToString());
 		}
@@ -257,7 +258,7 @@ namespace zennoNo.OledbDAL
 			{
 				strSql.Append(" ORDER BY "+order);
 			}
-            return OleDbHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return OleDbHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
         /// <summary>
         /// 获得数据列表
@@ -305,7 +306,7 @@ namespace zennoNo.OledbDAL
                 }
                 else
                 {
-                    strSql.Append(" WHERE [ClientLinkmanClass].[ClientLinkmanClassID] NOT IN (SELECT TOP " + PageIndex + " [ClientLinkmanClassID] FROM [ClientLinkmanClass] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
+                    strSql.Append(" WHERE [ClientLinkmanClass].[ClientLinkmanClassID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [ClientLinkmanClassID] FROM [ClientLinkmanClass] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
                 }
             }
             else

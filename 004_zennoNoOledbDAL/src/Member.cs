@@ -230,7 +230,7 @@ public class Member : zennoNo.IDAL.IMember
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
         strSQL.Append("DELETE FROM [Member] ");
-        if (model != null) strSQL.Append(" WHERE 1=1 ");
+        if (model != null) { strSQL.Append(" WHERE 1=1 ");
         if (model.MemberID != null) { strSQL.Append(" AND [MemberID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@MemberID", model.MemberID)); }
         if (model.Name != null) { strSQL.Append(" AND [Name]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Name", model.Name)); }
         if (model.ClassID != null) { strSQL.Append(" AND [ClassID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ClassID", model.ClassID)); }
@@ -248,6 +248,7 @@ public class Member : zennoNo.IDAL.IMember
         if (model.Phone != null) { strSQL.Append(" AND [Phone]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Phone", model.Phone)); }
         if (model.Departman != null) { strSQL.Append(" AND [Departman]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Departman", model.Departman)); }
         if (model.Job != null) { strSQL.Append(" AND [Job]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Job", model.Job)); }
+        }
         if (Include != null)
         {
             strSQL.Append("  " + Include);
@@ -419,7 +420,7 @@ public class Member : zennoNo.IDAL.IMember
             strSQL.Append(" ORDER BY " + order);
         }
 
-        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(Filter.CheckSQL(strSQL.ToString()), PageIndex, PageSize);
+        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSQL.ToString(), PageIndex, PageSize);
     }
     #endregion
 
@@ -490,8 +491,6 @@ public class Member : zennoNo.IDAL.IMember
             strKey.Append("(");
             strKey.Append(" [Member].[Name] LIKE ? "); keyParms.Add(DbHelper.OleDbHelper.Param("@Key_Name", "%" + Key + "%"));
             strKey.Append(" OR ");
-            strKey.Append(" [Member].[Password] LIKE ? "); keyParms.Add(DbHelper.OleDbHelper.Param("@Key_Password", "%" + Key + "%"));
-            strKey.Append(" OR ");
             strKey.Append(" [Member].[Email] LIKE ? "); keyParms.Add(DbHelper.OleDbHelper.Param("@Key_Email", "%" + Key + "%"));
             strKey.Append(" OR ");
             strKey.Append(" [Member].[RealName] LIKE ? "); keyParms.Add(DbHelper.OleDbHelper.Param("@Key_RealName", "%" + Key + "%"));
@@ -524,7 +523,7 @@ public class Member : zennoNo.IDAL.IMember
             }
             else
             {
-                strSQL.Append(" WHERE [Member].[MemberID] NOT IN" + " (" + "SELECT TOP " + PageIndex.ToString() + " [MemberID]" + " FROM [Member] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [Member].[MemberID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [MemberID]" + " FROM [Member] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {
@@ -590,8 +589,6 @@ public class Member : zennoNo.IDAL.IMember
             strSQL.Append(" AND ");
             strSQL.Append("(");
             strSQL.Append(" [Member].[Name] LIKE ? "); parms.Add(DbHelper.OleDbHelper.Param("@Key_Name", "%" + Key + "%"));
-            strSQL.Append(" OR ");
-            strSQL.Append(" [Member].[Password] LIKE ? "); parms.Add(DbHelper.OleDbHelper.Param("@Key_Password", "%" + Key + "%"));
             strSQL.Append(" OR ");
             strSQL.Append(" [Member].[Email] LIKE ? "); parms.Add(DbHelper.OleDbHelper.Param("@Key_Email", "%" + Key + "%"));
             strSQL.Append(" OR ");

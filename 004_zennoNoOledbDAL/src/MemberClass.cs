@@ -138,13 +138,14 @@ namespace zennoNo.OledbDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [MemberClass] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append(model.MemberClassID == null ? "" : " AND [MemberClassID]=" + model.MemberClassID);
             strSql.Append(model.Name == null ? "" : " AND [Name]='" + Filter.CheckSQL(model.Name) + "'");
             strSql.Append(model.ParentID == null ? "" : " AND [ParentID]=" + model.ParentID);
             strSql.Append(model.Depth == null ? "" : " AND [Depth]=" + model.Depth);
             strSql.Append(model.Image == null ? "" : " AND [Image]='" + Filter.CheckSQL(model.Image) + "'");
             strSql.Append(model.Remark == null ? "" : " AND [Remark]='" + Filter.CheckSQL(model.Remark) + "'");
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -250,7 +251,7 @@ namespace zennoNo.OledbDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return OleDbHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return OleDbHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -312,7 +313,7 @@ namespace zennoNo.OledbDAL
                 }
                 else
                 {
-                    strSql.Append(" WHERE [MemberClass].[MemberClassID] NOT IN (SELECT TOP " + PageIndex + " [MemberClassID] FROM [MemberClass] WHERE 1=1 " + strWhere + KeyWhere + Include + Order + ")");
+                    strSql.Append(" WHERE [MemberClass].[MemberClassID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [MemberClassID] FROM [MemberClass] WHERE 1=1 " + strWhere + KeyWhere + Include + Order + ")");
                 }
             }
             else

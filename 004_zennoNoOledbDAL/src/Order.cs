@@ -256,7 +256,7 @@ public class Order : zennoNo.IDAL.IOrder
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
         strSQL.Append("DELETE FROM [Order] ");
-        if (model != null) strSQL.Append(" WHERE 1=1 ");
+        if (model != null) { strSQL.Append(" WHERE 1=1 ");
         if (model.OrderID != null) { strSQL.Append(" AND [OrderID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@OrderID", model.OrderID)); }
         if (model.OrderNo != null) { strSQL.Append(" AND [OrderNo]=?"); parms.Add(DbHelper.OleDbHelper.Param("@OrderNo", model.OrderNo)); }
         if (model.MemberID != null) { strSQL.Append(" AND [MemberID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@MemberID", model.MemberID)); }
@@ -283,6 +283,7 @@ public class Order : zennoNo.IDAL.IOrder
         if (model.Remark != null) { strSQL.Append(" AND [Remark]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Remark", model.Remark)); }
         if (model.ShipComp != null) { strSQL.Append(" AND [ShipComp]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ShipComp", model.ShipComp)); }
         if (model.ShipNo != null) { strSQL.Append(" AND [ShipNo]=?"); parms.Add(DbHelper.OleDbHelper.Param("@ShipNo", model.ShipNo)); }
+        }
         if (Include != null)
         {
             strSQL.Append("  " + Include);
@@ -463,7 +464,7 @@ public class Order : zennoNo.IDAL.IOrder
             strSQL.Append(" ORDER BY " + order);
         }
 
-        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(Filter.CheckSQL(strSQL.ToString()), PageIndex, PageSize);
+        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSQL.ToString(), PageIndex, PageSize);
     }
     #endregion
 
@@ -580,7 +581,7 @@ public class Order : zennoNo.IDAL.IOrder
             }
             else
             {
-                strSQL.Append(" WHERE [Order].[OrderID] NOT IN" + " (" + "SELECT TOP " + PageIndex.ToString() + " [OrderID]" + " FROM [Order] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [Order].[OrderID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [OrderID]" + " FROM [Order] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {

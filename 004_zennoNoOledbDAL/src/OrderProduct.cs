@@ -133,11 +133,12 @@ namespace zennoNo.OledbDAL
             StringBuilder Sql = new StringBuilder();
             Sql.Append("DELETE FROM [OrderProduct] ");
 
-            if (model != null) Sql.Append(" WHERE 1=1 ");
+            if (model != null) { Sql.Append(" WHERE 1=1 ");
             Sql.Append(model.OrderProductID == null ? "" : " AND [OrderProductID]=" + model.OrderProductID);
             Sql.Append(model.ProductID == null ? "" : " AND [ProductID]=" + model.ProductID);
             Sql.Append(model.OrderID == null ? "" : " AND [OrderID]=" + model.OrderID);
             Sql.Append(model.ProductNum == null ? "" : " AND [ProductNum]=" + model.ProductNum);
+            }
 
             if (Include != null)
             {
@@ -251,7 +252,7 @@ namespace zennoNo.OledbDAL
 			{
 				Sql.Append(" ORDER BY "+order);
 			}
-            return OleDbHelper.GetTable(Filter.CheckSQL(Sql.ToString()), PageIndex, PageSize);
+            return OleDbHelper.GetTable(Sql.ToString(), PageIndex, PageSize);
 		}
 
         /// <summary>
@@ -298,6 +299,7 @@ namespace zennoNo.OledbDAL
                 StringBuilder andkey = new StringBuilder();
                 andkey.Append(" AND ");
                 andkey.Append("(");
+                andkey.Append(" 1=0 "); // 本表没有文本列，关键词不匹配任何记录
                 andkey.Append(")");
                  
                 AndKey = andkey.ToString();
@@ -310,7 +312,7 @@ namespace zennoNo.OledbDAL
                 }
                 else
                 {
-                    Sql.Append(" WHERE [OrderProduct].[OrderProductID] NOT IN (SELECT TOP " + PageIndex + " [OrderProductID] FROM [OrderProduct] WHERE 1=1 " + Conditions + AndKey + Include + Order + ")");
+                    Sql.Append(" WHERE [OrderProduct].[OrderProductID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [OrderProductID] FROM [OrderProduct] WHERE 1=1 " + Conditions + AndKey + Include + Order + ")");
                 }
             }
             else
@@ -346,6 +348,7 @@ namespace zennoNo.OledbDAL
             {
                 Sql.Append(" AND ");
                 Sql.Append("(");
+                Sql.Append(" 1=0 "); // 本表没有文本列，关键词不匹配任何记录
                 Sql.Append(")");
             }
             if (!Validator.IsEmpty(Include))

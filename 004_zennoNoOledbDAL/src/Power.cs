@@ -151,11 +151,12 @@ namespace zennoNo.OledbDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [Power] ");
-            if (model!=null) strSql.Append(" WHERE 1=1 ");
+            if (model!=null) { strSql.Append(" WHERE 1=1 ");
 			strSql.Append(model.PowerID!=null ? " AND [PowerID]=" + model.PowerID : "");
 			strSql.Append(model.Application!=null ? " AND [Application]='" + Filter.CheckSQL(model.Application) + "'" : "");
 			strSql.Append(model.Operation!=null ? " AND [Operation]='" + Filter.CheckSQL(model.Operation) + "'" : "");
 			strSql.Append(model.MemberClassID!=null ? " AND [MemberClassID]=" + model.MemberClassID : "");
+            }
 		    if (Include!=null){
 				strSql.Append("  "+Include+"");
 			}
@@ -293,7 +294,7 @@ namespace zennoNo.OledbDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return OleDbHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return OleDbHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
 		/// <summary>
@@ -357,7 +358,7 @@ namespace zennoNo.OledbDAL
             }
             else
             {
-             strSql.Append(" WHERE [Power].[PowerID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [PowerID] FROM [Power] WHERE 1=1 "+Where + key_where+Include+Order+")");
+             strSql.Append(" WHERE [Power].[PowerID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [PowerID] FROM [Power] WHERE 1=1 "+Where + key_where+Include+Order+")");
             }
             }
             else

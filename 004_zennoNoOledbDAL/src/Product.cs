@@ -176,7 +176,7 @@ namespace zennoNo.OledbDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [Product] "); 
-			if(model!=null)strSql.Append(" WHERE 1=1 ");
+			if(model!=null) {strSql.Append(" WHERE 1=1 ");
 			strSql.Append(model.ProductID!=null?" AND [ProductID]="+model.ProductID:"");
 			strSql.Append(model.Name!=null?" AND [Name]='"+Filter.CheckSQL(model.Name)+"'":"");
 			strSql.Append(model.ClassID!=null?" AND [ClassID]="+model.ClassID:"");
@@ -196,6 +196,7 @@ namespace zennoNo.OledbDAL
 			strSql.Append(model.IsPass!=null?" AND [IsPass]="+model.IsPass:"");
 			strSql.Append(model.OrderNo!=null?" AND [OrderNo]="+model.OrderNo:"");
 			strSql.Append(model.Status!=null?" AND [Status]='"+Filter.CheckSQL(model.Status)+"'":"");
+			}
 			if(Include!=null)
 			{
 				strSql.Append("  "+Include);
@@ -319,7 +320,7 @@ namespace zennoNo.OledbDAL
 				strSql.Append(" ORDER BY " + order);
 			}
 
-			return OleDbHelper.GetTable(Filter.CheckSQL(strSql.ToString()),PageIndex,PageSize);
+			return OleDbHelper.GetTable(strSql.ToString(),PageIndex,PageSize);
 		}
 		/// <summary>
 		/// 获得数据列表
@@ -406,7 +407,7 @@ namespace zennoNo.OledbDAL
 				}
 				else
 				{
-				strSql.Append(" WHERE [Product].[ProductID] NOT IN (SELECT TOP "+PageIndex.ToString()+" [" + "ProductID" + "] FROM [Product] WHERE 1=1 "+strWhere+KeyStr+Include+Order+")");
+				strSql.Append(" WHERE [Product].[ProductID] NOT IN (SELECT TOP "+(PageIndex * PageSize).ToString()+" [" + "ProductID" + "] FROM [Product] WHERE 1=1 "+strWhere+KeyStr+Include+Order+")");
 				}
 			}
 			else

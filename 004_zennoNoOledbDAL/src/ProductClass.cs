@@ -147,11 +147,12 @@ namespace zennoNo.OledbDAL
         {
             StringBuilder str = new StringBuilder();
             str.Append("DELETE FROM [ProductClass] ");
-            if (model != null) str.Append(" WHERE 1=1 ");
+            if (model != null) { str.Append(" WHERE 1=1 ");
             str.Append(model.ProductClassID != null ? " AND [ProductClassID]=" + model.ProductClassID : "");
             str.Append(model.Name != null ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
             str.Append(model.ParentID != null ? " AND [ParentID]=" + model.ParentID : "");
             str.Append(model.Depth != null ? " AND [Depth]=" + model.Depth : "");
+            }
             if (Include != null)
             {
                 str.Append("  " + Include);
@@ -275,7 +276,7 @@ namespace zennoNo.OledbDAL
                 str.Append(" ORDER BY " + order);
             }
 
-            return OleDbHelper.GetTable(Filter.CheckSQL(str.ToString()), PageIndex, PageSize);
+            return OleDbHelper.GetTable(str.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -332,7 +333,7 @@ namespace zennoNo.OledbDAL
                 }
                 else
                 {
-                    str.Append(" WHERE [ProductClass].[ProductClassID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [ProductClassID] FROM [ProductClass] WHERE 1=1 " + Where + Keys + Include + Order + ")");
+                    str.Append(" WHERE [ProductClass].[ProductClassID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [ProductClassID] FROM [ProductClass] WHERE 1=1 " + Where + Keys + Include + Order + ")");
 
                 }
             }

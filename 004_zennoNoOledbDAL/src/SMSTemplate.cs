@@ -132,7 +132,7 @@ using zennoNo.Common.DbHelper;
 		public int Delete(zennoNo.Model.SMSTemplate model, string Include) {
 		StringBuilder strSql = new StringBuilder();
 		strSql.Append("DELETE FROM [SMSTemplate] ");
-            if (model!=null)
+            if (model!=null) {
                 strSql.Append(" WHERE 1=1 ");
 		strSql.Append(model.SMSTemplateID!=null ? " AND [SMSTemplateID]=" + model.SMSTemplateID : "");
 		strSql.Append(model.Name!=null ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
@@ -141,6 +141,7 @@ using zennoNo.Common.DbHelper;
 		strSql.Append(model.Remark!=null ? " AND [Remark]='" + Filter.CheckSQL(model.Remark) + "'" : "");
 		strSql.Append(model.IsPass!=null ? " AND [IsPass]=" + model.IsPass : "");
 		strSql.Append(model.SMSType!=null ? " AND [SMSType]='" + Filter.CheckSQL(model.SMSType) + "'" : "");
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -239,7 +240,7 @@ using zennoNo.Common.DbHelper;
 			if (!string.IsNullOrEmpty(order)) {
 		strSql.Append(" ORDER BY " + order);
 			}
-			return OleDbHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+			return OleDbHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
 		}
 
 		/// <summary>
@@ -298,7 +299,7 @@ using zennoNo.Common.DbHelper;
             if (PageIndex != null && PageSize!=null)
             {
             if (PageIndex!=0 && PageIndex != null){
-                strSql.Append(" WHERE [SMSTemplate].[SMSTemplateID] NOT IN (SELECT TOP " + PageIndex +" [SMSTemplateID] FROM [SMSTemplate] WHERE 1=1 " + strWhere + strKeys +Include +Order+")"+"");
+                strSql.Append(" WHERE [SMSTemplate].[SMSTemplateID] NOT IN (SELECT TOP " + PageIndex * PageSize +" [SMSTemplateID] FROM [SMSTemplate] WHERE 1=1 " + strWhere + strKeys +Include +Order+")"+"");
             }
             else{
              strSql.Append(" WHERE 1=1");

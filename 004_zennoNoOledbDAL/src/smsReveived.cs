@@ -295,7 +295,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
         strSQL.Append("DELETE FROM [smsReveived] ");
-        if (model != null) strSQL.Append(" WHERE 1=1 ");
+        if (model != null) { strSQL.Append(" WHERE 1=1 ");
         if (model.smsReveivedID != null) { strSQL.Append(" AND [smsReveivedID]=?"); parms.Add(DbHelper.OleDbHelper.Param("@smsReveivedID", model.smsReveivedID)); }
         if (model.Tel != null) { strSQL.Append(" AND [Tel]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Tel", model.Tel)); }
         if (model.Content != null) { strSQL.Append(" AND [Content]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Content", model.Content)); }
@@ -313,6 +313,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
         if (model.IsDel != null) { strSQL.Append(" AND [IsDel]=?"); parms.Add(DbHelper.OleDbHelper.Param("@IsDel", model.IsDel)); }
         if (model.Port != null) { strSQL.Append(" AND [Port]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Port", model.Port)); }
         if (model.Remark != null) { strSQL.Append(" AND [Remark]=?"); parms.Add(DbHelper.OleDbHelper.Param("@Remark", model.Remark)); }
+        }
         if (Include != null)
         {
             strSQL.Append("  " + Include);
@@ -484,7 +485,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
             strSQL.Append(" ORDER BY " + order);
         }
 
-        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(Filter.CheckSQL(strSQL.ToString()), PageIndex, PageSize);
+        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSQL.ToString(), PageIndex, PageSize);
     }
     #endregion
 
@@ -574,7 +575,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
             }
             else
             {
-                strSQL.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN" + " (" + "SELECT TOP " + PageIndex.ToString() + " [smsReveivedID]" + " FROM [smsReveived] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsReveivedID]" + " FROM [smsReveived] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {

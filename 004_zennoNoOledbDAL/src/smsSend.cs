@@ -193,7 +193,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     {
         StringBuilder strSQL = new StringBuilder();
         strSQL.Append("DELETE FROM [smsSend] ");
-        if (model != null) strSQL.Append(" WHERE 1=1 ");
+        if (model != null) { strSQL.Append(" WHERE 1=1 ");
         strSQL.Append((model.smsSendID != null) ? " AND [smsSendID]=" + model.smsSendID : "");
         strSQL.Append((model.Tel != null) ? " AND [Tel]='" + Filter.CheckSQL(model.Tel) + "'" : "");
         strSQL.Append((model.Content != null) ? " AND [Content]='" + Filter.CheckSQL(model.Content) + "'" : "");
@@ -205,6 +205,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
         strSQL.Append((model.ClientLinkmanID != null) ? " AND [ClientLinkmanID]=" + model.ClientLinkmanID : "");
         strSQL.Append((model.OrderID != null) ? " AND [OrderID]=" + model.OrderID : "");
         strSQL.Append((model.IsDel != null) ? " AND [IsDel]=" + model.IsDel : "");
+        }
         if (Include != null)
         {
             strSQL.Append("  " + Include);
@@ -361,7 +362,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
             strSQL.Append(" ORDER BY " + order);
         }
 
-        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(Filter.CheckSQL(strSQL.ToString()), PageIndex, PageSize);
+        return zennoNo.Common.DbHelper.OleDbHelper.GetTable(strSQL.ToString(), PageIndex, PageSize);
     }
     #endregion
 
@@ -438,7 +439,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
             }
             else
             {
-                strSQL.Append(" WHERE [smsSend].[smsSendID] NOT IN" + " (" + "SELECT TOP " + PageIndex.ToString() + " [smsSendID]" + " FROM [smsSend] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [smsSend].[smsSendID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsSendID]" + " FROM [smsSend] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
             }
         }
         else

@@ -150,7 +150,7 @@ namespace zennoNo.SqlserverDAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [Area] ");
 			var tag = model==null;
-			if(tag == false) strSql.Append(" WHERE 1=1 ");
+			if(tag == false) { strSql.Append(" WHERE 1=1 ");
 			strSql.Append(model.AreaID!=null?" AND [AreaID]="+model.AreaID:"");
 			strSql.Append(model.Name!=null?" AND [Name]='"+Filter.CheckSQL(model.Name)+"'":"");
 			strSql.Append(model.ParentID!=null?" AND [ParentID]="+model.ParentID:"");
@@ -158,6 +158,7 @@ namespace zennoNo.SqlserverDAL
 			strSql.Append(model.Image!=null?" AND [Image]='"+Filter.CheckSQL(model.Image)+"'":"");
 			strSql.Append(model.Remark!=null?" AND [Remark]='"+Filter.CheckSQL(model.Remark)+"'":"");
 			strSql.Append(model.Type!=null?" AND [Type]='"+Filter.CheckSQL(model.Type)+"'":"");
+			}
 			tag = Include==null;
 			if(tag ==false)
 			{
@@ -265,7 +266,7 @@ namespace zennoNo.SqlserverDAL
 			{
 				strSql.Append(" ORDER BY "+order);
 			}
-			return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+			return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
 		}
 
 		///<summary>
@@ -323,7 +324,7 @@ namespace zennoNo.SqlserverDAL
 			}
 			if(PageIndex != null && PageSize != null)
 			{
-				strSql.Append(" WHERE [Area].[AreaID] NOT IN (SELECT TOP "+PageIndex.ToString()+
+				strSql.Append(" WHERE [Area].[AreaID] NOT IN (SELECT TOP "+(PageIndex * PageSize).ToString()+
 				" [AreaID] FROM [Area] WHERE 1=1 "+strWhere +strKey+ Include + Order +")");
 			}
 			else

@@ -221,7 +221,7 @@ namespace zennoNo.SqlserverDAL
             StringBuilder strSql = new StringBuilder();
             List<DbParameter> parameters = new List<DbParameter>();
             strSql.Append("DELETE FROM [Client] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             if (model.ClientID != null) { strSql.Append(" AND [ClientID]=@ClientID"); parameters.Add(SqlHelper.Param("@ClientID", model.ClientID)); }
             if (model.Name != null) { strSql.Append(" AND [Name]=@Name"); parameters.Add(SqlHelper.Param("@Name", model.Name)); }
             if (model.SimName != null) { strSql.Append(" AND [SimName]=@SimName"); parameters.Add(SqlHelper.Param("@SimName", model.SimName)); }
@@ -243,6 +243,7 @@ namespace zennoNo.SqlserverDAL
             if (model.AreaID != null) { strSql.Append(" AND [AreaID]=@AreaID"); parameters.Add(SqlHelper.Param("@AreaID", model.AreaID)); }
             if (model.Type != null) { strSql.Append(" AND [Type]=@Type"); parameters.Add(SqlHelper.Param("@Type", model.Type)); }
             if (model.MemberID != null) { strSql.Append(" AND [MemberID]=@MemberID"); parameters.Add(SqlHelper.Param("@MemberID", model.MemberID)); }
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -385,7 +386,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -484,7 +485,7 @@ namespace zennoNo.SqlserverDAL
             }
             if ((PageIndex != null) && (PageSize != null))
             {
-                strSql.Append(" WHERE [Client].[ClientID] NOT IN (SELECT TOP " + PageIndex + " [ClientID] FROM [Client] WHERE 1=1 " + StrWhere + StrKey + Include + Order + ")");
+                strSql.Append(" WHERE [Client].[ClientID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [ClientID] FROM [Client] WHERE 1=1 " + StrWhere + StrKey + Include + Order + ")");
             }
             else
             {

@@ -155,13 +155,14 @@ namespace zennoNo.SqlserverDAL
 		{
 			StringBuilder strSql=new StringBuilder();
         	strSql.Append("DELETE FROM [ClientClass] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append((model.ClientClassID!=null)?" AND [ClientClassID]="+ model.ClientClassID:"");
             strSql.Append((model.Name!=null)?" AND [Name]='"+Filter.CheckSQL(model.Name)+"'":"");
             strSql.Append((model.Depth!=null)?" AND [Depth]=" + model.Depth:"");
             strSql.Append((model.ParentID!=null)?" AND [ParentID]=" + model.ParentID:"");
             strSql.Append((model.Order!=null)?" AND [Order]=" + model.Order:"");
             strSql.Append((model.Remark!=null)?" AND [Remark]='"+Filter.CheckSQL(model.Remark)+"'":"");
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -280,7 +281,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -333,7 +334,7 @@ namespace zennoNo.SqlserverDAL
             }
             if (PageIndex != null && PageSize != null)
             {
-                strSql.Append(" WHERE [ClientClass].[ClientClassID] NOT IN (SELECT TOP " + PageIndex + " [ClientClassID] FROM [ClientClass] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
+                strSql.Append(" WHERE [ClientClass].[ClientClassID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [ClientClassID] FROM [ClientClass] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
             }
             else
             {

@@ -201,7 +201,7 @@ namespace zennoNo.SqlserverDAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [ClientLinkman] ");
-            if (model != null)
+            if (model != null) {
 			
 			strSql.Append(" WHERE 1=1 ");
             strSql.Append(model.ClientLinkManID != null ? " AND [ClientLinkManID]=" + model.ClientLinkManID : "");
@@ -221,6 +221,7 @@ namespace zennoNo.SqlserverDAL
             strSql.Append(model.MemberID != null ? " AND [MemberID]=" + model.MemberID : "");
             strSql.Append(model.Remark != null ? " AND [Remark]='" + Filter.CheckSQL(model.Remark) + "'" : "");
             strSql.Append(model.ClientLinkmanClassID != null ? " AND [ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
+            }
 			if(Include!=null)
 			{
 				strSql.Append("  "+ Include);
@@ -349,7 +350,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
 		}
 
         /// <summary>
@@ -434,7 +435,7 @@ namespace zennoNo.SqlserverDAL
             }
             if ((PageIndex != null) && (PageSize != null))
             {
-                strSql.Append(" WHERE [ClientLinkman].[ClientLinkManID] NOT IN (SELECT TOP " + PageIndex + " [ClientLinkManID] FROM [ClientLinkman] WHERE 1=1 " + StrWhere + StrKey + Include + Order + ")");
+                strSql.Append(" WHERE [ClientLinkman].[ClientLinkManID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [ClientLinkManID] FROM [ClientLinkman] WHERE 1=1 " + StrWhere + StrKey + Include + Order + ")");
             }
             else
             {

@@ -163,10 +163,11 @@ namespace zennoNo.SqlserverDAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [ClientLinkmanClass] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append((model.ClientLinkmanClassID.HasValue) ? " AND [ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
             strSql.Append((model.Name != null) ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
             strSql.Append((model.Intro != null) ? " AND [Intro]='" + Filter.CheckSQL(model.Intro) + "'" : "");
+            }
             if (Include!=null)
 			{
 				strSql.Append("  "+Include);
@@ -282,7 +283,7 @@ namespace zennoNo.SqlserverDAL
 			{
 				strSql.Append(" ORDER BY "+order);
 			}
-			return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()),PageIndex,PageSize);
+			return SqlHelper.GetTable(strSql.ToString(),PageIndex,PageSize);
 		}
 
 
@@ -339,7 +340,7 @@ namespace zennoNo.SqlserverDAL
 
 			if(PageIndex!=null && PageSize!=null)
 			{
-			  strSql.Append(" WHERE [ClientLinkmanClass].[ClientLinkmanClassID] NOT IN (SELECT TOP "+PageIndex+" [ClientLinkmanClassID] FROM [ClientLinkmanClass] WHERE 1=1 "+whereandsql+keysql+Include+Order+")");
+			  strSql.Append(" WHERE [ClientLinkmanClass].[ClientLinkmanClassID] NOT IN (SELECT TOP "+PageIndex * PageSize+" [ClientLinkmanClassID] FROM [ClientLinkmanClass] WHERE 1=1 "+whereandsql+keysql+Include+Order+")");
 			}
 			else
 			{

@@ -326,7 +326,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [Member] ");
-            if (model != null)
+            if (model != null) {
                 strSql.Append(" WHERE 1=1 ");
             strSql.Append(model.MemberID != null ? " AND [MemberID]=" + model.MemberID : "");
             strSql.Append(model.Name != null ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
@@ -345,6 +345,7 @@ namespace zennoNo.SqlserverDAL
             strSql.Append(model.Phone != null ? " AND [Phone]='" + Filter.CheckSQL(model.Phone) + "'" : "");
             strSql.Append(model.Departman != null ? " AND [Departman]='" + Filter.CheckSQL(model.Departman) + "'" : "");
             strSql.Append(model.Job != null ? " AND [Job]='" + Filter.CheckSQL(model.Job) + "'" : "");
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -474,7 +475,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -533,8 +534,6 @@ namespace zennoNo.SqlserverDAL
                 iKEY.Append("(");
                 iKEY.Append(" [Member].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
                 iKEY.Append(" OR ");
-                iKEY.Append(" [Member].[Password] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                iKEY.Append(" OR ");
                 iKEY.Append(" [Member].[Email] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
                 iKEY.Append(" OR ");
                 iKEY.Append(" [Member].[RealName] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
@@ -563,7 +562,7 @@ namespace zennoNo.SqlserverDAL
             if (PageIndex != null && PageSize != null)
             {
 
-                strSql.Append(" WHERE [Member].[MemberID] NOT IN (SELECT TOP " + PageIndex + " [MemberID] FROM [Member] WHERE 1=1 " + cmdWhere + searchKey + Include + Order + ")");
+                strSql.Append(" WHERE [Member].[MemberID] NOT IN (SELECT TOP " + PageIndex * PageSize + " [MemberID] FROM [Member] WHERE 1=1 " + cmdWhere + searchKey + Include + Order + ")");
 
 
             }
@@ -613,8 +612,6 @@ namespace zennoNo.SqlserverDAL
                 strSql.Append(" AND ");
                 strSql.Append("(");
                 strSql.Append(" [Member].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                strSql.Append(" OR ");
-                strSql.Append(" [Member].[Password] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
                 strSql.Append(" OR ");
                 strSql.Append(" [Member].[Email] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
                 strSql.Append(" OR ");

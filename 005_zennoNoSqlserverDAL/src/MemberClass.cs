@@ -174,7 +174,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("DELETE FROM [MemberClass] ");
-            if (model != null)
+            if (model != null) {
                 strSql.Append(" WHERE 1=1 ");
             strSql.Append(model.MemberClassID!=null?" AND [MemberClassID]="+ model.MemberClassID:"");
             strSql.Append(model.Name!=null?" AND [Name]='"+Filter.CheckSQL(model.Name)+"'":"");
@@ -182,6 +182,7 @@ namespace zennoNo.SqlserverDAL
             strSql.Append(model.Depth!=null?" AND [Depth]="+ model.Depth:"");
             strSql.Append(model.Image!=null?" AND [Image]='"+Filter.CheckSQL(model.Image)+"'":"");
             strSql.Append(model.Remark!=null?" AND [Remark]='"+Filter.CheckSQL(model.Remark)+"'":"");
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -298,7 +299,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY "+order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
         public DataTable GetList(zennoNo.Model.MemberClass model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
         {
@@ -351,7 +352,7 @@ namespace zennoNo.SqlserverDAL
             if (PageIndex != null && PageSize != null)
             {
                 strSql.Append(" WHERE [MemberClass].[MemberClassID] NOT IN (SELECT TOP " +
-                    PageIndex + " [MemberClassID] FROM [MemberClass] WHERE 1=1 " +
+                    PageIndex * PageSize + " [MemberClassID] FROM [MemberClass] WHERE 1=1 " +
                     where + like + Include + Order + ")");
             }
             else

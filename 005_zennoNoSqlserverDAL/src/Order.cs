@@ -228,7 +228,7 @@ namespace zennoNo.SqlserverDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [Order] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
 			strSql.Append(model.OrderID!=null?" AND [OrderID]="+model.OrderID+"":"");
 			strSql.Append(model.OrderNo!=null?" AND [OrderNo]='"+Filter.CheckSQL(model.OrderNo)+"'":"");
 			strSql.Append(model.MemberID!=null?" AND [MemberID]="+model.MemberID+"":"");
@@ -255,6 +255,7 @@ namespace zennoNo.SqlserverDAL
 			strSql.Append(model.Remark!=null?" AND [Remark]='"+Filter.CheckSQL(model.Remark)+"'":"");
 			strSql.Append(model.ShipComp!=null?" AND [ShipComp]='"+Filter.CheckSQL(model.ShipComp)+"'":"");
 			strSql.Append(model.ShipNo!=null?" AND [ShipNo]='"+Filter.CheckSQL(model.ShipNo)+"'":"");
+            }
             
             if (Include != null)
             {
@@ -387,7 +388,7 @@ namespace zennoNo.SqlserverDAL
 			{
 				strSql.Append(" ORDER BY " + order);
 			}
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()),PageIndex,PageSize);
+            return SqlHelper.GetTable(strSql.ToString(),PageIndex,PageSize);
 		}
 		
 		/// <summary>
@@ -490,7 +491,7 @@ namespace zennoNo.SqlserverDAL
                 }
                 else
                 {
-                    strSql.Append(" WHERE [Order].[OrderID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [OrderID] FROM [Order] WHERE 1=1 " + strWhere + strKeyWhere + Include + Order + ")");
+                    strSql.Append(" WHERE [Order].[OrderID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [OrderID] FROM [Order] WHERE 1=1 " + strWhere + strKeyWhere + Include + Order + ")");
                 }
             }
             else

@@ -152,11 +152,12 @@ namespace zennoNo.SqlserverDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [OrderProduct] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
                        strSql.Append(model.OrderProductID.HasValue ? " AND [OrderProductID]="+model.OrderProductID+"" : "" );
                        strSql.Append(model.ProductID.HasValue ? " AND [ProductID]="+model.ProductID+"" : "" );
                        strSql.Append(model.OrderID.HasValue ? " AND [OrderID]="+model.OrderID+"" : "" );
                        strSql.Append(model.ProductNum.HasValue ? " AND [ProductNum]="+model.ProductNum+"" : "" );
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -265,7 +266,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(StringHelper.Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
 		}
     
         /// <summary>
@@ -321,12 +322,13 @@ namespace zennoNo.SqlserverDAL
                 StringBuilder keywheresqlwhere = new StringBuilder();
                 keywheresqlwhere.Append(" AND ");
                 keywheresqlwhere.Append("(");
+                keywheresqlwhere.Append(" 1=0 "); // 本表没有文本列，关键词不匹配任何记录
                 keywheresqlwhere.Append(")");
                 keywheresql = keywheresqlwhere.ToString();
             }
             if (PageIndex != null && PageSize != null)
             {
-                strSql.Append(" WHERE [OrderProduct].[OrderProductID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [OrderProductID] FROM [OrderProduct] WHERE 1=1 " + wheresql + keywheresql + Include + Order + ")");
+                strSql.Append(" WHERE [OrderProduct].[OrderProductID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [OrderProductID] FROM [OrderProduct] WHERE 1=1 " + wheresql + keywheresql + Include + Order + ")");
             }
             else
             {
@@ -360,6 +362,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" AND ");
                 strSql.Append("(");
+                strSql.Append(" 1=0 "); // 本表没有文本列，关键词不匹配任何记录
                 strSql.Append(")");
             }
             if (!Validator.IsEmpty(Include))

@@ -194,11 +194,12 @@ namespace zennoNo.SqlserverDAL
         {
         StringBuilder strSql=new StringBuilder();
             strSql.Append("DELETE FROM [Power] ");
-            if (model!=null) strSql.Append(" WHERE 1=1 ");
+            if (model!=null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append((model.PowerID!=null)?" AND [PowerID]=" + model.PowerID :"");
             strSql.Append((model.Application!=null)?" AND [Application]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Application) + "'" :"");
             strSql.Append((model.Operation!=null)?" AND [Operation]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Operation) + "'" :"");
             strSql.Append((model.MemberClassID!=null)?" AND [MemberClassID]=" + model.MemberClassID :"");
+            }
             if(Include != null)
             {
                 strSql.Append("  " + Include);
@@ -350,7 +351,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return DbHelper.SqlHelper.GetTable(zennoNo.Common.StringHelper.Filter.CheckSQL(strSql.ToString()),PageIndex,PageSize);
+            return DbHelper.SqlHelper.GetTable(strSql.ToString(),PageIndex,PageSize);
 
         }
 
@@ -416,7 +417,7 @@ namespace zennoNo.SqlserverDAL
             }
             if(PageIndex != null && PageSize != null)
             {
-                strSql.Append(" WHERE [Power].[PowerID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [PowerID] FROM [Power] WHERE 1=1 " + strWhere + strKeyWord + Include + Order + ")");
+                strSql.Append(" WHERE [Power].[PowerID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [PowerID] FROM [Power] WHERE 1=1 " + strWhere + strKeyWord + Include + Order + ")");
             }
             else
             {

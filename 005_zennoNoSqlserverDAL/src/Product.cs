@@ -194,7 +194,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [Product] ");
-            if (model!=null) strSql.Append(" WHERE 1=1 ");
+            if (model!=null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append(model.ProductID.HasValue ? " AND [ProductID]=" + model.ProductID : "");
             strSql.Append(model.Name != null ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
             strSql.Append(model.ClassID.HasValue ? " AND [ClassID]=" + model.ClassID : "");
@@ -214,6 +214,7 @@ namespace zennoNo.SqlserverDAL
             strSql.Append(model.IsPass.HasValue ? " AND [IsPass]=" + model.IsPass : "");
             strSql.Append(model.OrderNo.HasValue ? " AND [OrderNo]=" + model.OrderNo : "");
             strSql.Append(model.Status != null ? " AND [Status]='" + Filter.CheckSQL(model.Status) + "'" : "");
+            }
             if ( Include != null)
             {
             	strSql.Append("  " + Include);
@@ -340,7 +341,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY "+order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()),PageIndex,PageSize);
+            return SqlHelper.GetTable(strSql.ToString(),PageIndex,PageSize);
          }
 
         /// <summary>
@@ -411,7 +412,7 @@ namespace zennoNo.SqlserverDAL
                  strWhereKey = whereKey.ToString();
              }
              if ((PageIndex.HasValue && PageSize.HasValue))
-             {	strSql.Append( " WHERE [Product].[ProductID] NOT IN (SELECT TOP "+PageIndex.ToString()+" [ProductID] FROM [Product] WHERE 1=1 "+strWhere+strWhereKey+Include+Order+")");}
+             {	strSql.Append( " WHERE [Product].[ProductID] NOT IN (SELECT TOP "+(PageIndex * PageSize).ToString()+" [ProductID] FROM [Product] WHERE 1=1 "+strWhere+strWhereKey+Include+Order+")");}
              else
              {	strSql.Append(" WHERE 1=1");}
             strSql.Append(strWhere + strWhereKey + Include + Order);

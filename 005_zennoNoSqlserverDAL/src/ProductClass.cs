@@ -243,7 +243,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
 		}
         /// <summary>
         /// 分选获取数据
@@ -295,7 +295,7 @@ namespace zennoNo.SqlserverDAL
             }
             if (PageIndex != null && PageSize != null)
             {
-                strSql.Append(" WHERE [ProductClass].[ProductClassID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [ProductClassID] FROM [ProductClass] WHERE 1=1 " + Search + key + Include + Order + ")");
+                strSql.Append(" WHERE [ProductClass].[ProductClassID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [ProductClassID] FROM [ProductClass] WHERE 1=1 " + Search + key + Include + Order + ")");
             }
             else
             {

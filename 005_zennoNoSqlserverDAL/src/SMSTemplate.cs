@@ -181,7 +181,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("DELETE FROM [SMSTemplate] ");
-            if (model != null) sSql.Append(" WHERE 1=1 ");
+            if (model != null) { sSql.Append(" WHERE 1=1 ");
             sSql.Append(model.SMSTemplateID != null ? " AND [SMSTemplateID]=" + model.SMSTemplateID : "");
             sSql.Append(model.Name != null ? " AND [Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
             sSql.Append(model.Content != null ? " AND [Content]='" + Filter.CheckSQL(model.Content) + "'" : "");
@@ -189,6 +189,7 @@ namespace zennoNo.SqlserverDAL
             sSql.Append(model.Remark != null ? " AND [Remark]='" + Filter.CheckSQL(model.Remark) + "'" : "");
             sSql.Append(model.IsPass != null ? " AND [IsPass]=" + model.IsPass : "");
             sSql.Append(model.SMSType != null ? " AND [SMSType]='" + Filter.CheckSQL(model.SMSType) + "'" : "");
+            }
             if (Include != null)
             {
                 sSql.Append("  " + Include + "");
@@ -304,7 +305,7 @@ namespace zennoNo.SqlserverDAL
                 sSql.Append(" ORDER BY " + order);
             }
 
-            return SqlHelper.GetTable(Filter.CheckSQL(sSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(sSql.ToString(), PageIndex, PageSize);
         }
         #endregion
 
@@ -370,7 +371,7 @@ namespace zennoNo.SqlserverDAL
             }
             if (PageIndex != null && PageSize != null)
             {
-                sSql.Append(" WHERE [SMSTemplate].[SMSTemplateID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [SMSTemplateID] FROM [SMSTemplate] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
+                sSql.Append(" WHERE [SMSTemplate].[SMSTemplateID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [SMSTemplateID] FROM [SMSTemplate] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
             }
             else
             {

@@ -249,7 +249,7 @@ namespace zennoNo.SqlserverDAL
             StringBuilder strSql = new StringBuilder();
             List<DbParameter> parameters = new List<DbParameter>();
             strSql.Append("DELETE FROM [smsReveived] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             if (model.smsReveivedID.HasValue) { strSql.Append(" AND [smsReveivedID]=@smsReveivedID"); parameters.Add(SqlHelper.Param("@smsReveivedID", model.smsReveivedID)); }
             if (model.Tel != null) { strSql.Append(" AND [Tel]=@Tel"); parameters.Add(SqlHelper.Param("@Tel", model.Tel)); }
             if (model.Content != null) { strSql.Append(" AND [Content]=@Content"); parameters.Add(SqlHelper.Param("@Content", model.Content)); }
@@ -267,6 +267,7 @@ namespace zennoNo.SqlserverDAL
             if (model.IsDel.HasValue) { strSql.Append(" AND [IsDel]=@IsDel"); parameters.Add(SqlHelper.Param("@IsDel", model.IsDel)); }
             if (model.Port.HasValue) { strSql.Append(" AND [Port]=@Port"); parameters.Add(SqlHelper.Param("@Port", model.Port)); }
             if (model.Remark != null) { strSql.Append(" AND [Remark]=@Remark"); parameters.Add(SqlHelper.Param("@Remark", model.Remark)); }
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -417,7 +418,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -508,7 +509,7 @@ namespace zennoNo.SqlserverDAL
             }
             if (PageIndex.HasValue && PageSize.HasValue)
             {
-                strSql.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [smsReveivedID] FROM [smsReveived] WHERE 1=1 " + strWhere1 + strWhere2 + Include + Order + ")");
+                strSql.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsReveivedID] FROM [smsReveived] WHERE 1=1 " + strWhere1 + strWhere2 + Include + Order + ")");
             }
             else
             {

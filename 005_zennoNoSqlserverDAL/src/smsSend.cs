@@ -164,7 +164,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [smsSend] ");
-            if (model != null) strSql.Append(" WHERE 1=1 ");
+            if (model != null) { strSql.Append(" WHERE 1=1 ");
             strSql.Append((model.smsSendID.HasValue) ? (" AND [smsSendID]=" + model.smsSendID) : "");
             strSql.Append((model.Tel != null) ? (" AND [Tel]='" + Filter.CheckSQL(model.Tel) + "'") : "");
             strSql.Append((model.Content != null) ? (" AND [Content]='" + Filter.CheckSQL(model.Content) + "'") : "");
@@ -176,6 +176,7 @@ namespace zennoNo.SqlserverDAL
             strSql.Append((model.ClientLinkmanID.HasValue) ? (" AND [ClientLinkmanID]=" + model.ClientLinkmanID) : "");
             strSql.Append((model.OrderID.HasValue) ? (" AND [OrderID]=" + model.OrderID) : "");
             strSql.Append((model.IsDel.HasValue) ? (" AND [IsDel]=" + model.IsDel) : "");
+            }
             if (Include != null)
             {
                 strSql.Append("  " + Include);
@@ -287,7 +288,7 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append(" ORDER BY " + order);
             }
-            return SqlHelper.GetTable(Filter.CheckSQL(strSql.ToString()), PageIndex, PageSize);
+            return SqlHelper.GetTable(strSql.ToString(), PageIndex, PageSize);
         }
 
         /// <summary>
@@ -366,7 +367,7 @@ namespace zennoNo.SqlserverDAL
             }
             if (PageIndex.HasValue && PageSize.HasValue)
             {
-                strSql.Append(" WHERE [smsSend].[smsSendID] NOT IN (SELECT TOP " + PageIndex.ToString() + " [smsSendID] FROM [smsSend] WHERE 1=1 " + strWhere1 + strWhere2 + Include + Order + ")");
+                strSql.Append(" WHERE [smsSend].[smsSendID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsSendID] FROM [smsSend] WHERE 1=1 " + strWhere1 + strWhere2 + Include + Order + ")");
             }
             else
             {

@@ -78,11 +78,11 @@ namespace zennoNo.Common.DbHelper
         }
 
         /// <summary>
-        /// 跳过PageIndex行，取PageSize行
+        /// 取第PageIndex页（从0起）的PageSize行
         /// </summary>
         public static DataTable GetTable(string SQLString, int PageIndex, int PageSize, params DbParameter[] cmdParms)
         {
-            return db.Query(SQLString, PageIndex, PageSize, cmdParms).Tables[0];
+            return db.Query(SQLString, PageIndex * PageSize, PageSize, cmdParms).Tables[0];
         }
     }
 }
