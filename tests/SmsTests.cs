@@ -116,9 +116,11 @@ namespace zennoNo.Tests
             ClientMain.smsReveivedList_MemberID = staff;
             main.BindsmsReveivedList();
             Assert.Equal(new[] { mine }, Ids("gvsmsReveived"));
+            ClientMain.smsReveivedList_ClientLinkmanClassID = 1;
             Click(main, "tsbtnsmsReveivedAdvSearch_Click");
             Click(Opened<smsReveivedAdvSearch>(), "btnSave_Click");
             Assert.Equal(0, ClientMain.smsReveivedList_MemberID);
+            Assert.Equal(0, ClientMain.smsReveivedList_ClientLinkmanClassID);
             Assert.Equal(0, ClientMain.smsReveivedList_ClientLinkmanID);
             Assert.Equal(3, Ids("gvsmsReveived").Count);
 

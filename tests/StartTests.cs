@@ -162,7 +162,13 @@ namespace zennoNo.Tests
 
             TestUi.Field<TextBox>(op, "txtOrderPath").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "orders.xls");
             var shown = TestUi.Answer(DialogResult.OK, () => TestUi.Click(op, "btnOrderPutin_Click"));
-            Assert.Contains("导入成功", shown.Single());
+            // the third row's 坏数量 has no count: it is named, and the items after it are still imported
+            Assert.Contains("X2026003：坏数量", shown.Single());
+            Func<string, Model.Order> order = no => new BLL.Order().GetModel(new BLL.Order().GetInt("OrderID", "OrderNo", no));
+            Assert.Equal(new[] { "1", "3" }, new BLL.OrderProduct().GetList(new Model.OrderProduct { OrderID = order("X2026003").OrderID }).Rows.Cast<System.Data.DataRow>().Select(r => r["ProductNum"].ToString()).OrderBy(n => n));
+            // the fourth row's contact is the one of its own client, not the same-named contact of 导入客户
+            Assert.Equal(new BLL.Client().GetInt("ClientID", "Name", "导入客户3"), new BLL.ClientLinkman().GetInt("ClientID", order("X2026004").ClientLinkmanID.Value));
+            Assert.NotEqual(order("X2026003").ShipDate, order("X2026004").ShipDate);
             int orderID = new BLL.Order().GetInt("OrderID", "OrderNo", "X2026001");
             Assert.Equal(2, new BLL.OrderProduct().GetInt("ProductNum", "OrderID", orderID));
             Assert.True(new BLL.ClientLinkman().Exists(new Model.ClientLinkman { Name = "导入联系人", Mobile = "13900000001" }));

@@ -92,6 +92,7 @@ namespace zennoNo.App
         private void btnOrderPutin_Click(object sender, EventArgs e)
         {
             BLL.Order bOrder = new BLL.Order();
+            string strSkipped = "";
             // The order sheet is read by column position, not by header: 0 order no., 1 client, 2
             // contact, 3 products, 4 step, 5 total, 6–10 receiver, 11 delivery date, 12–14
             // shipping, 15 remark.
@@ -131,7 +132,7 @@ namespace zennoNo.App
                         Model.ClientLinkman mClientLinkman = new Model.ClientLinkman();
                         mClientLinkman.Name = Dts.Rows[i][2].ToString();
                         mClientLinkman.ClientID = ClientID;
-                        ClientLinkmanID = bClientLinkman.GetInt("ClientLinkmanID","Name", Dts.Rows[i][2].ToString());
+                        ClientLinkmanID = bClientLinkman.GetInt("ClientLinkmanID", mClientLinkman, null, null, null);
                         if (!bClientLinkman.Exists(mClientLinkman))
                         {
                             // The receiver's phone (column 7) becomes the new contact's mobile
@@ -207,10 +208,10 @@ namespace zennoNo.App
                                     ProductID = bProduct.GetMaxId();
                                 }
                                 mOrderProduct.ProductID = ProductID;
-                                // An item without '*' or with a count that is not a number throws
-                                // here, and the catch below stops the remaining items of that cell
-                                // while the order itself stays saved.
-                                mOrderProduct.ProductNum = Convert.ToInt32(P[j].ToString().Split('*')[1].ToString());
+                                // An item without '*' or with a count that is not a number is
+                                // left out and named in the closing message; the other items go on.
+                                try { mOrderProduct.ProductNum = Convert.ToInt32(P[j].ToString().Split('*')[1].ToString()); }
+                                catch { strSkipped += "\r\n" + mOrder.OrderNo + "：" + P[j]; continue; }
                                 bOrderProduct.Add(mOrderProduct);
                             }
                         }
@@ -218,9 +219,7 @@ namespace zennoNo.App
                     catch
                     { }
                 }
-                // The success message is shown even when fields or products were skipped on the
-                // way.
-                MessageBox.Show("导入成功");
+                MessageBox.Show(strSkipped == "" ? "导入成功" : "导入完成，以下产品的数量有误，未导入：" + strSkipped);
             }
             else
             {
@@ -235,6 +234,7 @@ namespace zennoNo.App
         /// <returns></returns>
         public static DataTable LoadDataFromExcel(string filePath)
         {
+            OleDbConnection oleDB = null;
             try
             {
                 // HDR=False makes the first sheet row data rather than column names. IMEX=1 reads
@@ -242,7 +242,7 @@ namespace zennoNo.App
                 string strConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
                   + filePath + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
               
-                OleDbConnection oleDB = new OleDbConnection(strConnection);
+                oleDB = new OleDbConnection(strConnection);
                 oleDB.Open();
                 string strExcel = "SELECT * FROM  [Sheet1$]";
                 OleDbDataAdapter myCommand = new OleDbDataAdapter(strExcel, oleDB);
@@ -253,6 +253,7 @@ namespace zennoNo.App
             }
             catch (Exception ex)
             { MessageBox.Show(@"数据绑定Excel失败!失败原因：" + ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information); return null; }
+            finally { if (oleDB != null) oleDB.Close(); }
         }
 
         private void btnClientLinkmanPutin_Click(object sender, EventArgs e)

@@ -1232,10 +1232,10 @@ namespace zennoNo.App
                             && gvProductOrder.Rows[gvProductOrder.CurrentCell.RowIndex].Cells[2].Value.ToString() ==
                             ((zennoNo.Model.OrderProduct)(ProductOrderAdd.arrTmpOrderList[i])).ProductNum.Value.ToString())
                         {
-                            // Every entry with the same product and quantity is removed. The loop
-                            // keeps going after RemoveAt, so the entry that slides into index i is
-                            // skipped.
+                            // Every entry with the same product and quantity is removed; the
+                            // index steps back so the entry that slides into index i is checked too.
                             ProductOrderAdd.arrTmpOrderList.RemoveAt(i);
+                            i--;
                         }
                     }
 
