@@ -313,6 +313,13 @@ namespace zennoNo.Tests
             main.Controls.Add(drop);
             main.BindDropOrder(drop);
             Assert.Equal(new[] { tag + "m" }, drop.Items.Cast<Common.PageHelper.ControlBind.ListItem>().Select(i => i.Text));
+
+            // with no client of their own, picking their contact in a new order leaves the client box empty
+            new BLL.ClientLinkman().Add(new Model.ClientLinkman { Name = tag, ClientID = 0, MemberID = member });
+            main.ShowOrderAdd(0, 0);
+            Get<ComboBox>(ClientMain.OrderAddForm, "dropClientLinkmanID").SelectedValue = new BLL.ClientLinkman().GetMaxId().ToString();
+            Click(ClientMain.OrderAddForm, "dropClientLinkmanID_DropDownClosed");
+            Assert.Equal(-1, Get<ComboBox>(ClientMain.OrderAddForm, "dropClientID").SelectedIndex);
         }
 
         [Fact]

@@ -1195,9 +1195,9 @@ namespace zennoNo.App
         private void dropClientLinkmanID_DropDownClosed(object sender, EventArgs e)
         {
             // Picking a contact sets the customer to the one that contact belongs to; when no
-            // customer matches, the first entry is chosen.
+            // customer matches, the first entry (if the list has one) is chosen.
             dropClientID.SelectedValue = new zennoNo.BLL.ClientLinkman().GetString("ClientID", Convert.ToInt32( dropClientLinkmanID.SelectedValue));
-            if (dropClientID.SelectedIndex == -1)
+            if (dropClientID.SelectedIndex == -1 && dropClientID.Items.Count > 0)
             {
                 dropClientID.SelectedIndex = 0;
             }
