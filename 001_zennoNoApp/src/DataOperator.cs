@@ -133,7 +133,7 @@ namespace zennoNo.App
                         mClientLinkman.Name = Dts.Rows[i][2].ToString();
                         mClientLinkman.ClientID = ClientID;
                         ClientLinkmanID = bClientLinkman.GetInt("ClientLinkmanID", mClientLinkman, null, null, null);
-                        if (!bClientLinkman.Exists(mClientLinkman))
+                        if (ClientLinkmanID == 0)
                         {
                             // The receiver's phone (column 7) becomes the new contact's mobile
                             // only when the receiver name in column 6 matches the contact name
@@ -248,7 +248,6 @@ namespace zennoNo.App
                 OleDbDataAdapter myCommand = new OleDbDataAdapter(strExcel, oleDB);
                 DataSet ds = new DataSet();
                 myCommand.Fill(ds);
-                oleDB.Close();
                 return ds.Tables[0];
             }
             catch (Exception ex)
