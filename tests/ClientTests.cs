@@ -203,7 +203,7 @@ namespace zennoNo.Tests
             Model.Client saved = new BLL.Client().GetModel(id);
             Assert.Equal(2, saved.ClassID);
             Assert.Equal(1, saved.MemberID);
-            Assert.Equal(tag + "甲公司", Get<DataGridView>(main, "gvClient").Rows[0].Cells["lctxtName"].Value);
+            Assert.Equal(tag + "甲公司", Get<DataGridView>(main, "gvClient").Rows[0].Cells["lctxtSimName"].Value);
 
             Current("gvClient", id);
             Click(main, "tsClientEdit_Click");

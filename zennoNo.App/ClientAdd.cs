@@ -22,7 +22,7 @@ namespace zennoNo.App
 
         private void ClientAdd_Load(object sender, EventArgs e)
         {
-            ControlBind.BindDropCS(new BLL.ClientClass().GetList((Model.ClientClass)null, null, null, null, "[ClientClassID] ASC"), "Name", "ClientClassID", dropClassID, null, null, null);
+            ControlBind.BindDropCS(new BLL.ClientClass().GetList(null, null, null, null, "[ClientClassID] ASC"), "Name", "ClientClassID", dropClassID, null, null, null);
             Model.Client model = clientID == 0 ? null : new BLL.Client().GetModel(clientID);
             if (model == null)
             {

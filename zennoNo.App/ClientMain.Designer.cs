@@ -36,7 +36,7 @@ namespace zennoNo.App
             this.lctxtClientID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lctxtClassID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lctxtClientClass_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.lctxtName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lctxtSimName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lctxtGrad = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lctxtWebsite = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lctxtPhone = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -64,9 +64,9 @@ namespace zennoNo.App
             this.lclmtxtSex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lclmtxtDepartman = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lclmtxtJob = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.lclmtxtPhone = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lclmtxtMobile = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lclmtxtQQ = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lclmtxtMemberID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lclmtxtMember_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bvClientLinkman = new System.Windows.Forms.BindingNavigator(this.components);
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
@@ -105,7 +105,7 @@ namespace zennoNo.App
             this.lotxtOrderNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lotxtClientLinkmanID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lotxtClientLinkman_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.lbtxtOrderDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lotxtOrderDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lotxtShipDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lotxtReceiverDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lotxtTotalPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -459,7 +459,7 @@ namespace zennoNo.App
             this.lctxtClientID,
             this.lctxtClassID,
             this.lctxtClientClass_Name,
-            this.lctxtName,
+            this.lctxtSimName,
             this.lctxtGrad,
             this.lctxtWebsite,
             this.lctxtPhone,
@@ -502,12 +502,12 @@ namespace zennoNo.App
             this.lctxtClientClass_Name.Name = "lctxtClientClass_Name";
             this.lctxtClientClass_Name.ReadOnly = true;
             // 
-            // lctxtName
+            // lctxtSimName
             // 
-            this.lctxtName.DataPropertyName = "SimName";
-            this.lctxtName.HeaderText = "简称";
-            this.lctxtName.Name = "lctxtName";
-            this.lctxtName.ReadOnly = true;
+            this.lctxtSimName.DataPropertyName = "SimName";
+            this.lctxtSimName.HeaderText = "简称";
+            this.lctxtSimName.Name = "lctxtSimName";
+            this.lctxtSimName.ReadOnly = true;
             // 
             // lctxtGrad
             // 
@@ -666,9 +666,9 @@ namespace zennoNo.App
             this.lclmtxtSex,
             this.lclmtxtDepartman,
             this.lclmtxtJob,
-            this.lclmtxtPhone,
+            this.lclmtxtMobile,
             this.lclmtxtQQ,
-            this.dataGridViewTextBoxColumn8,
+            this.lclmtxtMemberID,
             this.lclmtxtMember_Name});
             this.gvClientLinkman.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gvClientLinkman.Location = new System.Drawing.Point(0, 25);
@@ -750,12 +750,12 @@ namespace zennoNo.App
             this.lclmtxtJob.Name = "lclmtxtJob";
             this.lclmtxtJob.ReadOnly = true;
             // 
-            // lclmtxtPhone
+            // lclmtxtMobile
             // 
-            this.lclmtxtPhone.DataPropertyName = "Mobile";
-            this.lclmtxtPhone.HeaderText = "手机";
-            this.lclmtxtPhone.Name = "lclmtxtPhone";
-            this.lclmtxtPhone.ReadOnly = true;
+            this.lclmtxtMobile.DataPropertyName = "Mobile";
+            this.lclmtxtMobile.HeaderText = "手机";
+            this.lclmtxtMobile.Name = "lclmtxtMobile";
+            this.lclmtxtMobile.ReadOnly = true;
             // 
             // lclmtxtQQ
             // 
@@ -764,13 +764,13 @@ namespace zennoNo.App
             this.lclmtxtQQ.Name = "lclmtxtQQ";
             this.lclmtxtQQ.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn8
+            // lclmtxtMemberID
             // 
-            this.dataGridViewTextBoxColumn8.DataPropertyName = "MemberID";
-            this.dataGridViewTextBoxColumn8.HeaderText = "12";
-            this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
-            this.dataGridViewTextBoxColumn8.ReadOnly = true;
-            this.dataGridViewTextBoxColumn8.Visible = false;
+            this.lclmtxtMemberID.DataPropertyName = "MemberID";
+            this.lclmtxtMemberID.HeaderText = "12";
+            this.lclmtxtMemberID.Name = "lclmtxtMemberID";
+            this.lclmtxtMemberID.ReadOnly = true;
+            this.lclmtxtMemberID.Visible = false;
             // 
             // lclmtxtMember_Name
             // 
@@ -1083,7 +1083,7 @@ namespace zennoNo.App
             this.lotxtOrderNo,
             this.lotxtClientLinkmanID,
             this.lotxtClientLinkman_Name,
-            this.lbtxtOrderDate,
+            this.lotxtOrderDate,
             this.lotxtShipDate,
             this.lotxtReceiverDate,
             this.lotxtTotalPrice,
@@ -1134,13 +1134,13 @@ namespace zennoNo.App
             this.lotxtClientLinkman_Name.Name = "lotxtClientLinkman_Name";
             this.lotxtClientLinkman_Name.ReadOnly = true;
             // 
-            // lbtxtOrderDate
+            // lotxtOrderDate
             // 
-            this.lbtxtOrderDate.DataPropertyName = "OrderDate";
-            this.lbtxtOrderDate.HeaderText = "下单日期";
-            this.lbtxtOrderDate.Name = "lbtxtOrderDate";
-            this.lbtxtOrderDate.ReadOnly = true;
-            this.lbtxtOrderDate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.lotxtOrderDate.DataPropertyName = "OrderDate";
+            this.lotxtOrderDate.HeaderText = "下单日期";
+            this.lotxtOrderDate.Name = "lotxtOrderDate";
+            this.lotxtOrderDate.ReadOnly = true;
+            this.lotxtOrderDate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             // 
             // lotxtShipDate
             // 

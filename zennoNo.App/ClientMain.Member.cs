@@ -29,7 +29,7 @@ namespace zennoNo.App
         /// </summary>
         public void BindDropMember(ComboBox drop)
         {
-            ControlBind.BindDropCS(new BLL.Member().GetList((Model.Member)null, null, null, null, "[MemberID] ASC"), "Name", "MemberID", drop, null, null, null);
+            ControlBind.BindDropCS(new BLL.Member().GetList(null, null, null, null, "[MemberID] ASC"), "Name", "MemberID", drop, null, null, null);
         }
 
         public string GetMemberName(int MemberID)

@@ -44,7 +44,7 @@ namespace zennoNo.App
         private System.Windows.Forms.ToolStripMenuItem tsClientViewClientLinkman;
         /// <summary>
         /// Each list pairs a CutPager with a BindingNavigator and a DataGridView, the same trio
-        /// repeated for every tab.
+        /// repeated on every list tab.
         /// </summary>
         private Controls.CutPager PagerClient;
         private System.Windows.Forms.ToolStripButton tsClientAdd;
@@ -297,7 +297,7 @@ namespace zennoNo.App
         private System.Windows.Forms.DataGridViewTextBoxColumn lctxtClientID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lctxtClassID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lctxtClientClass_Name;
-        private System.Windows.Forms.DataGridViewTextBoxColumn lctxtName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn lctxtSimName;
         private System.Windows.Forms.DataGridViewTextBoxColumn lctxtGrad;
         private System.Windows.Forms.DataGridViewTextBoxColumn lctxtWebsite;
         private System.Windows.Forms.DataGridViewTextBoxColumn lctxtPhone;
@@ -314,9 +314,9 @@ namespace zennoNo.App
         private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtSex;
         private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtDepartman;
         private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtJob;
-        private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtPhone;
+        private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtMobile;
         private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtQQ;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtMemberID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lclmtxtMember_Name;
         private System.Windows.Forms.DataGridViewCheckBoxColumn lpcbxProductID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lptxtProductID;
@@ -333,7 +333,7 @@ namespace zennoNo.App
         private System.Windows.Forms.DataGridViewTextBoxColumn lotxtOrderNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn lotxtClientLinkmanID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lotxtClientLinkman_Name;
-        private System.Windows.Forms.DataGridViewTextBoxColumn lbtxtOrderDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn lotxtOrderDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn lotxtShipDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn lotxtReceiverDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn lotxtTotalPrice;

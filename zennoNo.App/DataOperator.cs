@@ -189,29 +189,29 @@ namespace zennoNo.App
                     {
                         // Column 3 holds products as "name*count" items separated by commas, e.g.
                         // "A*2,B*3" gives two order lines: A with 2 and B with 3.
-                        string[] P=Dts.Rows[i][3].ToString().Split(',');
-                        for(int j=0;j<P.Length;j++)
+                        string[] strProducts=Dts.Rows[i][3].ToString().Split(',');
+                        for(int j=0;j<strProducts.Length;j++)
                         {
                             // Empty items are skipped, so a trailing comma as in "A*2," adds
                             // nothing.
-                            if (P[j].ToString() != "")
+                            if (strProducts[j].ToString() != "")
                             {
                                 int ProductID = 0;
                                 mOrderProduct.OrderID = OrderID;
                                 BLL.Product bProduct = new BLL.Product();
                                 Model.Product mProduct = new Model.Product();
-                                ProductID = bProduct.GetInt("ProductID", "Name", P[j].ToString().Split('*')[0].ToString());
+                                ProductID = bProduct.GetInt("ProductID", "Name", strProducts[j].ToString().Split('*')[0].ToString());
                                 if (ProductID == 0)
                                 {
-                                    mProduct.Name = P[j].ToString().Split('*')[0].ToString();
+                                    mProduct.Name = strProducts[j].ToString().Split('*')[0].ToString();
                                     bProduct.Add(mProduct);
                                     ProductID = bProduct.GetMaxId();
                                 }
                                 mOrderProduct.ProductID = ProductID;
                                 // An item without '*' or with a count that is not a number is
                                 // left out and named in the closing message; the other items go on.
-                                try { mOrderProduct.ProductNum = Convert.ToInt32(P[j].ToString().Split('*')[1].ToString()); }
-                                catch { strSkipped += "\r\n" + mOrder.OrderNo + "：" + P[j]; continue; }
+                                try { mOrderProduct.ProductNum = Convert.ToInt32(strProducts[j].ToString().Split('*')[1].ToString()); }
+                                catch { strSkipped += "\r\n" + mOrder.OrderNo + "：" + strProducts[j]; continue; }
                                 bOrderProduct.Add(mOrderProduct);
                             }
                         }
@@ -245,9 +245,9 @@ namespace zennoNo.App
                 oleDB = new OleDbConnection(strConnection);
                 oleDB.Open();
                 string strExcel = "SELECT * FROM  [Sheet1$]";
-                OleDbDataAdapter myCommand = new OleDbDataAdapter(strExcel, oleDB);
+                OleDbDataAdapter myAdapter = new OleDbDataAdapter(strExcel, oleDB);
                 DataSet ds = new DataSet();
-                myCommand.Fill(ds);
+                myAdapter.Fill(ds);
                 return ds.Tables[0];
             }
             catch (Exception ex)

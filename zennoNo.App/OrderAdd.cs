@@ -68,7 +68,7 @@ namespace zennoNo.App
         private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator2;
         private System.Windows.Forms.ComboBox dropClientID;
         private System.Windows.Forms.ComboBox dropClientLinkmanID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn lptxtProductID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn lpotxtOrderProductID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lpotxtProductID;
         private System.Windows.Forms.DataGridViewTextBoxColumn lpotxtProductNum;
         private System.Windows.Forms.DataGridViewTextBoxColumn lpotxtOrderID;
@@ -137,7 +137,7 @@ namespace zennoNo.App
             this.txtOrderDate = new System.Windows.Forms.DateTimePicker();
             this.txtShipDate = new System.Windows.Forms.DateTimePicker();
             this.gvProductOrder = new System.Windows.Forms.DataGridView();
-            this.lptxtProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lpotxtOrderProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lpotxtProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lpotxtProductNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lpotxtOrderID = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -465,7 +465,7 @@ namespace zennoNo.App
             this.gvProductOrder.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gvProductOrder.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.gvProductOrder.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.lptxtProductID,
+            this.lpotxtOrderProductID,
             this.lpotxtProductID,
             this.lpotxtProductNum,
             this.lpotxtOrderID,
@@ -479,12 +479,12 @@ namespace zennoNo.App
             this.gvProductOrder.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gvProductOrder_CellMouseDown);
             this.gvProductOrder.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.gvProductOrder_RowPostPaint);
             // 
-            // lptxtProductID
+            // lpotxtOrderProductID
             // 
-            this.lptxtProductID.DataPropertyName = "OrderProductID";
-            this.lptxtProductID.HeaderText = "ID";
-            this.lptxtProductID.Name = "lptxtProductID";
-            this.lptxtProductID.ReadOnly = true;
+            this.lpotxtOrderProductID.DataPropertyName = "OrderProductID";
+            this.lpotxtOrderProductID.HeaderText = "ID";
+            this.lpotxtOrderProductID.Name = "lpotxtOrderProductID";
+            this.lpotxtOrderProductID.ReadOnly = true;
             // 
             // lpotxtProductID
             // 
@@ -1031,26 +1031,26 @@ namespace zennoNo.App
                     {
 
                         zennoNo.BLL.smsSend bllsmsSend = new zennoNo.BLL.smsSend();
-                        zennoNo.Model.smsSend modelsse = new zennoNo.Model.smsSend();
-                        modelsse.AddDate = DateTime.Now;
+                        zennoNo.Model.smsSend modelsmsSend = new zennoNo.Model.smsSend();
+                        modelsmsSend.AddDate = DateTime.Now;
 
                         // Placeholders are replaced in this order; a placeholder that is missing
                         // from the content is simply left out, and the "[签收人]" slot is filled from
                         // BuyerPhone, which holds the receiver name typed into txttmpName.
-                        modelsse.Content = dtSMSTemplate.Rows[i]["Content"].ToString().Replace("[订单号]", model.OrderNo).Replace("[订单下单时间]", model.OrderDate.ToString()).Replace("[订单总价]", model.TotalPrice.Value.ToString()).
+                        modelsmsSend.Content = dtSMSTemplate.Rows[i]["Content"].ToString().Replace("[订单号]", model.OrderNo).Replace("[订单下单时间]", model.OrderDate.ToString()).Replace("[订单总价]", model.TotalPrice.Value.ToString()).
                             Replace("[订单状态]", model.Step).Replace("[订单配送时间]", model.ShipDate.ToString()).Replace("[订单到达时间]", model.ReceiverDate.ToString()).
                             Replace("[订单物流公司]", model.ShipComp).Replace("[订单物流单号]", model.ShipNo).Replace("[签收人]", model.BuyerPhone).Replace("[本机号码]", ClientMain.SMSSetting("Port1Tel"));
-                        modelsse.MemberID = AdminLogin.member.MemberID.Value;
-                        modelsse.Port = 1;
-                        modelsse.SendDate = DateTime.Now;
-                        modelsse.Status = "待发送";
+                        modelsmsSend.MemberID = AdminLogin.member.MemberID.Value;
+                        modelsmsSend.Port = 1;
+                        modelsmsSend.SendDate = DateTime.Now;
+                        modelsmsSend.Status = "待发送";
                         // Each message is addressed to the mobile of the order's contact and
                         // queued as pending on port 1 with the current time as both add and send
                         // date.
-                        modelsse.Tel =  cClientMain.GetClientLinkmanMobile(model.ClientLinkmanID.Value);
-                        modelsse.ClientLinkmanID =Convert.ToInt32( model.ClientLinkmanID.Value);
-                        modelsse.OrderID =(int)( model.OrderID.Value);
-                        bllsmsSend.Add(modelsse);
+                        modelsmsSend.Tel =  cClientMain.GetClientLinkmanMobile(model.ClientLinkmanID.Value);
+                        modelsmsSend.ClientLinkmanID =Convert.ToInt32( model.ClientLinkmanID.Value);
+                        modelsmsSend.OrderID = model.OrderID.Value;
+                        bllsmsSend.Add(modelsmsSend);
                     }
                 }
             }
@@ -1148,15 +1148,15 @@ namespace zennoNo.App
             bvProductOrder.BindingSource = bsource;
             gvProductOrder.DataSource = bsource;
             //tatal
-            decimal dectask = new decimal(0);
+            decimal decTotal = 0;
             // The order total is recomputed from the bound rows with current market prices, so on
             // every bind it overwrites any total loaded from the stored order.
             for (int i = 0; i < gvProductOrder.Rows.Count; i++)
             {
-                dectask = dectask + Convert.ToDecimal(new zennoNo.BLL.Product().GetString("MarketPrice",Convert.ToInt32( gvProductOrder.Rows[i].Cells[1].Value.ToString())))
+                decTotal = decTotal + Convert.ToDecimal(new zennoNo.BLL.Product().GetString("MarketPrice",Convert.ToInt32( gvProductOrder.Rows[i].Cells[1].Value.ToString())))
                     * Convert.ToInt32(gvProductOrder.Rows[i].Cells[2].Value.ToString());
             }
-            txtTotalPrice.Text = dectask.ToString();
+            txtTotalPrice.Text = decTotal.ToString();
         }
         private void tsProductOrderAdd_Click(object sender, EventArgs e)
         {
@@ -1217,10 +1217,10 @@ namespace zennoNo.App
 
         private void tsProductOrderDel_Click(object sender, EventArgs e)
         {
-            int intTmp = Convert.ToInt32(gvProductOrder.Rows[gvProductOrder.CurrentCell.RowIndex].Cells[0].Value.ToString());
+            int intOrderProductID = Convert.ToInt32(gvProductOrder.Rows[gvProductOrder.CurrentCell.RowIndex].Cells[0].Value.ToString());
             // Temporary rows are matched back to the list by product id and quantity, since they
             // have no id of their own.
-            if (intTmp == 0)
+            if (intOrderProductID == 0)
             {
                 if (ProductOrderAdd.arrTmpOrderList != null)
                 { 
@@ -1244,7 +1244,7 @@ namespace zennoNo.App
             else
             {
                 // Stored rows are deleted in the database right away, without waiting for Save.
-                new zennoNo.BLL.OrderProduct().Delete(intTmp);
+                new zennoNo.BLL.OrderProduct().Delete(intOrderProductID);
             }
             BindProductOrderList();
         }

@@ -28,7 +28,7 @@ namespace zennoNo.App
             zennoNo.Common.PageHelper.ControlBind.BindDropCS(new zennoNo.BLL.ClientLinkmanClass().GetList(), "Name", "ClientLinkmanClassID", dropClientLinkmanClassID,"全部", null, null);
 
             //如果不是系统管理员则只能看自已的
-            if (AdminLogin.member.ClassID.Value != 21)
+            if (!ClientMain.IsAdmin)
             {
                 // Other users cannot tick the salesperson box, so their list stays limited to
                 // their own messages.
@@ -94,7 +94,7 @@ namespace zennoNo.App
             {
                 // Only class 21 (system administrator) may set the salesperson filter, even if the
                 // box was somehow ticked.
-                if (AdminLogin.member.ClassID.Value == 21)
+                if (ClientMain.IsAdmin)
                 {
                     ClientMain.smsReveivedList_MemberID = Convert.ToInt32(dropMemberID.SelectedValue);
                 }

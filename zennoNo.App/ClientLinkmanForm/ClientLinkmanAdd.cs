@@ -32,7 +32,7 @@ namespace zennoNo.App.ClientLinkmanForm
         private void ClientLinkmanAdd_Load(object sender, EventArgs e)
         {
             cClientMain.BindDropClient(dropClientID, "无");
-            ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList((Model.ClientLinkmanClass)null, null, null, null, "[ClientLinkmanClassID] ASC"), "Name", "ClientLinkmanClassID", dropClientLinkmanClassID, null, null, null);
+            ControlBind.BindDropCS(new BLL.ClientLinkmanClass().GetList(null, null, null, null, "[ClientLinkmanClassID] ASC"), "Name", "ClientLinkmanClassID", dropClientLinkmanClassID, null, null, null);
             Model.ClientLinkman model = clientLinkmanID == 0 ? null : new BLL.ClientLinkman().GetModel(clientLinkmanID);
             if (model == null)
             {

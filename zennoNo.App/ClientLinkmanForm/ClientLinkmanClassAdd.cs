@@ -64,7 +64,7 @@ namespace zennoNo.App.ClientLinkmanForm
             lbClass.DataSource = null;
             lbClass.DisplayMember = "Name";
             lbClass.ValueMember = "ClientLinkmanClassID";
-            lbClass.DataSource = new BLL.ClientLinkmanClass().GetList((Model.ClientLinkmanClass)null, null, null, null, "[ClientLinkmanClassID] ASC");
+            lbClass.DataSource = new BLL.ClientLinkmanClass().GetList(null, null, null, null, "[ClientLinkmanClassID] ASC");
             lbClass.SelectedIndex = -1;
             txtName.Text = "";
             cClientMain.BindDropClientLinkmanClass();
