@@ -102,8 +102,7 @@ namespace zennoNo.BLL{
         }
         public int Delete(zennoNo.Model.Area model)
         {
-            // The cast pins the null include to the string overload of dal.Delete.
-            return dal.Delete(model, (string)null);
+            return dal.Delete(model, null);
         }
         public int Delete(zennoNo.Model.Area model, string key, string include)
         {
@@ -206,8 +205,7 @@ namespace zennoNo.BLL{
         }
         public DataTable GetList()
         {
-            // The cast pins the null model to the model-based dal overload.
-            return dal.GetList((zennoNo.Model.Area)null, null, null, null, null, null, null);
+            return dal.GetList(null, null, null, null, null, null, null);
         }
         public DataTable GetList(zennoNo.Model.Area model, int? top, string key, string include, string order, int? PageIndex, int? PageSize)
         {
@@ -222,7 +220,7 @@ namespace zennoNo.BLL{
         /// </summary>
         public DataTable GetList(string key, int PageIndex, int PageSize)
         {
-            return dal.GetList((zennoNo.Model.Area)null, null, key, null, "AreaID DESC", PageIndex, PageSize);
+            return dal.GetList(null, null, key, null, "AreaID DESC", PageIndex, PageSize);
         }
         /// <summary>
         /// Same ascending or descending switch, but paged by PageIndex and PageSize.
@@ -245,7 +243,7 @@ namespace zennoNo.BLL{
         public int GetCount()
         {
             // Counts with no model and no key or include filter.
-            return dal.GetCount((zennoNo.Model.Area)null, null, null);
+            return dal.GetCount(null, null, null);
         }
     }
 }

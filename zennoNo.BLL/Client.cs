@@ -81,7 +81,7 @@ namespace zennoNo.BLL
 
         public int Delete(zennoNo.Model.Client model)
         {
-            return dal.Delete(model, (string)null);
+            return dal.Delete(model, null);
         }
 
         public int Delete(zennoNo.Model.Client model, string key, string include)
@@ -190,7 +190,7 @@ namespace zennoNo.BLL
 
 		public DataTable GetList()
 		{
-			return dal.GetList((zennoNo.Model.Client)null, null, null, null, null, null, null);
+			return dal.GetList(null, null, null, null, null, null, null);
 		}
         
 
@@ -206,7 +206,7 @@ namespace zennoNo.BLL
 
         public DataTable GetList(string key, int PageIndex, int PageSize)
         {
-            return dal.GetList((zennoNo.Model.Client)null, null, key, null, "ClientID DESC", PageIndex, PageSize);
+            return dal.GetList(null, null, key, null, "ClientID DESC", PageIndex, PageSize);
         }
 
         public DataTable GetList(zennoNo.Model.Client model, bool order, int PageIndex, int PageSize)

@@ -102,8 +102,7 @@ namespace zennoNo.BLL{
         }
         public int Delete(zennoNo.Model.ClientLinkman model)
         {
-            // The cast pins the null include to the string overload of dal.Delete.
-            return dal.Delete(model, (string)null);
+            return dal.Delete(model, null);
         }
         public int Delete(zennoNo.Model.ClientLinkman model, string key, string include)
         {
@@ -204,8 +203,7 @@ namespace zennoNo.BLL{
         }
         public DataTable GetList()
         {
-            // The cast pins the null model to the model-based dal overload.
-            return dal.GetList((zennoNo.Model.ClientLinkman)null, null, null, null, null, null, null);
+            return dal.GetList(null, null, null, null, null, null, null);
         }
         public DataTable GetList(zennoNo.Model.ClientLinkman model, int? top, string key, string include, string order, int? PageIndex, int? PageSize)
         {
@@ -218,7 +216,7 @@ namespace zennoNo.BLL{
         public DataTable GetList(string key, int PageIndex, int PageSize)
         {
             // No model filter. Pages are ordered by ClientLinkManID descending, highest ID first.
-            return dal.GetList((zennoNo.Model.ClientLinkman)null, null, key, null, "ClientLinkManID DESC", PageIndex, PageSize);
+            return dal.GetList(null, null, key, null, "ClientLinkManID DESC", PageIndex, PageSize);
         }
         public DataTable GetList(zennoNo.Model.ClientLinkman model, Boolean order, int PageIndex, int PageSize)
         {
@@ -237,7 +235,7 @@ namespace zennoNo.BLL{
         }
         public int GetCount()
         {
-            return dal.GetCount((zennoNo.Model.ClientLinkman)null, null, null);
+            return dal.GetCount(null, null, null);
         }
         #region ===========链接结果集==============
         /// <summary>

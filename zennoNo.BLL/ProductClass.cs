@@ -102,8 +102,7 @@ namespace zennoNo.BLL{
         }
         public int Delete(zennoNo.Model.ProductClass model)
         {
-            // The cast pins the null include to the string overload of dal.Delete.
-            return dal.Delete(model, (string)null);
+            return dal.Delete(model, null);
         }
         public int Delete(zennoNo.Model.ProductClass model, string key, string include)
         {
@@ -206,8 +205,7 @@ namespace zennoNo.BLL{
         }
         public DataTable GetList()
         {
-            // The cast pins the null model to the model-based dal overload.
-            return dal.GetList((zennoNo.Model.ProductClass)null, null, null, null, null, null, null);
+            return dal.GetList(null, null, null, null, null, null, null);
         }
         public DataTable GetList(zennoNo.Model.ProductClass model, int? top, string key, string include, string order, int? PageIndex, int? PageSize)
         {
@@ -222,7 +220,7 @@ namespace zennoNo.BLL{
         /// </summary>
         public DataTable GetList(string key, int PageIndex, int PageSize)
         {
-            return dal.GetList((zennoNo.Model.ProductClass)null, null, key, null, "ProductClassID DESC", PageIndex, PageSize);
+            return dal.GetList(null, null, key, null, "ProductClassID DESC", PageIndex, PageSize);
         }
         /// <summary>
         /// Same ascending or descending switch as the top-limited overload, but paged by PageIndex
@@ -246,7 +244,7 @@ namespace zennoNo.BLL{
         public int GetCount()
         {
             // Counts with no model and no key or include filter.
-            return dal.GetCount((zennoNo.Model.ProductClass)null, null, null);
+            return dal.GetCount(null, null, null);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace zennoNo.BLL
 
         public int Delete(zennoNo.Model.smsSend model)
         {
-            return dal.Delete(model, (string)null);
+            return dal.Delete(model, null);
         }
 
         public int Delete(zennoNo.Model.smsSend model, string key, string include)
@@ -191,7 +191,7 @@ namespace zennoNo.BLL
 
 		public DataTable GetList()
 		{
-			return dal.GetList((zennoNo.Model.smsSend)null, null, null, null, null, null, null);
+			return dal.GetList(null, null, null, null, null, null, null);
 		}
         
 
@@ -207,7 +207,7 @@ namespace zennoNo.BLL
 
         public DataTable GetList(string key, int PageIndex, int PageSize)
         {
-            return dal.GetList((zennoNo.Model.smsSend)null, null, key, null, "smsSendID DESC", PageIndex, PageSize);
+            return dal.GetList(null, null, key, null, "smsSendID DESC", PageIndex, PageSize);
         }
 
         public DataTable GetList(zennoNo.Model.smsSend model, bool order, int PageIndex, int PageSize)

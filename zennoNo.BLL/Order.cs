@@ -144,9 +144,7 @@ namespace zennoNo.BLL
 		/// </summary>
 		public int Delete(zennoNo.Model.Order model)
 		{			
-			// The cast picks the Delete(model, string) overload on the data layer; a bare null
-			// could fit more than one.
-			return dal.Delete(model, (string)null);
+			return dal.Delete(model, null);
 		}
 		/// <summary>
 		/// 删除一条数据
@@ -327,9 +325,8 @@ namespace zennoNo.BLL
 		/// </summary>
 		public DataTable GetList()
 		{
-			// The cast picks the Order overload; all nulls give every order unfiltered and
-			// unpaged.
-			return dal.GetList((zennoNo.Model.Order)null, null, null, null, null, null, null);
+			// All nulls give every order unfiltered and unpaged.
+			return dal.GetList(null, null, null, null, null, null, null);
 		}
 		/// <summary>
 		/// 获得数据列表
@@ -381,7 +378,7 @@ namespace zennoNo.BLL
 		public int GetCount()
 		{
 			// Counts every order, with no filter.
-			return dal.GetCount((zennoNo.Model.Order)null, null, null);
+			return dal.GetCount(null, null, null);
 		}
 		/// <summary>
 		/// 获得数据列表（带会员、客户及联系人名称）
@@ -393,7 +390,7 @@ namespace zennoNo.BLL
             if (isLink)
             {
                 // All three name columns are added before Clone so the new table has them and the
-                // copied ItemArray fills only the original columns.
+                // copied ItemArray lines up with its columns.
                 dt.Columns.Add("Member_Name", Type.GetType("System.String"));
                 dt.Columns.Add("Client_Name", Type.GetType("System.String"));
                 dt.Columns.Add("ClientLinkman_Name", Type.GetType("System.String"));
@@ -407,8 +404,6 @@ namespace zennoNo.BLL
                     // ClientLinkManID makes Convert.ToInt32 throw and stops the whole list.
                     dr["Member_Name"] = new Member().GetString("Name", Convert.ToInt32(dt.Rows[i]["MemberID"].ToString()));
                     dr["Client_Name"] = new Client().GetString("Name", Convert.ToInt32(dt.Rows[i]["ClientID"].ToString()));
-                    // The source column is spelled ClientLinkManID while the added column is
-                    // ClientLinkman_Name; keep both spellings as they are.
                     dr["ClientLinkman_Name"] = new ClientLinkman().GetString("Name", Convert.ToInt32(dt.Rows[i]["ClientLinkManID"].ToString()));
                     dt_new.Rows.Add(dr);
                 }

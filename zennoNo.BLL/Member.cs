@@ -145,9 +145,7 @@ namespace zennoNo.BLL
 		/// </summary>
 		public int Delete(zennoNo.Model.Member model)
 		{			
-			// The cast picks the Delete(model, string) overload on the data layer; a bare null
-			// could fit more than one overload.
-			return dal.Delete(model, (string)null);
+			return dal.Delete(model, null);
 		}
 		/// <summary>
 		/// 删除一条数据
@@ -331,9 +329,8 @@ namespace zennoNo.BLL
 		/// </summary>
 		public DataTable GetList()
 		{
-			// The cast picks the Member overload of GetList; null for every argument asks for the
-			// unfiltered, unpaged list.
-			return dal.GetList((zennoNo.Model.Member)null, null, null, null, null, null, null);
+			// Null for every argument asks for the unfiltered, unpaged list.
+			return dal.GetList(null, null, null, null, null, null, null);
 		}
 		/// <summary>
 		/// 获得数据列表
@@ -385,7 +382,7 @@ namespace zennoNo.BLL
 		public int GetCount()
 		{
 			// Total row count: no model, key or include filter.
-			return dal.GetCount((zennoNo.Model.Member)null, null, null);
+			return dal.GetCount(null, null, null);
 		}
 		/// <summary>
 		/// 获得数据列表（带分类名称）
@@ -403,8 +400,6 @@ namespace zennoNo.BLL
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = dt_new.NewRow();
-                    // The source rows are one value short of the new column; the value missing
-                    // from the ItemArray is set on the next line.
                     dr.ItemArray = dt.Rows[i].ItemArray;
                     // One lookup per row through a new MemberClass each time, so a page of 20 rows
                     // means 20 extra queries. A null or non-numeric ClassID makes Convert.ToInt32

@@ -144,9 +144,7 @@ namespace zennoNo.BLL
 		/// </summary>
 		public int Delete(zennoNo.Model.Product model)
 		{			
-			// The cast picks the Delete(model, string) overload on the data layer; a bare null
-			// could fit more than one.
-			return dal.Delete(model, (string)null);
+			return dal.Delete(model, null);
 		}
 		/// <summary>
 		/// 删除一条数据
@@ -327,9 +325,8 @@ namespace zennoNo.BLL
 		/// </summary>
 		public DataTable GetList()
 		{
-			// The cast picks the Product overload; all nulls give the whole table unfiltered and
-			// unpaged.
-			return dal.GetList((zennoNo.Model.Product)null, null, null, null, null, null, null);
+			// All nulls give the whole table unfiltered and unpaged.
+			return dal.GetList(null, null, null, null, null, null, null);
 		}
 		/// <summary>
 		/// 获得数据列表
@@ -381,7 +378,7 @@ namespace zennoNo.BLL
 		public int GetCount()
 		{
 			// Counts every row, with no filter.
-			return dal.GetCount((zennoNo.Model.Product)null, null, null);
+			return dal.GetCount(null, null, null);
 		}
 		/// <summary>
 		/// 获得数据列表（带分类名称）
@@ -399,7 +396,7 @@ namespace zennoNo.BLL
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow dr = dt_new.NewRow();
-                    // The source row has no class name value; the next line fills it in.
+                    // The copied row has no class name value yet; it is filled in below.
                     dr.ItemArray = dt.Rows[i].ItemArray;
                     // One extra lookup per row through a new ProductClass each time. A null or
                     // non-numeric ClassID makes Convert.ToInt32 throw.
