@@ -16,7 +16,7 @@ public class Client : zennoNo.IDAL.IClient
 {
     #region 基本方法
 
-    #region GetMaxId - OK
+    #region GetMaxId
     /// <summary>
     /// 取得最大Id(常用于外键操作)
     /// </summary>
@@ -28,7 +28,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Exists - OK
+    #region Exists
     /// <summary>
     /// 验证数据是否存在
     /// </summary>
@@ -67,7 +67,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Add - OK
+    #region Add
     /// <summary>
     /// 增加一条数据
     /// </summary>
@@ -108,7 +108,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Update - OK
+    #region Update
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -148,7 +148,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -169,7 +169,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -190,7 +190,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -211,7 +211,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -232,7 +232,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Delete - OK
+    #region Delete
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -274,7 +274,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -291,7 +291,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -312,7 +312,7 @@ public class Client : zennoNo.IDAL.IClient
 
     #region 扩展方法
 
-    #region GetModel - OK
+    #region GetModel
     /// <summary>
     /// 得到一个对象实体
     /// </summary>
@@ -359,7 +359,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -374,7 +374,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -389,7 +389,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -404,7 +404,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -419,7 +419,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetList(top,strWhere,filedOrder) - OK
+    #region GetList(topNum, strWhere, order, PageIndex, PageSize)
     /// <summary>
     /// 获得前几行数据
     /// </summary>
@@ -445,17 +445,17 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize) - OK
+    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize)
     /// <summary>
     /// 获取列表
     /// </summary>
     /// <param name="model">参数实体</param>
-    /// <param name="Top">返回的条数 0为返回所有</param>
+    /// <param name="Top">返回的条数</param>
     /// <param name="Key">关键字搜索</param>
     /// <param name="Include">Select附加语句</param>
     /// <param name="Order">排序</param>
-    /// <param name="PageIndex">当前页类型（0：第一页，-1：上一页，1：下一页，Record.RecordCount：最后一页）</param>
-    /// <param name="PageSize">每行显示的数据条数</param>
+    /// <param name="PageIndex">当前页（从0起）</param>
+    /// <param name="PageSize">每页显示的数据条数</param>
     /// <returns></returns>
     public DataTable GetList(zennoNo.Model.Client model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
     {
@@ -472,13 +472,13 @@ public class Client : zennoNo.IDAL.IClient
         }
         if (Validator.IsEmpty(Order))
         {
-            Order = " ORDER BY " + "[Client].[ClientID] DESC" + " ";
+            Order = " ORDER BY [Client].[ClientID] DESC ";
         }
         else
         {
             Order = " ORDER BY " + Order;
         }
-        strSQL.Append("  " + "*" + "  " + "");
+        strSQL.Append("  *  ");
         strSQL.Append("  FROM [Client] ");
         string sqlWhere = "";
         List<DbParameter> whereParms = new List<DbParameter>();
@@ -557,7 +557,7 @@ public class Client : zennoNo.IDAL.IClient
             }
             else
             {
-                strSQL.Append(" WHERE [Client].[ClientID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [ClientID]" + " FROM [Client] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [Client].[ClientID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [ClientID] FROM [Client] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {
@@ -581,7 +581,7 @@ public class Client : zennoNo.IDAL.IClient
     }
     #endregion
 
-    #region GetCount(model) - OK
+    #region GetCount(model)
     /// <summary>
     /// 获取Count
     /// </summary>
@@ -593,7 +593,7 @@ public class Client : zennoNo.IDAL.IClient
     {
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
-        strSQL.Append("SELECT" + " COUNT (*)  " + "FROM [Client] ");
+        strSQL.Append("SELECT COUNT (*)  FROM [Client] ");
         if (model != null || !Validator.IsEmpty(Key) || !Validator.IsEmpty(Include))
         {
             strSQL.Append(" WHERE 1=1 ");

@@ -275,7 +275,7 @@ namespace zennoNo.OledbDAL
             {
                 strSql.Append(" TOP " + Top);
             }
-            if (Validator.IsEmpty(Order)) Order = " ORDER BY [ClientLinkmanClass].[ClientLinkmanClassID] DESC "; else Order = " ORDER BY " + Order;            strSql.Append("  " + "*" + "  ");
+            if (Validator.IsEmpty(Order)) Order = " ORDER BY [ClientLinkmanClass].[ClientLinkmanClassID] DESC "; else Order = " ORDER BY " + Order;            strSql.Append("  *  ");
             strSql.Append("  FROM [ClientLinkmanClass] ");
             string strWhere = "";
             if (model != null)

@@ -16,7 +16,7 @@ public class Member : zennoNo.IDAL.IMember
 {
     #region 基本方法
 
-    #region GetMaxId - OK
+    #region GetMaxId
     /// <summary>
     /// 取得最大Id(常用于外键操作)
     /// </summary>
@@ -28,7 +28,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Exists - OK
+    #region Exists
     /// <summary>
     /// 验证数据是否存在
     /// </summary>
@@ -62,7 +62,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Add - OK
+    #region Add
     /// <summary>
     /// 增加一条数据
     /// </summary>
@@ -99,7 +99,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Update - OK
+    #region Update
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -135,7 +135,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -156,7 +156,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -177,7 +177,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -198,7 +198,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -219,7 +219,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Delete - OK
+    #region Delete
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -257,7 +257,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -274,7 +274,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -295,7 +295,7 @@ public class Member : zennoNo.IDAL.IMember
 
     #region 扩展方法
 
-    #region GetModel - OK
+    #region GetModel
     /// <summary>
     /// 得到一个对象实体
     /// </summary>
@@ -338,7 +338,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -353,7 +353,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -368,7 +368,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -383,7 +383,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -398,7 +398,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetList(top,strWhere,filedOrder) - OK
+    #region GetList(topNum, strWhere, order, PageIndex, PageSize)
     /// <summary>
     /// 获得前几行数据
     /// </summary>
@@ -424,17 +424,17 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize) - OK
+    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize)
     /// <summary>
     /// 获取列表
     /// </summary>
     /// <param name="model">参数实体</param>
-    /// <param name="Top">返回的条数 0为返回所有</param>
+    /// <param name="Top">返回的条数</param>
     /// <param name="Key">关键字搜索</param>
     /// <param name="Include">Select附加语句</param>
     /// <param name="Order">排序</param>
-    /// <param name="PageIndex">当前页类型（0：第一页，-1：上一页，1：下一页，Record.RecordCount：最后一页）</param>
-    /// <param name="PageSize">每行显示的数据条数</param>
+    /// <param name="PageIndex">当前页（从0起）</param>
+    /// <param name="PageSize">每页显示的数据条数</param>
     /// <returns></returns>
     public DataTable GetList(zennoNo.Model.Member model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
     {
@@ -451,13 +451,13 @@ public class Member : zennoNo.IDAL.IMember
         }
         if (Validator.IsEmpty(Order))
         {
-            Order = " ORDER BY " + "[Member].[MemberID] DESC" + " ";
+            Order = " ORDER BY [Member].[MemberID] DESC ";
         }
         else
         {
             Order = " ORDER BY " + Order;
         }
-        strSQL.Append("  " + "*" + "  " + "");
+        strSQL.Append("  *  ");
         strSQL.Append("  FROM [Member] ");
         string sqlWhere = "";
         List<DbParameter> whereParms = new List<DbParameter>();
@@ -523,7 +523,7 @@ public class Member : zennoNo.IDAL.IMember
             }
             else
             {
-                strSQL.Append(" WHERE [Member].[MemberID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [MemberID]" + " FROM [Member] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [Member].[MemberID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [MemberID] FROM [Member] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {
@@ -547,7 +547,7 @@ public class Member : zennoNo.IDAL.IMember
     }
     #endregion
 
-    #region GetCount(model) - OK
+    #region GetCount(model)
     /// <summary>
     /// 获取Count
     /// </summary>
@@ -559,7 +559,7 @@ public class Member : zennoNo.IDAL.IMember
     {
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
-        strSQL.Append("SELECT" + " COUNT (*)  " + "FROM [Member] ");
+        strSQL.Append("SELECT COUNT (*)  FROM [Member] ");
         if (model != null || !Validator.IsEmpty(Key) || !Validator.IsEmpty(Include))
         {
             strSQL.Append(" WHERE 1=1 ");

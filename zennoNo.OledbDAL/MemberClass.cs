@@ -16,7 +16,7 @@ namespace zennoNo.OledbDAL
 	public class MemberClass : IMemberClass
 	{
         /// <summary>
-		/// ch@得到最大ID
+		/// 得到最大ID
 		/// </summary>
 		public int GetMaxId()
 		{
@@ -25,7 +25,7 @@ namespace zennoNo.OledbDAL
 		} 
 
 		/// <summary>
-		/// ch@是否已经存在该实体
+		/// 是否已经存在该实体
 		/// </summary>
         public bool Exists(Model.MemberClass model)
 		{
@@ -45,7 +45,7 @@ namespace zennoNo.OledbDAL
 
 		
 		/// <summary>
-        /// ch@增加一条数据。
+        /// 增加一条数据。
 		/// </summary>
         public int Add(Model.MemberClass model)
         {
@@ -67,7 +67,7 @@ namespace zennoNo.OledbDAL
         }
 		
 		/// <summary>
-        /// ch@更新一条数据。
+        /// 更新一条数据。
 		/// </summary>
         public void Update(Model.MemberClass model)
 		{
@@ -87,7 +87,7 @@ namespace zennoNo.OledbDAL
 		}
 
         /// <summary>
-        /// ch@更新一条数据。
+        /// 更新一条数据。
         /// </summary>
         public void Update(string uprow, string upvalue, string set, string value)
         {
@@ -98,7 +98,7 @@ namespace zennoNo.OledbDAL
             OleDbHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// ch@更新一条数据。
+        /// 更新一条数据。
         /// </summary>
         public void Update(string uprow, string upvalue, string set, int value)
         {
@@ -109,7 +109,7 @@ namespace zennoNo.OledbDAL
             OleDbHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// ch@更新一条数据。
+        /// 更新一条数据。
         /// </summary>
         public void Update(string uprow, int upvalue, string set, int value)
         {
@@ -120,7 +120,7 @@ namespace zennoNo.OledbDAL
             OleDbHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// ch@更新一条数据。
+        /// 更新一条数据。
         /// </summary>
         public void Update(string uprow, int upvalue, string set, string value)
         {
@@ -132,7 +132,7 @@ namespace zennoNo.OledbDAL
         }
 
         /// <summary>
-        /// ch@删除一条数据。
+        /// 删除一条数据。
         /// </summary>
         public int Delete(Model.MemberClass model, string Include)
         {
@@ -153,7 +153,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// ch@删除一条数据。
+        /// 删除一条数据。
         /// </summary>
         public int Delete(string Set, int Value)
         {
@@ -163,7 +163,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// ch@删除一条数据。
+        /// 删除一条数据。
         /// </summary>
         public int Delete(string Set, string Value)
         {
@@ -174,7 +174,7 @@ namespace zennoNo.OledbDAL
         }
 
         /// <summary>
-		/// ch@得到一个对象实体
+		/// 得到一个对象实体
 		/// </summary>
         public Model.MemberClass GetModel(int MemberClassID)
 		{	
@@ -200,7 +200,7 @@ namespace zennoNo.OledbDAL
 		}
 
         /// <summary>
-        /// ch@得到一个字符值
+        /// 得到一个字符值
         /// </summary>
         public string GetString(string get, string set, string value)
         {
@@ -208,7 +208,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.GetString(strSql);
         }
         /// <summary>
-        /// ch@得到一个字符值
+        /// 得到一个字符值
         /// </summary>
         public string GetString(string get, string set, int value)
         {
@@ -216,7 +216,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.GetString(strSql);
         }
         /// <summary>
-        /// ch@得到一个数值
+        /// 得到一个数值
         /// </summary>
         public int GetInt(string get, string set, string value)
         {
@@ -224,7 +224,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.GetInt(strSql);
         }
         /// <summary>
-        /// ch@得到一个数值
+        /// 得到一个数值
         /// </summary>
         public int GetInt(string get, string set, int value)
         {
@@ -232,7 +232,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.GetInt(strSql);
         }
         /// <summary>
-        /// ch@得到一个分页实体
+        /// 得到一个分页实体
         /// </summary>
         public DataTable GetList(string topNum, string strWhere, string order, int PageIndex, int PageSize)
         {
@@ -255,7 +255,7 @@ namespace zennoNo.OledbDAL
         }
 
         /// <summary>
-        /// ch@获得数据列表
+        /// 获得数据列表
         /// </summary>
         public DataTable GetList(Model.MemberClass model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
         {
@@ -324,7 +324,7 @@ namespace zennoNo.OledbDAL
             return OleDbHelper.GetTable(strSql.ToString());
         }
         /// <summary>
-        /// ch@得到查询的数量
+        /// 得到查询的数量
         /// </summary>
         public int GetCount(Model.MemberClass model, string Key, string Include)
         {

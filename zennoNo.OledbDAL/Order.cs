@@ -16,7 +16,7 @@ public class Order : zennoNo.IDAL.IOrder
 {
     #region 基本方法
 
-    #region GetMaxId - OK
+    #region GetMaxId
     /// <summary>
     /// 取得最大Id(常用于外键操作)
     /// </summary>
@@ -28,7 +28,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Exists - OK
+    #region Exists
     /// <summary>
     /// 验证数据是否存在
     /// </summary>
@@ -70,7 +70,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Add - OK
+    #region Add
     /// <summary>
     /// 增加一条数据
     /// </summary>
@@ -116,7 +116,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Update - OK
+    #region Update
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -161,7 +161,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -182,7 +182,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -203,7 +203,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -224,7 +224,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -245,7 +245,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Delete - OK
+    #region Delete
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -292,7 +292,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -309,7 +309,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -330,7 +330,7 @@ public class Order : zennoNo.IDAL.IOrder
 
     #region 扩展方法
 
-    #region GetModel - OK
+    #region GetModel
     /// <summary>
     /// 得到一个对象实体
     /// </summary>
@@ -382,7 +382,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -397,7 +397,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -412,7 +412,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -427,7 +427,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -442,7 +442,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetList(top,strWhere,filedOrder) - OK
+    #region GetList(topNum, strWhere, order, PageIndex, PageSize)
     /// <summary>
     /// 获得前几行数据
     /// </summary>
@@ -468,17 +468,17 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize) - OK
+    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize)
     /// <summary>
     /// 获取列表
     /// </summary>
     /// <param name="model">参数实体</param>
-    /// <param name="Top">返回的条数 0为返回所有</param>
+    /// <param name="Top">返回的条数</param>
     /// <param name="Key">关键字搜索</param>
     /// <param name="Include">Select附加语句</param>
     /// <param name="Order">排序</param>
-    /// <param name="PageIndex">当前页类型（0：第一页，-1：上一页，1：下一页，Record.RecordCount：最后一页）</param>
-    /// <param name="PageSize">每行显示的数据条数</param>
+    /// <param name="PageIndex">当前页（从0起）</param>
+    /// <param name="PageSize">每页显示的数据条数</param>
     /// <returns></returns>
     public DataTable GetList(zennoNo.Model.Order model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
     {
@@ -495,13 +495,13 @@ public class Order : zennoNo.IDAL.IOrder
         }
         if (Validator.IsEmpty(Order))
         {
-            Order = " ORDER BY " + "[Order].[OrderID] DESC" + " ";
+            Order = " ORDER BY [Order].[OrderID] DESC ";
         }
         else
         {
             Order = " ORDER BY " + Order;
         }
-        strSQL.Append("  " + "*" + "  " + "");
+        strSQL.Append("  *  ");
         strSQL.Append("  FROM [Order] ");
         string sqlWhere = "";
         List<DbParameter> whereParms = new List<DbParameter>();
@@ -581,7 +581,7 @@ public class Order : zennoNo.IDAL.IOrder
             }
             else
             {
-                strSQL.Append(" WHERE [Order].[OrderID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [OrderID]" + " FROM [Order] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [Order].[OrderID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [OrderID] FROM [Order] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {
@@ -605,7 +605,7 @@ public class Order : zennoNo.IDAL.IOrder
     }
     #endregion
 
-    #region GetCount(model) - OK
+    #region GetCount(model)
     /// <summary>
     /// 获取Count
     /// </summary>
@@ -617,7 +617,7 @@ public class Order : zennoNo.IDAL.IOrder
     {
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
-        strSQL.Append("SELECT" + " COUNT (*)  " + "FROM [Order] ");
+        strSQL.Append("SELECT COUNT (*)  FROM [Order] ");
         if (model != null || !Validator.IsEmpty(Key) || !Validator.IsEmpty(Include))
         {
             strSQL.Append(" WHERE 1=1 ");

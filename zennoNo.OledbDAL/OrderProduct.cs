@@ -202,7 +202,7 @@ namespace zennoNo.OledbDAL
         public string GetString(string get, string set, string value)
         {
             string Sql = "SELECT [" + get + "] FROM [OrderProduct] WHERE [" + set + "]='" + Filter.CheckSQL(value) + "'";
-            return Convert.ToString(OleDbHelper.GetString(Sql));
+            return OleDbHelper.GetString(Sql);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace zennoNo.OledbDAL
         public string GetString(string get, string set, int value)
         {
             string Sql = "SELECT [" + get + "] FROM [OrderProduct] WHERE [" + set + "]=" + value + "";
-            return Convert.ToString(OleDbHelper.GetString(Sql));
+            return OleDbHelper.GetString(Sql);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace zennoNo.OledbDAL
         public int GetInt(string get, string set, string value)
         {
             string Sql = "SELECT [" + get + "] FROM [OrderProduct] WHERE [" + set + "]='" + Filter.CheckSQL(value) + "'";
-            return Convert.ToInt32(OleDbHelper.GetInt(Sql));
+            return OleDbHelper.GetInt(Sql);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace zennoNo.OledbDAL
         public int GetInt(string get, string set, int value)
         {
             string Sql = "SELECT [" + get + "] FROM [OrderProduct] WHERE [" + set + "]=" + value + "";
-            return Convert.ToInt32(OleDbHelper.GetInt(Sql));
+            return OleDbHelper.GetInt(Sql);
         }
 		
 	/// <summary>

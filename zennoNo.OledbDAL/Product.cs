@@ -17,7 +17,7 @@ namespace zennoNo.OledbDAL
 			/// </summary>
 			public int GetMaxId()
 			{
-				string strSql = "SELECT MAX([" + "ProductID" + "]) FROM [Product]";
+				string strSql = "SELECT MAX([ProductID]) FROM [Product]";
 				return OleDbHelper.GetInt(strSql);
 			}	/// <summary>
 		/// 是否存在该记录
@@ -65,22 +65,22 @@ namespace zennoNo.OledbDAL
 			strSql.Append(" values ");
 			strSql.Append("(");
 			strSql.Append((model.Name!=null)?"'"+Filter.CheckSQL(model.Name)+"'":"''");
-			strSql.Append(","+(model.ClassID==null?new int?(0):model.ClassID));
+			strSql.Append(","+(model.ClassID==null?0:model.ClassID));
 			strSql.Append(","+((model.Num!=null)?"'"+Filter.CheckSQL(model.Num)+"'":"''"));
-			strSql.Append(","+(model.MarketPrice==null?new decimal?(0):model.MarketPrice));
-			strSql.Append(","+(model.MemberPrice==null?new decimal?(0):model.MemberPrice));
+			strSql.Append(","+(model.MarketPrice==null?0:model.MarketPrice));
+			strSql.Append(","+(model.MemberPrice==null?0:model.MemberPrice));
 			strSql.Append(","+((model.Weight!=null)?"'"+Filter.CheckSQL(model.Weight)+"'":"''"));
-			strSql.Append(","+(model.Storage==null?new int?(0):model.Storage));
+			strSql.Append(","+(model.Storage==null?0:model.Storage));
 			strSql.Append(","+((model.Unit!=null)?"'"+Filter.CheckSQL(model.Unit)+"'":"''"));
 			strSql.Append(","+((model.Image!=null)?"'"+Filter.CheckSQL(model.Image)+"'":"''"));
 			strSql.Append(","+((model.Thumb!=null)?"'"+Filter.CheckSQL(model.Thumb)+"'":"''"));
 			strSql.Append(","+((model.Images!=null)?"'"+Filter.CheckSQL(model.Images)+"'":"''"));
 			strSql.Append(","+((model.Intro!=null)?"'"+Filter.CheckSQL(model.Intro)+"'":"''"));
 			strSql.Append(","+((model.Remark!=null)?"'"+Filter.CheckSQL(model.Remark)+"'":"''"));
-			strSql.Append(","+(model.MemberID==null?new int?(0):model.MemberID));
+			strSql.Append(","+(model.MemberID==null?0:model.MemberID));
 			strSql.Append(","+((model.AddDate==null)?"'"+System.DateTime.Now+"'":"'"+model.AddDate+"'"));
-			strSql.Append(","+(model.IsPass==null?new int?(0):model.IsPass));
-			strSql.Append(","+(model.OrderNo==null?new int?(0):model.OrderNo));
+			strSql.Append(","+(model.IsPass==null?0:model.IsPass));
+			strSql.Append(","+(model.OrderNo==null?0:model.OrderNo));
 			strSql.Append(","+((model.Status!=null)?"'"+Filter.CheckSQL(model.Status)+"'":"''"));
 			strSql.Append(")");
 			OleDbHelper.ExecuteSql(strSql.ToString());
@@ -341,7 +341,7 @@ namespace zennoNo.OledbDAL
 			}
 			if(Validator.IsEmpty(Order))
 			{
-				Order=" ORDER BY [Product].[" + "ProductID" + "] DESC ";
+				Order=" ORDER BY [Product].[ProductID] DESC ";
 			}
 			else
 			{
@@ -407,7 +407,7 @@ namespace zennoNo.OledbDAL
 				}
 				else
 				{
-				strSql.Append(" WHERE [Product].[ProductID] NOT IN (SELECT TOP "+(PageIndex * PageSize).ToString()+" [" + "ProductID" + "] FROM [Product] WHERE 1=1 "+strWhere+KeyStr+Include+Order+")");
+				strSql.Append(" WHERE [Product].[ProductID] NOT IN (SELECT TOP "+(PageIndex * PageSize).ToString()+" [ProductID] FROM [Product] WHERE 1=1 "+strWhere+KeyStr+Include+Order+")");
 				}
 			}
 			else

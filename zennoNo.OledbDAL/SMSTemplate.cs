@@ -299,7 +299,7 @@ using zennoNo.Common.DbHelper;
             if (PageIndex != null && PageSize!=null)
             {
             if (PageIndex!=0 && PageIndex != null){
-                strSql.Append(" WHERE [SMSTemplate].[SMSTemplateID] NOT IN (SELECT TOP " + PageIndex * PageSize +" [SMSTemplateID] FROM [SMSTemplate] WHERE 1=1 " + strWhere + strKeys +Include +Order+")"+"");
+                strSql.Append(" WHERE [SMSTemplate].[SMSTemplateID] NOT IN (SELECT TOP " + PageIndex * PageSize +" [SMSTemplateID] FROM [SMSTemplate] WHERE 1=1 " + strWhere + strKeys +Include +Order+")");
             }
             else{
              strSql.Append(" WHERE 1=1");

@@ -16,7 +16,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
 {
     #region 基本方法
 
-    #region GetMaxId - OK
+    #region GetMaxId
     /// <summary>
     /// 取得最大Id(常用于外键操作)
     /// </summary>
@@ -28,7 +28,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Exists - OK
+    #region Exists
     /// <summary>
     /// 验证数据是否存在
     /// </summary>
@@ -63,7 +63,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Add - OK
+    #region Add
     /// <summary>
     /// 增加一条数据
     /// </summary>
@@ -100,7 +100,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Update - OK
+    #region Update
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -136,7 +136,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -157,7 +157,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -178,7 +178,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -199,7 +199,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -220,7 +220,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Update(updatemodel, setmodel, include) - OK
+    #region Update(updatemodel, setmodel, include)
     /// <summary>
     /// 按条件更新数据
     /// </summary>
@@ -284,7 +284,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Delete - OK
+    #region Delete
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -322,7 +322,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -339,7 +339,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -360,7 +360,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
 
     #region 扩展方法
 
-    #region GetModel - OK
+    #region GetModel
     /// <summary>
     /// 得到一个对象实体
     /// </summary>
@@ -403,7 +403,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -418,7 +418,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -433,7 +433,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -448,7 +448,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -463,7 +463,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetList(top,strWhere,filedOrder) - OK
+    #region GetList(topNum, strWhere, order, PageIndex, PageSize)
     /// <summary>
     /// 获得前几行数据
     /// </summary>
@@ -489,17 +489,17 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize) - OK
+    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize)
     /// <summary>
     /// 获取列表
     /// </summary>
     /// <param name="model">参数实体</param>
-    /// <param name="Top">返回的条数 0为返回所有</param>
+    /// <param name="Top">返回的条数</param>
     /// <param name="Key">关键字搜索</param>
     /// <param name="Include">Select附加语句</param>
     /// <param name="Order">排序</param>
-    /// <param name="PageIndex">当前页类型（0：第一页，-1：上一页，1：下一页，Record.RecordCount：最后一页）</param>
-    /// <param name="PageSize">每行显示的数据条数</param>
+    /// <param name="PageIndex">当前页（从0起）</param>
+    /// <param name="PageSize">每页显示的数据条数</param>
     /// <returns></returns>
     public DataTable GetList(zennoNo.Model.smsReveived model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
     {
@@ -516,13 +516,13 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
         }
         if (Validator.IsEmpty(Order))
         {
-            Order = " ORDER BY " + "[smsReveived].[smsReveivedID] DESC" + " ";
+            Order = " ORDER BY [smsReveived].[smsReveivedID] DESC ";
         }
         else
         {
             Order = " ORDER BY " + Order;
         }
-        strSQL.Append("  " + "*" + "  " + "");
+        strSQL.Append("  *  ");
         strSQL.Append("  FROM [smsReveived] ");
         string sqlWhere = "";
         List<DbParameter> whereParms = new List<DbParameter>();
@@ -575,7 +575,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
             }
             else
             {
-                strSQL.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsReveivedID]" + " FROM [smsReveived] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsReveivedID] FROM [smsReveived] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
                 // 子查询中的条件再用一次参数（参数按?出现的顺序取值，参数名不能重复）
                 foreach (DbParameter p in whereParms)
                 {
@@ -599,7 +599,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     }
     #endregion
 
-    #region GetCount(model) - OK
+    #region GetCount(model)
     /// <summary>
     /// 获取Count
     /// </summary>
@@ -611,7 +611,7 @@ public class smsReveived : zennoNo.IDAL.IsmsReveived
     {
         StringBuilder strSQL = new StringBuilder();
         List<DbParameter> parms = new List<DbParameter>();
-        strSQL.Append("SELECT" + " COUNT (*)  " + "FROM [smsReveived] ");
+        strSQL.Append("SELECT COUNT (*)  FROM [smsReveived] ");
         if (model != null || !Validator.IsEmpty(Key) || !Validator.IsEmpty(Include))
         {
             strSQL.Append(" WHERE 1=1 ");

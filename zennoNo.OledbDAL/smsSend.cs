@@ -14,7 +14,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
 {
     #region 基本方法
 
-    #region GetMaxId - OK
+    #region GetMaxId
     /// <summary>
     /// 取得最大Id(常用于外键操作)
     /// </summary>
@@ -26,7 +26,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Exists - OK
+    #region Exists
     /// <summary>
     /// 验证数据是否存在
     /// </summary>
@@ -54,7 +54,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Add - OK
+    #region Add
     /// <summary>
     /// 增加一条数据
     /// </summary>
@@ -84,7 +84,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Update - OK
+    #region Update
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -112,7 +112,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -130,7 +130,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -148,7 +148,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Update(uprow, upvalue, set, value) - OK
+    #region Update(uprow, upvalue, set, value)
     /// <summary>
     /// 更新一条数据
     /// </summary>
@@ -184,7 +184,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Delete - OK
+    #region Delete
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -214,7 +214,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -229,7 +229,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region Delete(set, value) - OK
+    #region Delete(set, value)
     /// <summary>
     /// 删除数据
     /// </summary>
@@ -247,7 +247,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
 
     #region 扩展方法
 
-    #region GetModel - OK
+    #region GetModel
     /// <summary>
     /// 得到一个对象实体
     /// </summary>
@@ -280,7 +280,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -295,7 +295,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetString(get, set, value) - OK
+    #region GetString(get, set, value)
     /// <summary>
     /// 得到字符值
     /// </summary>
@@ -310,7 +310,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -325,7 +325,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetInt(get, set, value) - OK
+    #region GetInt(get, set, value)
     /// <summary>
     /// 得到INT值
     /// </summary>
@@ -340,7 +340,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetList(top,strWhere,filedOrder) - OK
+    #region GetList(topNum, strWhere, order, PageIndex, PageSize)
     /// <summary>
     /// 获得前几行数据
     /// </summary>
@@ -366,17 +366,17 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize) - OK
+    #region GetList(model, Top, Key, Include, Order, PageIndex, PageSize)
     /// <summary>
     /// 获取列表
     /// </summary>
-    /// <param name="model">参数实体</param
-    /// <param name="Top">返回的条数 0为返回所有</param
+    /// <param name="model">参数实体</param>
+    /// <param name="Top">返回的条数</param>
     /// <param name="Key">关键字搜索</param>
     /// <param name="Include">Select附加语句</param>
     /// <param name="Order">排序</param>
-    /// <param name="PageIndex">当前页类型（0：第一页，-1：上一页，1：下一页，Record.RecordCount：最后一页）</param>
-    /// <param name="PageSize">每行显示的数据条数</param>
+    /// <param name="PageIndex">当前页（从0起）</param>
+    /// <param name="PageSize">每页显示的数据条数</param>
     /// <returns></returns>
     public DataTable GetList(zennoNo.Model.smsSend model, int? Top, string Key, string Include, string Order, int? PageIndex, int? PageSize)
     {
@@ -392,13 +392,13 @@ public class smsSend : zennoNo.IDAL.IsmsSend
         }
         if (Validator.IsEmpty(Order))
         {
-            Order = " ORDER BY " + "[smsSend].[smsSendID] DESC" + " ";
+            Order = " ORDER BY [smsSend].[smsSendID] DESC ";
         }
         else
         {
             Order = " ORDER BY " + Order;
         }
-        strSQL.Append("  " + "*" + "  " + "");
+        strSQL.Append("  *  ");
         strSQL.Append("  FROM [smsSend] ");
         string sqlWhere = "";
         if (model != null)
@@ -439,7 +439,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
             }
             else
             {
-                strSQL.Append(" WHERE [smsSend].[smsSendID] NOT IN" + " (" + "SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsSendID]" + " FROM [smsSend] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
+                strSQL.Append(" WHERE [smsSend].[smsSendID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsSendID] FROM [smsSend] WHERE 1=1 " + sqlWhere + sqlKey + Include + Order + ")");
             }
         }
         else
@@ -452,18 +452,18 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region GetCount(model) - OK
+    #region GetCount(model)
     /// <summary>
     /// 获取Count
     /// </summary>
-    /// <param name="model">参数实体</param
+    /// <param name="model">参数实体</param>
     /// <param name="Key">关键字搜索</param>
     /// <param name="Include">Select附加语句</param>
     /// <returns></returns>
     public int GetCount(zennoNo.Model.smsSend model, string Key, string Include)
     {
         StringBuilder strSQL = new StringBuilder();
-        strSQL.Append("SELECT" + " COUNT (*)  " + "FROM [smsSend] ");
+        strSQL.Append("SELECT COUNT (*)  FROM [smsSend] ");
         if (model != null || !Validator.IsEmpty(Key) || !Validator.IsEmpty(Include))
         {
             strSQL.Append(" WHERE 1=1 ");
@@ -509,7 +509,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region C_Update - OK
+    #region C_Update
     /// <summary>
     /// 将指定端口的待发送数据改为队列中
     /// </summary>
@@ -524,7 +524,7 @@ public class smsSend : zennoNo.IDAL.IsmsSend
     }
     #endregion
 
-    #region C_Update - OK
+    #region C_Update
     /// <summary>
     /// 将一条数据标记为已发送
     /// </summary>
