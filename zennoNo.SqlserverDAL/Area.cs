@@ -149,8 +149,7 @@ namespace zennoNo.SqlserverDAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("DELETE FROM [Area] ");
-			var tag = model==null;
-			if(tag == false) { strSql.Append(" WHERE 1=1 ");
+			if(model != null) { strSql.Append(" WHERE 1=1 ");
 			strSql.Append(model.AreaID!=null?" AND [AreaID]="+model.AreaID:"");
 			strSql.Append(model.Name!=null?" AND [Name]='"+Filter.CheckSQL(model.Name)+"'":"");
 			strSql.Append(model.ParentID!=null?" AND [ParentID]="+model.ParentID:"");
@@ -159,8 +158,7 @@ namespace zennoNo.SqlserverDAL
 			strSql.Append(model.Remark!=null?" AND [Remark]='"+Filter.CheckSQL(model.Remark)+"'":"");
 			strSql.Append(model.Type!=null?" AND [Type]='"+Filter.CheckSQL(model.Type)+"'":"");
 			}
-			tag = Include==null;
-			if(tag ==false)
+			if(Include != null)
 			{
 				strSql.Append("  "+Include);
 			}

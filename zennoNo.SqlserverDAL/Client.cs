@@ -418,70 +418,70 @@ namespace zennoNo.SqlserverDAL
             string StrWhere = "";
             if (model != null)
             {
-                StringBuilder sb2 = new StringBuilder();
-                if (model.ClientID != null) { sb2.Append(" AND [Client].[ClientID]=@ClientID"); parameters.Add(SqlHelper.Param("@ClientID", model.ClientID)); }
-                if (model.Name != null) { sb2.Append(" AND [Client].[Name]=@Name"); parameters.Add(SqlHelper.Param("@Name", model.Name)); }
-                if (model.SimName != null) { sb2.Append(" AND [Client].[SimName]=@SimName"); parameters.Add(SqlHelper.Param("@SimName", model.SimName)); }
-                if (model.ClassID != null) { sb2.Append(" AND [Client].[ClassID]=@ClassID"); parameters.Add(SqlHelper.Param("@ClassID", model.ClassID)); }
-                if (model.CompanyName != null) { sb2.Append(" AND [Client].[CompanyName]=@CompanyName"); parameters.Add(SqlHelper.Param("@CompanyName", model.CompanyName)); }
-                if (model.CompanyKind != null) { sb2.Append(" AND [Client].[CompanyKind]=@CompanyKind"); parameters.Add(SqlHelper.Param("@CompanyKind", model.CompanyKind)); }
-                if (model.MSN != null) { sb2.Append(" AND [Client].[MSN]=@MSN"); parameters.Add(SqlHelper.Param("@MSN", model.MSN)); }
-                if (model.QQ != null) { sb2.Append(" AND [Client].[QQ]=@QQ"); parameters.Add(SqlHelper.Param("@QQ", model.QQ)); }
-                if (model.Address != null) { sb2.Append(" AND [Client].[Address]=@Address"); parameters.Add(SqlHelper.Param("@Address", model.Address)); }
-                if (model.Fox != null) { sb2.Append(" AND [Client].[Fox]=@Fox"); parameters.Add(SqlHelper.Param("@Fox", model.Fox)); }
-                if (model.Website != null) { sb2.Append(" AND [Client].[Website]=@Website"); parameters.Add(SqlHelper.Param("@Website", model.Website)); }
-                if (model.Postcode != null) { sb2.Append(" AND [Client].[Postcode]=@Postcode"); parameters.Add(SqlHelper.Param("@Postcode", model.Postcode)); }
-                if (model.Email != null) { sb2.Append(" AND [Client].[Email]=@Email"); parameters.Add(SqlHelper.Param("@Email", model.Email)); }
-                if (model.Phone != null) { sb2.Append(" AND [Client].[Phone]=@Phone"); parameters.Add(SqlHelper.Param("@Phone", model.Phone)); }
-                if (model.Industry != null) { sb2.Append(" AND [Client].[Industry]=@Industry"); parameters.Add(SqlHelper.Param("@Industry", model.Industry)); }
-                if (model.Remark != null) { sb2.Append(" AND [Client].[Remark]=@Remark"); parameters.Add(SqlHelper.Param("@Remark", model.Remark)); }
-                if (model.AddDate != null) { sb2.Append(" AND [Client].[AddDate]=@AddDate"); parameters.Add(SqlHelper.Param("@AddDate", model.AddDate)); }
-                if (model.Grade != null) { sb2.Append(" AND [Client].[Grade]=@Grade"); parameters.Add(SqlHelper.Param("@Grade", model.Grade)); }
-                if (model.AreaID != null) { sb2.Append(" AND [Client].[AreaID]=@AreaID"); parameters.Add(SqlHelper.Param("@AreaID", model.AreaID)); }
-                if (model.Type != null) { sb2.Append(" AND [Client].[Type]=@Type"); parameters.Add(SqlHelper.Param("@Type", model.Type)); }
-                if (model.MemberID != null) { sb2.Append(" AND [Client].[MemberID]=@MemberID"); parameters.Add(SqlHelper.Param("@MemberID", model.MemberID)); }
-                StrWhere = sb2.ToString();
+                StringBuilder modelWhere = new StringBuilder();
+                if (model.ClientID != null) { modelWhere.Append(" AND [Client].[ClientID]=@ClientID"); parameters.Add(SqlHelper.Param("@ClientID", model.ClientID)); }
+                if (model.Name != null) { modelWhere.Append(" AND [Client].[Name]=@Name"); parameters.Add(SqlHelper.Param("@Name", model.Name)); }
+                if (model.SimName != null) { modelWhere.Append(" AND [Client].[SimName]=@SimName"); parameters.Add(SqlHelper.Param("@SimName", model.SimName)); }
+                if (model.ClassID != null) { modelWhere.Append(" AND [Client].[ClassID]=@ClassID"); parameters.Add(SqlHelper.Param("@ClassID", model.ClassID)); }
+                if (model.CompanyName != null) { modelWhere.Append(" AND [Client].[CompanyName]=@CompanyName"); parameters.Add(SqlHelper.Param("@CompanyName", model.CompanyName)); }
+                if (model.CompanyKind != null) { modelWhere.Append(" AND [Client].[CompanyKind]=@CompanyKind"); parameters.Add(SqlHelper.Param("@CompanyKind", model.CompanyKind)); }
+                if (model.MSN != null) { modelWhere.Append(" AND [Client].[MSN]=@MSN"); parameters.Add(SqlHelper.Param("@MSN", model.MSN)); }
+                if (model.QQ != null) { modelWhere.Append(" AND [Client].[QQ]=@QQ"); parameters.Add(SqlHelper.Param("@QQ", model.QQ)); }
+                if (model.Address != null) { modelWhere.Append(" AND [Client].[Address]=@Address"); parameters.Add(SqlHelper.Param("@Address", model.Address)); }
+                if (model.Fox != null) { modelWhere.Append(" AND [Client].[Fox]=@Fox"); parameters.Add(SqlHelper.Param("@Fox", model.Fox)); }
+                if (model.Website != null) { modelWhere.Append(" AND [Client].[Website]=@Website"); parameters.Add(SqlHelper.Param("@Website", model.Website)); }
+                if (model.Postcode != null) { modelWhere.Append(" AND [Client].[Postcode]=@Postcode"); parameters.Add(SqlHelper.Param("@Postcode", model.Postcode)); }
+                if (model.Email != null) { modelWhere.Append(" AND [Client].[Email]=@Email"); parameters.Add(SqlHelper.Param("@Email", model.Email)); }
+                if (model.Phone != null) { modelWhere.Append(" AND [Client].[Phone]=@Phone"); parameters.Add(SqlHelper.Param("@Phone", model.Phone)); }
+                if (model.Industry != null) { modelWhere.Append(" AND [Client].[Industry]=@Industry"); parameters.Add(SqlHelper.Param("@Industry", model.Industry)); }
+                if (model.Remark != null) { modelWhere.Append(" AND [Client].[Remark]=@Remark"); parameters.Add(SqlHelper.Param("@Remark", model.Remark)); }
+                if (model.AddDate != null) { modelWhere.Append(" AND [Client].[AddDate]=@AddDate"); parameters.Add(SqlHelper.Param("@AddDate", model.AddDate)); }
+                if (model.Grade != null) { modelWhere.Append(" AND [Client].[Grade]=@Grade"); parameters.Add(SqlHelper.Param("@Grade", model.Grade)); }
+                if (model.AreaID != null) { modelWhere.Append(" AND [Client].[AreaID]=@AreaID"); parameters.Add(SqlHelper.Param("@AreaID", model.AreaID)); }
+                if (model.Type != null) { modelWhere.Append(" AND [Client].[Type]=@Type"); parameters.Add(SqlHelper.Param("@Type", model.Type)); }
+                if (model.MemberID != null) { modelWhere.Append(" AND [Client].[MemberID]=@MemberID"); parameters.Add(SqlHelper.Param("@MemberID", model.MemberID)); }
+                StrWhere = modelWhere.ToString();
             }
             string StrKey = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder sb = new StringBuilder();
-                sb.Append(" AND ");
-                sb.Append("(");
-                    sb.Append(" [Client].[Name] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[SimName] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[CompanyName] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[CompanyKind] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[MSN] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[QQ] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Address] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Fox] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Website] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Postcode] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Email] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Phone] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Industry] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Remark] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Grade] LIKE @Key ");
-                    sb.Append(" OR ");
-                    sb.Append(" [Client].[Type] LIKE @Key ");
-                    sb.Append(")");
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                    keyWhere.Append(" [Client].[Name] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[SimName] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[CompanyName] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[CompanyKind] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[MSN] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[QQ] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Address] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Fox] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Website] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Postcode] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Email] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Phone] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Industry] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Remark] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Grade] LIKE @Key ");
+                    keyWhere.Append(" OR ");
+                    keyWhere.Append(" [Client].[Type] LIKE @Key ");
+                    keyWhere.Append(")");
                 parameters.Add(SqlHelper.Param("@Key", "%" + Key + "%"));
-                StrKey = sb.ToString();
+                StrKey = keyWhere.ToString();
             }
             if ((PageIndex != null) && (PageSize != null))
             {
@@ -504,7 +504,7 @@ namespace zennoNo.SqlserverDAL
             StringBuilder strSql = new StringBuilder();
             List<DbParameter> parameters = new List<DbParameter>();
             strSql.Append("SELECT COUNT (*)  FROM [Client] ");
-            object Temp;
+            object obj;
             if ((model != null) || (!Validator.IsEmpty(Key)) || (!Validator.IsEmpty(Include)))
             {
                 strSql.Append(" WHERE 1=1 ");
@@ -575,14 +575,14 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append("  " + Include);
             }
-            Temp = SqlHelper.GetSingle(strSql.ToString(), parameters.ToArray());
-            if ((Object.Equals(Temp, null)) || (Object.Equals(Temp, DBNull.Value)))
+            obj = SqlHelper.GetSingle(strSql.ToString(), parameters.ToArray());
+            if ((Object.Equals(obj, null)) || (Object.Equals(obj, DBNull.Value)))
             {
                 return 0;
             }
             else
             {
-                return int.Parse(Temp.ToString());
+                return int.Parse(obj.ToString());
             }
         }
 

@@ -381,57 +381,57 @@ namespace zennoNo.SqlserverDAL
             string StrWhere = "";
             if (model != null)
             {
-                StringBuilder sb2 = new StringBuilder();
-                sb2.Append(model.ClientLinkManID != null ? " AND [ClientLinkman].[ClientLinkManID]=" + model.ClientLinkManID : "");
-                sb2.Append(model.Name != null ? " AND [ClientLinkman].[Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
-                sb2.Append(model.ClientID != null ? " AND [ClientLinkman].[ClientID]=" + model.ClientID : "");
-                sb2.Append(model.Sex != null ? " AND [ClientLinkman].[Sex]='" + Filter.CheckSQL(model.Sex) + "'" : "");
-                sb2.Append(model.Job != null ? " AND [ClientLinkman].[Job]='" + Filter.CheckSQL(model.Job) + "'" : "");
-                sb2.Append(model.Departman != null ? " AND [ClientLinkman].[Departman]='" + Filter.CheckSQL(model.Departman) + "'" : "");
-                sb2.Append(model.Mobile != null ? " AND [ClientLinkman].[Mobile]='" + Filter.CheckSQL(model.Mobile) + "'" : "");
-                sb2.Append(model.Email != null ? " AND [ClientLinkman].[Email]='" + Filter.CheckSQL(model.Email) + "'" : "");
-                sb2.Append(model.QQ != null ? " AND [ClientLinkman].[QQ]='" + Filter.CheckSQL(model.QQ) + "'" : "");
-                sb2.Append(model.MSN != null ? " AND [ClientLinkman].[MSN]='" + Filter.CheckSQL(model.MSN) + "'" : "");
-                sb2.Append(model.Phone != null ? " AND [ClientLinkman].[Phone]='" + Filter.CheckSQL(model.Phone) + "'" : "");
-                sb2.Append(model.Address != null ? " AND [ClientLinkman].[Address]='" + Filter.CheckSQL(model.Address) + "'" : "");
-                sb2.Append(model.BrithDay != null ? " AND [ClientLinkman].[BrithDay]='" + Filter.CheckSQL(model.BrithDay) + "'" : "");
-                sb2.Append(model.AddDate != null ? " AND [ClientLinkman].[AddDate]='" + model.AddDate + "'" : "");
-                sb2.Append(model.MemberID != null ? " AND [ClientLinkman].[MemberID]=" + model.MemberID : "");
-                sb2.Append(model.Remark != null ? " AND [ClientLinkman].[Remark]='" + Filter.CheckSQL(model.Remark) + "'" : "");
-                sb2.Append(model.ClientLinkmanClassID != null ? " AND [ClientLinkman].[ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
-                StrWhere = sb2.ToString();
+                StringBuilder modelWhere = new StringBuilder();
+                modelWhere.Append(model.ClientLinkManID != null ? " AND [ClientLinkman].[ClientLinkManID]=" + model.ClientLinkManID : "");
+                modelWhere.Append(model.Name != null ? " AND [ClientLinkman].[Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
+                modelWhere.Append(model.ClientID != null ? " AND [ClientLinkman].[ClientID]=" + model.ClientID : "");
+                modelWhere.Append(model.Sex != null ? " AND [ClientLinkman].[Sex]='" + Filter.CheckSQL(model.Sex) + "'" : "");
+                modelWhere.Append(model.Job != null ? " AND [ClientLinkman].[Job]='" + Filter.CheckSQL(model.Job) + "'" : "");
+                modelWhere.Append(model.Departman != null ? " AND [ClientLinkman].[Departman]='" + Filter.CheckSQL(model.Departman) + "'" : "");
+                modelWhere.Append(model.Mobile != null ? " AND [ClientLinkman].[Mobile]='" + Filter.CheckSQL(model.Mobile) + "'" : "");
+                modelWhere.Append(model.Email != null ? " AND [ClientLinkman].[Email]='" + Filter.CheckSQL(model.Email) + "'" : "");
+                modelWhere.Append(model.QQ != null ? " AND [ClientLinkman].[QQ]='" + Filter.CheckSQL(model.QQ) + "'" : "");
+                modelWhere.Append(model.MSN != null ? " AND [ClientLinkman].[MSN]='" + Filter.CheckSQL(model.MSN) + "'" : "");
+                modelWhere.Append(model.Phone != null ? " AND [ClientLinkman].[Phone]='" + Filter.CheckSQL(model.Phone) + "'" : "");
+                modelWhere.Append(model.Address != null ? " AND [ClientLinkman].[Address]='" + Filter.CheckSQL(model.Address) + "'" : "");
+                modelWhere.Append(model.BrithDay != null ? " AND [ClientLinkman].[BrithDay]='" + Filter.CheckSQL(model.BrithDay) + "'" : "");
+                modelWhere.Append(model.AddDate != null ? " AND [ClientLinkman].[AddDate]='" + model.AddDate + "'" : "");
+                modelWhere.Append(model.MemberID != null ? " AND [ClientLinkman].[MemberID]=" + model.MemberID : "");
+                modelWhere.Append(model.Remark != null ? " AND [ClientLinkman].[Remark]='" + Filter.CheckSQL(model.Remark) + "'" : "");
+                modelWhere.Append(model.ClientLinkmanClassID != null ? " AND [ClientLinkman].[ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
+                StrWhere = modelWhere.ToString();
             }
             string StrKey = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder sb = new StringBuilder();
-                sb.Append(" AND ");
-                sb.Append("(");
-                    sb.Append(" [ClientLinkman].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Sex] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Job] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Departman] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Mobile] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Email] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[QQ] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[MSN] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Phone] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Address] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[BrithDay] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(" OR ");              
-                    sb.Append(" [ClientLinkman].[Remark] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                    sb.Append(")");
-                StrKey = sb.ToString();
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                    keyWhere.Append(" [ClientLinkman].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Sex] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Job] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Departman] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Mobile] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Email] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[QQ] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[MSN] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Phone] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Address] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[BrithDay] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(" OR ");              
+                    keyWhere.Append(" [ClientLinkman].[Remark] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                    keyWhere.Append(")");
+                StrKey = keyWhere.ToString();
             }
             if ((PageIndex != null) && (PageSize != null))
             {
@@ -453,7 +453,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("SELECT COUNT (*)  FROM [ClientLinkman] ");
-            object Temp;
+            object obj;
             if ((model != null) || (!Validator.IsEmpty(Key)) || (!Validator.IsEmpty(Include)))
             {
                 strSql.Append(" WHERE 1=1 ");
@@ -511,14 +511,14 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append("  " + Include);
             }
-            Temp = SqlHelper.GetSingle(strSql.ToString());
-            if ((Object.Equals(Temp, null)) || (Object.Equals(Temp, DBNull.Value)))
+            obj = SqlHelper.GetSingle(strSql.ToString());
+            if ((Object.Equals(obj, null)) || (Object.Equals(obj, DBNull.Value)))
             {
                 return 0;
             }
             else
             {
-                return int.Parse(Temp.ToString());
+                return int.Parse(obj.ToString());
             }
         }
 

@@ -318,23 +318,23 @@ namespace zennoNo.SqlserverDAL
             string whereandsql = "";
             if (model != null)
             {
-                StringBuilder builder1 = new StringBuilder();
-                builder1.Append((model.ClientLinkmanClassID.HasValue) ? " AND [ClientLinkmanClass].[ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
-                builder1.Append((model.Name != null) ? " AND [ClientLinkmanClass].[Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
-                builder1.Append((model.Intro != null) ? " AND [ClientLinkmanClass].[Intro]='" + Filter.CheckSQL(model.Intro) + "'" : "");
-                whereandsql = builder1.ToString();
+                StringBuilder modelWhere = new StringBuilder();
+                modelWhere.Append((model.ClientLinkmanClassID.HasValue) ? " AND [ClientLinkmanClass].[ClientLinkmanClassID]=" + model.ClientLinkmanClassID : "");
+                modelWhere.Append((model.Name != null) ? " AND [ClientLinkmanClass].[Name]='" + Filter.CheckSQL(model.Name) + "'" : "");
+                modelWhere.Append((model.Intro != null) ? " AND [ClientLinkmanClass].[Intro]='" + Filter.CheckSQL(model.Intro) + "'" : "");
+                whereandsql = modelWhere.ToString();
             }
             string keysql = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder builder1 = new StringBuilder();
-                builder1.Append(" AND ");
-                builder1.Append("(");
-                builder1.Append(" [ClientLinkmanClass].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                builder1.Append(" OR ");
-                builder1.Append(" [ClientLinkmanClass].[Intro] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                builder1.Append(")");
-                keysql = builder1.ToString();
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" [ClientLinkmanClass].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [ClientLinkmanClass].[Intro] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(")");
+                keysql = keyWhere.ToString();
             }
 
 
@@ -383,14 +383,14 @@ namespace zennoNo.SqlserverDAL
 			{
 				strSql.Append("  "+Include);
 			}
-			object ob=SqlHelper.GetSingle(strSql.ToString());
-			if (ob == null || object.Equals(ob, System.DBNull.Value))
+			object obj=SqlHelper.GetSingle(strSql.ToString());
+			if (obj == null || object.Equals(obj, System.DBNull.Value))
 			{
 				return 0;
 			}
 		   else 
 		   { 
-			   return int.Parse(ob.ToString()); 
+			   return int.Parse(obj.ToString()); 
 		   }
 		}
 

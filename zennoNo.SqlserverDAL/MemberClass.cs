@@ -40,7 +40,7 @@ namespace zennoNo.SqlserverDAL
         /// <summary>
         /// 字段是否存在
         /// </summary>
-        /// <param name="Column">字段名称</param>
+        /// <param name="column">字段名称</param>
         /// <returns>是否存在;bool</returns>
         public bool ColumnExists(string column)
         {
@@ -123,7 +123,7 @@ namespace zennoNo.SqlserverDAL
             SqlHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// 更新小于三个字段
+        /// 根据条件更新某一列值
         /// </summary>
         public void Update( string uprow, string  upvalue, string set, string value)
         {
@@ -134,7 +134,7 @@ namespace zennoNo.SqlserverDAL
             SqlHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// 更新小于三个字段
+        /// 根据条件更新某一列值
         /// </summary>
         public void Update( string uprow, string  upvalue, string set, int value)
         {
@@ -145,7 +145,7 @@ namespace zennoNo.SqlserverDAL
             SqlHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// 更新小于三个字段
+        /// 根据条件更新某一列值
         /// </summary>
         public void Update( string uprow, int  upvalue, string set, int value)
         {
@@ -156,7 +156,7 @@ namespace zennoNo.SqlserverDAL
             SqlHelper.ExecuteSql(strSql.ToString());
         }
         /// <summary>
-        /// 更新小于三个字段
+        /// 根据条件更新某一列值
         /// </summary>
         public void Update( string uprow, int  upvalue, string set, string value)
         {
@@ -338,16 +338,16 @@ namespace zennoNo.SqlserverDAL
             string like = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder stringSql = new StringBuilder();
-                stringSql.Append(" AND ");
-                stringSql.Append("(");
-                stringSql.Append(" [MemberClass].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                stringSql.Append(" OR ");
-                stringSql.Append(" [MemberClass].[Image] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                stringSql.Append(" OR ");
-                stringSql.Append(" [MemberClass].[Remark] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                stringSql.Append(")");
-                like = stringSql.ToString();
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" [MemberClass].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [MemberClass].[Image] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [MemberClass].[Remark] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(")");
+                like = keyWhere.ToString();
             }
             if (PageIndex != null && PageSize != null)
             {
@@ -366,7 +366,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql=new StringBuilder();
             strSql.Append("SELECT COUNT (*)  FROM [MemberClass] ");
-            object ds;
+            object obj;
             if (model != null || !Validator.IsEmpty(Key) || !Validator.IsEmpty(Include))
             {
                 strSql.Append(" WHERE 1=1 ");
@@ -395,14 +395,14 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append("  " + Include);
             }
-            ds = SqlHelper.GetSingle(strSql.ToString());
-            if (object.Equals(ds, null) || object.Equals(ds, DBNull.Value))
+            obj = SqlHelper.GetSingle(strSql.ToString());
+            if (object.Equals(obj, null) || object.Equals(obj, DBNull.Value))
             {
                 return 0;
             }
             else
             {
-                return int.Parse(ds.ToString());
+                return int.Parse(obj.ToString());
             }
         }
 

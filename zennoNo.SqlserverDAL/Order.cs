@@ -165,8 +165,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("UPDATE [Order] SET ");
-            strSql.Append("[" + QuoteName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
-            strSql.Append(" WHERE [" + QuoteName(set) + "]='" + Filter.CheckSQL(value) + "'");
+            strSql.Append("[" + EscapeName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
+            strSql.Append(" WHERE [" + EscapeName(set) + "]='" + Filter.CheckSQL(value) + "'");
             SqlHelper.ExecuteSql(strSql.ToString());
         }
 
@@ -182,8 +182,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("UPDATE [Order] SET ");
-            strSql.Append("[" + QuoteName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
-            strSql.Append(" WHERE [" + QuoteName(set) + "]=" + value + "");
+            strSql.Append("[" + EscapeName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
+            strSql.Append(" WHERE [" + EscapeName(set) + "]=" + value + "");
             SqlHelper.ExecuteSql(strSql.ToString());
         }
 
@@ -199,8 +199,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("UPDATE [Order] SET ");
-            strSql.Append("[" + QuoteName(uprow) + "]=" + upvalue + "");
-            strSql.Append(" WHERE [" + QuoteName(set) + "]=" + value + "");
+            strSql.Append("[" + EscapeName(uprow) + "]=" + upvalue + "");
+            strSql.Append(" WHERE [" + EscapeName(set) + "]=" + value + "");
             SqlHelper.ExecuteSql(strSql.ToString());
         }
 
@@ -216,8 +216,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("UPDATE [Order] SET ");
-            strSql.Append("[" + QuoteName(uprow) + "]=" + upvalue + "");
-            strSql.Append(" WHERE [" + QuoteName(set) + "]='" + Filter.CheckSQL(value) + "'");
+            strSql.Append("[" + EscapeName(uprow) + "]=" + upvalue + "");
+            strSql.Append(" WHERE [" + EscapeName(set) + "]='" + Filter.CheckSQL(value) + "'");
             SqlHelper.ExecuteSql(strSql.ToString());
         }
 
@@ -272,7 +272,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [Order] ");
-            strSql.Append(" WHERE [" + QuoteName(Set) + "]=" + Value + "");
+            strSql.Append(" WHERE [" + EscapeName(Set) + "]=" + Value + "");
             return SqlHelper.ExecuteSql(strSql.ToString());
         }
 
@@ -284,7 +284,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("DELETE FROM [Order] ");
-            strSql.Append(" WHERE [" + QuoteName(Set) + "]='" + Filter.CheckSQL(Value) + "'");
+            strSql.Append(" WHERE [" + EscapeName(Set) + "]='" + Filter.CheckSQL(Value) + "'");
             return SqlHelper.ExecuteSql(strSql.ToString());
         }
 
@@ -338,7 +338,7 @@ namespace zennoNo.SqlserverDAL
 		/// 获得数据字符串
 		/// </summary>
         public string GetString(string get, string set, string value) {
-            string strSql = "SELECT [" + QuoteName(@get) + "] FROM [Order] WHERE [" + QuoteName(@set) + "]='" + Filter.CheckSQL(value) + "'";
+            string strSql = "SELECT [" + EscapeName(@get) + "] FROM [Order] WHERE [" + EscapeName(@set) + "]='" + Filter.CheckSQL(value) + "'";
             return SqlHelper.GetString(strSql);
         }
 
@@ -347,7 +347,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
 
         public string GetString(string get, string set, int value) {
-            string strSql = "SELECT [" + QuoteName(@get) + "] FROM [Order] WHERE [" + QuoteName(@set) + "]=" + value + "";
+            string strSql = "SELECT [" + EscapeName(@get) + "] FROM [Order] WHERE [" + EscapeName(@set) + "]=" + value + "";
             return SqlHelper.GetString(strSql);
         }
 
@@ -356,7 +356,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
 
         public int GetInt(string get, string set, string value) {
-            string strSql = "SELECT [" + QuoteName(@get) + "] FROM [Order] WHERE [" + QuoteName(@set) + "]='" + Filter.CheckSQL(value) + "'";
+            string strSql = "SELECT [" + EscapeName(@get) + "] FROM [Order] WHERE [" + EscapeName(@set) + "]='" + Filter.CheckSQL(value) + "'";
             return SqlHelper.GetInt(strSql);
         }
 
@@ -365,7 +365,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
 
         public int GetInt(string get, string set, int value) {
-            string strSql = "SELECT [" + QuoteName(@get) + "] FROM [Order] WHERE [" + QuoteName(@set) + "]=" + value + "";
+            string strSql = "SELECT [" + EscapeName(@get) + "] FROM [Order] WHERE [" + EscapeName(@set) + "]=" + value + "";
             return SqlHelper.GetInt(strSql);
         }
 		/// <summary>
@@ -597,7 +597,7 @@ namespace zennoNo.SqlserverDAL
         /// <summary>
         /// 转义方括号内的列名
         /// </summary>
-        private static string QuoteName(string name)
+        private static string EscapeName(string name)
         {
             return name == null ? null : name.Replace("]", "]]");
         }

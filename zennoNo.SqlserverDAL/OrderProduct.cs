@@ -319,12 +319,12 @@ namespace zennoNo.SqlserverDAL
             string keywheresql="";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder keywheresqlwhere = new StringBuilder();
-                keywheresqlwhere.Append(" AND ");
-                keywheresqlwhere.Append("(");
-                keywheresqlwhere.Append(" 1=0 "); // 本表没有文本列，关键词不匹配任何记录
-                keywheresqlwhere.Append(")");
-                keywheresql = keywheresqlwhere.ToString();
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" 1=0 "); // 本表没有文本列，关键词不匹配任何记录
+                keyWhere.Append(")");
+                keywheresql = keyWhere.ToString();
             }
             if (PageIndex != null && PageSize != null)
             {

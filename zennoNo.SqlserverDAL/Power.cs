@@ -396,24 +396,24 @@ namespace zennoNo.SqlserverDAL
             string strWhere = "";
             if (model!=null)
             {
-                StringBuilder strWhereList = new StringBuilder();
-                strWhereList.Append((model.PowerID!=null)?" AND [Power].[PowerID]=" + model.PowerID :"");
-                strWhereList.Append((model.Application!=null)?" AND [Power].[Application]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Application) + "'" :"");
-                strWhereList.Append((model.Operation!=null)?" AND [Power].[Operation]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Operation) + "'" :"");
-                strWhereList.Append((model.MemberClassID!=null)?" AND [Power].[MemberClassID]=" + model.MemberClassID :"");
-                strWhere = strWhereList.ToString();
+                StringBuilder modelWhere = new StringBuilder();
+                modelWhere.Append((model.PowerID!=null)?" AND [Power].[PowerID]=" + model.PowerID :"");
+                modelWhere.Append((model.Application!=null)?" AND [Power].[Application]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Application) + "'" :"");
+                modelWhere.Append((model.Operation!=null)?" AND [Power].[Operation]='" + zennoNo.Common.StringHelper.Filter.CheckSQL(model.Operation) + "'" :"");
+                modelWhere.Append((model.MemberClassID!=null)?" AND [Power].[MemberClassID]=" + model.MemberClassID :"");
+                strWhere = modelWhere.ToString();
             }
             string strKeyWord = "";
             if (!StringHelper.Validator.IsEmpty(Key))
             {
-                StringBuilder strWhereList = new StringBuilder();
-                strWhereList.Append(" AND ");
-                strWhereList.Append("(");
-                strWhereList.Append(" [Power].[Application] LIKE '%" + zennoNo.Common.StringHelper.Filter.CheckSQL(Key) + "%' ");
-                strWhereList.Append(" OR ");
-                strWhereList.Append(" [Power].[Operation] LIKE '%" + zennoNo.Common.StringHelper.Filter.CheckSQL(Key) + "%' ");
-                strWhereList.Append(")");
-                strKeyWord = strWhereList.ToString();
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" [Power].[Application] LIKE '%" + zennoNo.Common.StringHelper.Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [Power].[Operation] LIKE '%" + zennoNo.Common.StringHelper.Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(")");
+                strKeyWord = keyWhere.ToString();
             }
             if(PageIndex != null && PageSize != null)
             {

@@ -69,7 +69,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.Exists(strSql.ToString());
         }
     #endregion  基本方法
-    #region 事务方法
+    #region 增加、更新、删除
         /// <summary>
         /// 增加一条数据
         /// </summary>
@@ -362,26 +362,26 @@ namespace zennoNo.SqlserverDAL
             string strWhere="";
             if(model!=null)
             {
-                StringBuilder whereal=new StringBuilder();
-                whereal.Append(model.ProductID.HasValue ? " AND [Product].[ProductID]="+model.ProductID : "");
-                whereal.Append( model.Name!=null ? " AND [Product].[Name]='"+Filter.CheckSQL(model.Name)+"'" : "");
-                whereal.Append(model.ClassID.HasValue ? " AND [Product].[ClassID]="+model.ClassID : "");
-                whereal.Append( model.Num!=null ? " AND [Product].[Num]='"+Filter.CheckSQL(model.Num)+"'" : "");
-                whereal.Append(model.MarketPrice.HasValue ? " AND [Product].[MarketPrice]="+model.MarketPrice : "");
-                whereal.Append(model.MemberPrice.HasValue ? " AND [Product].[MemberPrice]="+model.MemberPrice : "");
-                whereal.Append( model.Weight!=null ? " AND [Product].[Weight]='"+Filter.CheckSQL(model.Weight)+"'" : "");
-                whereal.Append(model.Storage.HasValue ? " AND [Product].[Storage]="+model.Storage : "");
-                whereal.Append( model.Unit!=null ? " AND [Product].[Unit]='"+Filter.CheckSQL(model.Unit)+"'" : "");
-                whereal.Append( model.Image!=null ? " AND [Product].[Image]='"+Filter.CheckSQL(model.Image)+"'" : "");
-                whereal.Append( model.Thumb!=null ? " AND [Product].[Thumb]='"+Filter.CheckSQL(model.Thumb)+"'" : "");
-                whereal.Append( model.Images!=null ? " AND [Product].[Images]='"+Filter.CheckSQL(model.Images)+"'" : "");
-                whereal.Append( model.Intro!=null ? " AND [Product].[Intro]='"+Filter.CheckSQL(model.Intro)+"'" : "");
-                whereal.Append(model.MemberID.HasValue ? " AND [Product].[MemberID]="+model.MemberID : "");
-                whereal.Append(model.AddDate.HasValue ? " AND [Product].[AddDate]='"+model.AddDate+"'" : "");
-                whereal.Append(model.IsPass.HasValue ? " AND [Product].[IsPass]="+model.IsPass : "");
-                whereal.Append(model.OrderNo.HasValue ? " AND [Product].[OrderNo]="+model.OrderNo : "");
-                whereal.Append( model.Status!=null ? " AND [Product].[Status]='"+Filter.CheckSQL(model.Status)+"'" : "");
-                strWhere=whereal.ToString();
+                StringBuilder modelWhere=new StringBuilder();
+                modelWhere.Append(model.ProductID.HasValue ? " AND [Product].[ProductID]="+model.ProductID : "");
+                modelWhere.Append( model.Name!=null ? " AND [Product].[Name]='"+Filter.CheckSQL(model.Name)+"'" : "");
+                modelWhere.Append(model.ClassID.HasValue ? " AND [Product].[ClassID]="+model.ClassID : "");
+                modelWhere.Append( model.Num!=null ? " AND [Product].[Num]='"+Filter.CheckSQL(model.Num)+"'" : "");
+                modelWhere.Append(model.MarketPrice.HasValue ? " AND [Product].[MarketPrice]="+model.MarketPrice : "");
+                modelWhere.Append(model.MemberPrice.HasValue ? " AND [Product].[MemberPrice]="+model.MemberPrice : "");
+                modelWhere.Append( model.Weight!=null ? " AND [Product].[Weight]='"+Filter.CheckSQL(model.Weight)+"'" : "");
+                modelWhere.Append(model.Storage.HasValue ? " AND [Product].[Storage]="+model.Storage : "");
+                modelWhere.Append( model.Unit!=null ? " AND [Product].[Unit]='"+Filter.CheckSQL(model.Unit)+"'" : "");
+                modelWhere.Append( model.Image!=null ? " AND [Product].[Image]='"+Filter.CheckSQL(model.Image)+"'" : "");
+                modelWhere.Append( model.Thumb!=null ? " AND [Product].[Thumb]='"+Filter.CheckSQL(model.Thumb)+"'" : "");
+                modelWhere.Append( model.Images!=null ? " AND [Product].[Images]='"+Filter.CheckSQL(model.Images)+"'" : "");
+                modelWhere.Append( model.Intro!=null ? " AND [Product].[Intro]='"+Filter.CheckSQL(model.Intro)+"'" : "");
+                modelWhere.Append(model.MemberID.HasValue ? " AND [Product].[MemberID]="+model.MemberID : "");
+                modelWhere.Append(model.AddDate.HasValue ? " AND [Product].[AddDate]='"+model.AddDate+"'" : "");
+                modelWhere.Append(model.IsPass.HasValue ? " AND [Product].[IsPass]="+model.IsPass : "");
+                modelWhere.Append(model.OrderNo.HasValue ? " AND [Product].[OrderNo]="+model.OrderNo : "");
+                modelWhere.Append( model.Status!=null ? " AND [Product].[Status]='"+Filter.CheckSQL(model.Status)+"'" : "");
+                strWhere=modelWhere.ToString();
             }
             string strWhereKey="";
             if(!Validator.IsEmpty(Key))

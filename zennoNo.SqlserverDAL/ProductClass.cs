@@ -77,8 +77,8 @@ namespace zennoNo.SqlserverDAL
 			strSql.Append(" values ");
 			strSql.Append("(");
 			strSql.Append(model.Name==null ? "''" : "'"+Filter.CheckSQL(model.Name)+"'");
-			strSql.Append(","+(model.ParentID==null?(int?)0:model.ParentID)+"");
-			strSql.Append(","+(model.Depth==null?(int?)0:model.Depth)+"");
+			strSql.Append(","+(model.ParentID==null?0:model.ParentID)+"");
+			strSql.Append(","+(model.Depth==null?0:model.Depth)+"");
 			strSql.Append(")");
 			SqlHelper.ExecuteSql(strSql.ToString());
             return 0;
@@ -94,8 +94,7 @@ namespace zennoNo.SqlserverDAL
 			strSql.Append(model.Name==null ? "" : "[Name]='"+Filter.CheckSQL(model.Name)+"',");
 			strSql.Append(model.ParentID==null ? "" : "[ParentID]="+model.ParentID+",");
 			strSql.Append(model.Depth==null ? "" : "[Depth]="+model.Depth+",");
-            string xx = strSql.ToString();
-            if (xx.LastIndexOf(",") == xx.Length - 1)
+            if (strSql.ToString().LastIndexOf(",") == strSql.Length - 1)
             {
                 strSql.Remove(strSql.Length - 1, 1);
             }
@@ -272,37 +271,37 @@ namespace zennoNo.SqlserverDAL
             strSql.Append("  *  ");
             strSql.Append("  FROM [ProductClass] ");
 
-            string Search = "";
+            string strWhere = "";
             if (model != null)
             {
-                StringBuilder s = new StringBuilder();
-                s.Append(model.ProductClassID == null ? "" : " AND [ProductClass].[ProductClassID]=" + model.ProductClassID + "");
-                s.Append(model.Name == null ? "" : " AND [ProductClass].[Name]='" + Filter.CheckSQL(model.Name) + "'");
-                s.Append(model.ParentID == null ? "" : " AND [ProductClass].[ParentID]=" + model.ParentID + "");
-                s.Append(model.Depth == null ? "" : " AND [ProductClass].[Depth]=" + model.Depth + "");
-                Search = s.ToString();
+                StringBuilder modelWhere = new StringBuilder();
+                modelWhere.Append(model.ProductClassID == null ? "" : " AND [ProductClass].[ProductClassID]=" + model.ProductClassID + "");
+                modelWhere.Append(model.Name == null ? "" : " AND [ProductClass].[Name]='" + Filter.CheckSQL(model.Name) + "'");
+                modelWhere.Append(model.ParentID == null ? "" : " AND [ProductClass].[ParentID]=" + model.ParentID + "");
+                modelWhere.Append(model.Depth == null ? "" : " AND [ProductClass].[Depth]=" + model.Depth + "");
+                strWhere = modelWhere.ToString();
 
             }
-            string key = "";
+            string strKey = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder s = new StringBuilder();
-                s.Append(" AND ");
-                s.Append("(");
-                s.Append(" [ProductClass].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                s.Append(")");
-                key = s.ToString();
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" [ProductClass].[Name] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(")");
+                strKey = keyWhere.ToString();
             }
             if (PageIndex != null && PageSize != null)
             {
-                strSql.Append(" WHERE [ProductClass].[ProductClassID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [ProductClassID] FROM [ProductClass] WHERE 1=1 " + Search + key + Include + Order + ")");
+                strSql.Append(" WHERE [ProductClass].[ProductClassID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [ProductClassID] FROM [ProductClass] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
             }
             else
             {
                 strSql.Append(" WHERE 1=1");
             }
 
-            strSql.Append(Search + key + Include + Order);
+            strSql.Append(strWhere + strKey + Include + Order);
             return SqlHelper.GetTable(strSql.ToString());
         }
         public int GetCount(zennoNo.Model.ProductClass model, string Key, string Include)
@@ -333,14 +332,14 @@ namespace zennoNo.SqlserverDAL
             {
                 strSql.Append("  " + Include);
             }
-            object flag = SqlHelper.GetSingle(strSql.ToString());
-            if ((object.Equals(flag, null)) || object.Equals(flag, System.DBNull.Value))
+            object obj = SqlHelper.GetSingle(strSql.ToString());
+            if ((object.Equals(obj, null)) || object.Equals(obj, System.DBNull.Value))
             {
                 return 0;
             }
             else
             {
-                return int.Parse(flag.ToString());
+                return int.Parse(obj.ToString());
             }
         }
 		#endregion  BasicMethod

@@ -17,7 +17,7 @@ namespace zennoNo.SqlserverDAL
         /// <summary>
         /// 转义方括号中的字段名
         /// </summary>
-        private static string QuoteName(string name)
+        private static string EscapeName(string name)
         {
             return name == null ? null : name.Replace("]", "]]");
         }
@@ -81,7 +81,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.Exists(sSql.ToString());
         }
         #endregion
-        #region aed================
+        #region 增加、更新、删除
         /// <summary>
         /// 添加SMSTemplate记录
         /// </summary>
@@ -98,7 +98,7 @@ namespace zennoNo.SqlserverDAL
             sSql.Append("," + (model.Content == null ? "''" : "'" + Filter.CheckSQL(model.Content) + "'"));
             sSql.Append("," + (model.Condition == null ? "''" : "'" + Filter.CheckSQL(model.Condition) + "'"));
             sSql.Append("," + (model.Remark == null ? "''" : "'" + Filter.CheckSQL(model.Remark) + "'"));
-            sSql.Append("," + (model.IsPass == null ? (int?)0 : model.IsPass));
+            sSql.Append("," + (model.IsPass == null ? 0 : model.IsPass));
             sSql.Append("," + (model.SMSType == null ? "''" : "'" + Filter.CheckSQL(model.SMSType) + "'"));
             sSql.Append(")");
             SqlHelper.ExecuteSql(sSql.ToString());
@@ -133,8 +133,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("UPDATE [SMSTemplate] SET ");
-            sSql.Append("[" + QuoteName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
-            sSql.Append(" WHERE [" + QuoteName(set) + "]='" + Filter.CheckSQL(value) + "'");
+            sSql.Append("[" + EscapeName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
+            sSql.Append(" WHERE [" + EscapeName(set) + "]='" + Filter.CheckSQL(value) + "'");
             SqlHelper.ExecuteSql(sSql.ToString());
         }
 
@@ -145,8 +145,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("UPDATE [SMSTemplate] SET ");
-            sSql.Append("[" + QuoteName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
-            sSql.Append(" WHERE [" + QuoteName(set) + "]=" + value + "");
+            sSql.Append("[" + EscapeName(uprow) + "]='" + Filter.CheckSQL(upvalue) + "'");
+            sSql.Append(" WHERE [" + EscapeName(set) + "]=" + value + "");
             SqlHelper.ExecuteSql(sSql.ToString());
         }
 
@@ -157,8 +157,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("UPDATE [SMSTemplate] SET ");
-            sSql.Append("[" + QuoteName(uprow) + "]=" + upvalue + "");
-            sSql.Append(" WHERE [" + QuoteName(set) + "]=" + value + "");
+            sSql.Append("[" + EscapeName(uprow) + "]=" + upvalue + "");
+            sSql.Append(" WHERE [" + EscapeName(set) + "]=" + value + "");
             SqlHelper.ExecuteSql(sSql.ToString());
         }
 
@@ -169,8 +169,8 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("UPDATE [SMSTemplate] SET ");
-            sSql.Append("[" + QuoteName(uprow) + "]=" + upvalue + "");
-            sSql.Append(" WHERE [" + QuoteName(set) + "]='" + Filter.CheckSQL(value) + "'");
+            sSql.Append("[" + EscapeName(uprow) + "]=" + upvalue + "");
+            sSql.Append(" WHERE [" + EscapeName(set) + "]='" + Filter.CheckSQL(value) + "'");
             SqlHelper.ExecuteSql(sSql.ToString());
         }
 
@@ -204,7 +204,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("DELETE FROM [SMSTemplate] ");
-            sSql.Append(" WHERE [" + QuoteName(Set) + "]=" + Value + "");
+            sSql.Append(" WHERE [" + EscapeName(Set) + "]=" + Value + "");
             return SqlHelper.ExecuteSql(sSql.ToString());
         }
 
@@ -215,7 +215,7 @@ namespace zennoNo.SqlserverDAL
         {
             StringBuilder sSql = new StringBuilder();
             sSql.Append("DELETE FROM [SMSTemplate] ");
-            sSql.Append(" WHERE [" + QuoteName(Set) + "]='" + Filter.CheckSQL(Value) + "'");
+            sSql.Append(" WHERE [" + EscapeName(Set) + "]='" + Filter.CheckSQL(Value) + "'");
             return SqlHelper.ExecuteSql(sSql.ToString());
         }
         #endregion
@@ -253,7 +253,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
         public string GetString(string get, string set, string value)
         {
-            string sSql = "SELECT [" + QuoteName(get) + "] FROM [SMSTemplate] WHERE [" + QuoteName(set) + "]='" + Filter.CheckSQL(value) + "'";
+            string sSql = "SELECT [" + EscapeName(get) + "] FROM [SMSTemplate] WHERE [" + EscapeName(set) + "]='" + Filter.CheckSQL(value) + "'";
             return SqlHelper.GetString(sSql);
         }
 
@@ -262,7 +262,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
         public string GetString(string get, string set, int value)
         {
-            string sSql = "SELECT [" + QuoteName(get) + "] FROM [SMSTemplate] WHERE [" + QuoteName(set) + "]=" + value + "";
+            string sSql = "SELECT [" + EscapeName(get) + "] FROM [SMSTemplate] WHERE [" + EscapeName(set) + "]=" + value + "";
             return SqlHelper.GetString(sSql);
         }
 
@@ -271,7 +271,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
         public int GetInt(string get, string set, string value)
         {
-            string sSql = "SELECT [" + QuoteName(get) + "] FROM [SMSTemplate] WHERE [" + QuoteName(set) + "]='" + Filter.CheckSQL(value) + "'";
+            string sSql = "SELECT [" + EscapeName(get) + "] FROM [SMSTemplate] WHERE [" + EscapeName(set) + "]='" + Filter.CheckSQL(value) + "'";
             return SqlHelper.GetInt(sSql);
         }
 
@@ -280,7 +280,7 @@ namespace zennoNo.SqlserverDAL
         /// </summary>
         public int GetInt(string get, string set, int value)
         {
-            string sSql = "SELECT [" + QuoteName(get) + "] FROM [SMSTemplate] WHERE [" + QuoteName(set) + "]=" + value + "";
+            string sSql = "SELECT [" + EscapeName(get) + "] FROM [SMSTemplate] WHERE [" + EscapeName(set) + "]=" + value + "";
             return SqlHelper.GetInt(sSql);
         }
 

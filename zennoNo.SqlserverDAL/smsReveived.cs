@@ -20,7 +20,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetInt(Sql);
         }
         /// <summary>
-        /// 是否存在改列
+        /// 是否存在该列
         /// </summary>
         public bool ColumnExists(string column)
         {
@@ -366,7 +366,7 @@ namespace zennoNo.SqlserverDAL
             }
         }
         /// <summary>
-        /// 得到一个对象实体(获取一个值 列 表  值)
+        /// 得到一个字段值
         /// </summary>
         public string GetString(string get, string set, string value)
         {
@@ -374,7 +374,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetString(strSql, SqlHelper.Param("@value", value));
         }
         /// <summary>
-        /// 得到一个对象实体(获取一个值 列 表  值)
+        /// 得到一个字段值
         /// </summary>
         public string GetString(string get, string set, int value)
         {
@@ -382,7 +382,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetString(strSql, SqlHelper.Param("@value", value));
         }
         /// <summary>
-        /// 得到一个对象实体(获取一个值 列 表  值)
+        /// 得到一个字段值
         /// </summary>
         public int GetInt(string get, string set, string value)
         {
@@ -390,7 +390,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetInt(strSql, SqlHelper.Param("@value", value));
         }
         /// <summary>
-        /// 得到一个对象实体
+        /// 得到一个字段值
         /// </summary>
         public int GetInt(string get, string set, int value)
         {
@@ -461,61 +461,61 @@ namespace zennoNo.SqlserverDAL
 
 
 
-            string strWhere1 = "";
+            string strWhere = "";
             if (model != null)
             {
-                StringBuilder strParam = new StringBuilder();
-                if (model.smsReveivedID.HasValue) { strParam.Append(" AND [smsReveived].[smsReveivedID]=@smsReveivedID"); parameters.Add(SqlHelper.Param("@smsReveivedID", model.smsReveivedID)); }
-                if (model.Tel != null) { strParam.Append(" AND [smsReveived].[Tel]=@Tel"); parameters.Add(SqlHelper.Param("@Tel", model.Tel)); }
-                if (model.Content != null) { strParam.Append(" AND [smsReveived].[Content]=@Content"); parameters.Add(SqlHelper.Param("@Content", model.Content)); }
-                if (model.AddDate.HasValue) { strParam.Append(" AND [smsReveived].[AddDate]=@AddDate"); parameters.Add(SqlHelper.Param("@AddDate", model.AddDate)); }
-                if (model.RevDate.HasValue) { strParam.Append(" AND [smsReveived].[RevDate]=@RevDate"); parameters.Add(SqlHelper.Param("@RevDate", model.RevDate)); }
-                if (model.ReadDate.HasValue) { strParam.Append(" AND [smsReveived].[ReadDate]=@ReadDate"); parameters.Add(SqlHelper.Param("@ReadDate", model.ReadDate)); }
-                if (model.Status != null) { strParam.Append(" AND [smsReveived].[Status]=@Status"); parameters.Add(SqlHelper.Param("@Status", model.Status)); }
-                if (model.MemberID.HasValue) { strParam.Append(" AND [smsReveived].[MemberID]=@MemberID"); parameters.Add(SqlHelper.Param("@MemberID", model.MemberID)); }
-                if (model.ClientLinkmanID.HasValue) { strParam.Append(" AND [smsReveived].[ClientLinkmanID]=@ClientLinkmanID"); parameters.Add(SqlHelper.Param("@ClientLinkmanID", model.ClientLinkmanID)); }
-                if (model.OrderID.HasValue) { strParam.Append(" AND [smsReveived].[OrderID]=@OrderID"); parameters.Add(SqlHelper.Param("@OrderID", model.OrderID)); }
-                if (model.ReadMemberID.HasValue) { strParam.Append(" AND [smsReveived].[ReadMemberID]=@ReadMemberID"); parameters.Add(SqlHelper.Param("@ReadMemberID", model.ReadMemberID)); }
-                if (model.ReadIP != null) { strParam.Append(" AND [smsReveived].[ReadIP]=@ReadIP"); parameters.Add(SqlHelper.Param("@ReadIP", model.ReadIP)); }
-                if (model.IsLock.HasValue) { strParam.Append(" AND [smsReveived].[IsLock]=@IsLock"); parameters.Add(SqlHelper.Param("@IsLock", model.IsLock)); }
-                if (model.IsNotice.HasValue) { strParam.Append(" AND [smsReveived].[IsNotice]=@IsNotice"); parameters.Add(SqlHelper.Param("@IsNotice", model.IsNotice)); }
-                if (model.IsDel.HasValue) { strParam.Append(" AND [smsReveived].[IsDel]=@IsDel"); parameters.Add(SqlHelper.Param("@IsDel", model.IsDel)); }
-                if (model.Port.HasValue) { strParam.Append(" AND [smsReveived].[Port]=@Port"); parameters.Add(SqlHelper.Param("@Port", model.Port)); }
-                if (model.Remark != null) { strParam.Append(" AND [smsReveived].[Remark]=@Remark"); parameters.Add(SqlHelper.Param("@Remark", model.Remark)); }
+                StringBuilder modelWhere = new StringBuilder();
+                if (model.smsReveivedID.HasValue) { modelWhere.Append(" AND [smsReveived].[smsReveivedID]=@smsReveivedID"); parameters.Add(SqlHelper.Param("@smsReveivedID", model.smsReveivedID)); }
+                if (model.Tel != null) { modelWhere.Append(" AND [smsReveived].[Tel]=@Tel"); parameters.Add(SqlHelper.Param("@Tel", model.Tel)); }
+                if (model.Content != null) { modelWhere.Append(" AND [smsReveived].[Content]=@Content"); parameters.Add(SqlHelper.Param("@Content", model.Content)); }
+                if (model.AddDate.HasValue) { modelWhere.Append(" AND [smsReveived].[AddDate]=@AddDate"); parameters.Add(SqlHelper.Param("@AddDate", model.AddDate)); }
+                if (model.RevDate.HasValue) { modelWhere.Append(" AND [smsReveived].[RevDate]=@RevDate"); parameters.Add(SqlHelper.Param("@RevDate", model.RevDate)); }
+                if (model.ReadDate.HasValue) { modelWhere.Append(" AND [smsReveived].[ReadDate]=@ReadDate"); parameters.Add(SqlHelper.Param("@ReadDate", model.ReadDate)); }
+                if (model.Status != null) { modelWhere.Append(" AND [smsReveived].[Status]=@Status"); parameters.Add(SqlHelper.Param("@Status", model.Status)); }
+                if (model.MemberID.HasValue) { modelWhere.Append(" AND [smsReveived].[MemberID]=@MemberID"); parameters.Add(SqlHelper.Param("@MemberID", model.MemberID)); }
+                if (model.ClientLinkmanID.HasValue) { modelWhere.Append(" AND [smsReveived].[ClientLinkmanID]=@ClientLinkmanID"); parameters.Add(SqlHelper.Param("@ClientLinkmanID", model.ClientLinkmanID)); }
+                if (model.OrderID.HasValue) { modelWhere.Append(" AND [smsReveived].[OrderID]=@OrderID"); parameters.Add(SqlHelper.Param("@OrderID", model.OrderID)); }
+                if (model.ReadMemberID.HasValue) { modelWhere.Append(" AND [smsReveived].[ReadMemberID]=@ReadMemberID"); parameters.Add(SqlHelper.Param("@ReadMemberID", model.ReadMemberID)); }
+                if (model.ReadIP != null) { modelWhere.Append(" AND [smsReveived].[ReadIP]=@ReadIP"); parameters.Add(SqlHelper.Param("@ReadIP", model.ReadIP)); }
+                if (model.IsLock.HasValue) { modelWhere.Append(" AND [smsReveived].[IsLock]=@IsLock"); parameters.Add(SqlHelper.Param("@IsLock", model.IsLock)); }
+                if (model.IsNotice.HasValue) { modelWhere.Append(" AND [smsReveived].[IsNotice]=@IsNotice"); parameters.Add(SqlHelper.Param("@IsNotice", model.IsNotice)); }
+                if (model.IsDel.HasValue) { modelWhere.Append(" AND [smsReveived].[IsDel]=@IsDel"); parameters.Add(SqlHelper.Param("@IsDel", model.IsDel)); }
+                if (model.Port.HasValue) { modelWhere.Append(" AND [smsReveived].[Port]=@Port"); parameters.Add(SqlHelper.Param("@Port", model.Port)); }
+                if (model.Remark != null) { modelWhere.Append(" AND [smsReveived].[Remark]=@Remark"); parameters.Add(SqlHelper.Param("@Remark", model.Remark)); }
 
-                strWhere1 = strParam.ToString();
+                strWhere = modelWhere.ToString();
             }
 
 
-            string strWhere2 = "";
+            string strKey = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder strParam = new StringBuilder();
-                strParam.Append(" AND ");
-                strParam.Append("(");
-                strParam.Append(" [smsReveived].[Tel] LIKE @Key ");
-                strParam.Append(" OR ");
-                strParam.Append(" [smsReveived].[Content] LIKE @Key ");
-                strParam.Append(" OR ");
-                strParam.Append(" [smsReveived].[Status] LIKE @Key ");
-                strParam.Append(" OR ");
-                strParam.Append(" [smsReveived].[ReadIP] LIKE @Key ");
-                strParam.Append(" OR ");
-                strParam.Append(" [smsReveived].[Remark] LIKE @Key ");
-                strParam.Append(")");
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" [smsReveived].[Tel] LIKE @Key ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [smsReveived].[Content] LIKE @Key ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [smsReveived].[Status] LIKE @Key ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [smsReveived].[ReadIP] LIKE @Key ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [smsReveived].[Remark] LIKE @Key ");
+                keyWhere.Append(")");
                 parameters.Add(SqlHelper.Param("@Key", "%" + Key + "%"));
 
-                strWhere2 = strParam.ToString();
+                strKey = keyWhere.ToString();
             }
             if (PageIndex.HasValue && PageSize.HasValue)
             {
-                strSql.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsReveivedID] FROM [smsReveived] WHERE 1=1 " + strWhere1 + strWhere2 + Include + Order + ")");
+                strSql.Append(" WHERE [smsReveived].[smsReveivedID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsReveivedID] FROM [smsReveived] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
             }
             else
             {
                 strSql.Append(" WHERE 1=1");
             }
-            strSql.Append(strWhere1 + strWhere2 + Include + Order);
+            strSql.Append(strWhere + strKey + Include + Order);
             return SqlHelper.GetTable(strSql.ToString(), parameters.ToArray());
         }
 

@@ -18,7 +18,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetInt(Sql);
         }
         /// <summary>
-        /// 是否存在改列
+        /// 是否存在该列
         /// </summary>
         public bool ColumnExists(string column)
         {
@@ -236,7 +236,7 @@ namespace zennoNo.SqlserverDAL
             }
         }
         /// <summary>
-        /// 得到一个对象实体(获取一个值 列 表  值)
+        /// 得到一个字段值
         /// </summary>
         public string GetString(string get, string set, string value)
         {
@@ -244,7 +244,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetString(strSql);
         }
         /// <summary>
-        /// 得到一个对象实体(获取一个值 列 表  值)
+        /// 得到一个字段值
         /// </summary>
         public string GetString(string get, string set, int value)
         {
@@ -252,7 +252,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetString(strSql);
         }
         /// <summary>
-        /// 得到一个对象实体(获取一个值 列 表  值)
+        /// 得到一个字段值
         /// </summary>
         public int GetInt(string get, string set, string value)
         {
@@ -260,7 +260,7 @@ namespace zennoNo.SqlserverDAL
             return SqlHelper.GetInt(strSql);
         }
         /// <summary>
-        /// 得到一个对象实体
+        /// 得到一个字段值
         /// </summary>
         public int GetInt(string get, string set, int value)
         {
@@ -330,50 +330,50 @@ namespace zennoNo.SqlserverDAL
 
 
 
-            string strWhere1 = "";
+            string strWhere = "";
             if (model != null)
             {
-                StringBuilder strParam = new StringBuilder();
-                strParam.Append((model.smsSendID.HasValue) ? (" AND [smsSend].[smsSendID]=" + model.smsSendID) : "");
-                strParam.Append((model.Tel != null) ? (" AND [smsSend].[Tel]='" + Filter.CheckSQL(model.Tel) + "'") : "");
-                strParam.Append((model.Content != null) ? (" AND [smsSend].[Content]='" + Filter.CheckSQL(model.Content) + "'") : "");
-                strParam.Append((model.AddDate.HasValue) ? (" AND [smsSend].[AddDate]='" + model.AddDate + "'") : "");
-                strParam.Append((model.SendDate.HasValue) ? (" AND [smsSend].[SendDate]='" + model.SendDate + "'") : "");
-                strParam.Append((model.Status != null) ? (" AND [smsSend].[Status]='" + Filter.CheckSQL(model.Status) + "'") : "");
-                strParam.Append((model.Port.HasValue) ? (" AND [smsSend].[Port]=" + model.Port) : "");
-                strParam.Append((model.MemberID.HasValue) ? (" AND [smsSend].[MemberID]=" + model.MemberID) : "");
-                strParam.Append((model.ClientLinkmanID.HasValue) ? (" AND [smsSend].[ClientLinkmanID]=" + model.ClientLinkmanID) : "");
-                strParam.Append((model.OrderID.HasValue) ? (" AND [smsSend].[OrderID]=" + model.OrderID) : "");
-                strParam.Append((model.IsDel.HasValue) ? (" AND [smsSend].[IsDel]=" + model.IsDel) : "");
+                StringBuilder modelWhere = new StringBuilder();
+                modelWhere.Append((model.smsSendID.HasValue) ? (" AND [smsSend].[smsSendID]=" + model.smsSendID) : "");
+                modelWhere.Append((model.Tel != null) ? (" AND [smsSend].[Tel]='" + Filter.CheckSQL(model.Tel) + "'") : "");
+                modelWhere.Append((model.Content != null) ? (" AND [smsSend].[Content]='" + Filter.CheckSQL(model.Content) + "'") : "");
+                modelWhere.Append((model.AddDate.HasValue) ? (" AND [smsSend].[AddDate]='" + model.AddDate + "'") : "");
+                modelWhere.Append((model.SendDate.HasValue) ? (" AND [smsSend].[SendDate]='" + model.SendDate + "'") : "");
+                modelWhere.Append((model.Status != null) ? (" AND [smsSend].[Status]='" + Filter.CheckSQL(model.Status) + "'") : "");
+                modelWhere.Append((model.Port.HasValue) ? (" AND [smsSend].[Port]=" + model.Port) : "");
+                modelWhere.Append((model.MemberID.HasValue) ? (" AND [smsSend].[MemberID]=" + model.MemberID) : "");
+                modelWhere.Append((model.ClientLinkmanID.HasValue) ? (" AND [smsSend].[ClientLinkmanID]=" + model.ClientLinkmanID) : "");
+                modelWhere.Append((model.OrderID.HasValue) ? (" AND [smsSend].[OrderID]=" + model.OrderID) : "");
+                modelWhere.Append((model.IsDel.HasValue) ? (" AND [smsSend].[IsDel]=" + model.IsDel) : "");
 
-                strWhere1 = strParam.ToString();
+                strWhere = modelWhere.ToString();
             }
 
 
-            string strWhere2 = "";
+            string strKey = "";
             if (!Validator.IsEmpty(Key))
             {
-                StringBuilder strParam = new StringBuilder();
-                strParam.Append(" AND ");
-                strParam.Append("(");
-                strParam.Append(" [smsSend].[Tel] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                strParam.Append(" OR ");
-                strParam.Append(" [smsSend].[Content] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                strParam.Append(" OR ");
-                strParam.Append(" [smsSend].[Status] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
-                strParam.Append(")");
+                StringBuilder keyWhere = new StringBuilder();
+                keyWhere.Append(" AND ");
+                keyWhere.Append("(");
+                keyWhere.Append(" [smsSend].[Tel] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [smsSend].[Content] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(" OR ");
+                keyWhere.Append(" [smsSend].[Status] LIKE '%" + Filter.CheckSQL(Key) + "%' ");
+                keyWhere.Append(")");
 
-                strWhere2 = strParam.ToString();
+                strKey = keyWhere.ToString();
             }
             if (PageIndex.HasValue && PageSize.HasValue)
             {
-                strSql.Append(" WHERE [smsSend].[smsSendID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsSendID] FROM [smsSend] WHERE 1=1 " + strWhere1 + strWhere2 + Include + Order + ")");
+                strSql.Append(" WHERE [smsSend].[smsSendID] NOT IN (SELECT TOP " + (PageIndex * PageSize).ToString() + " [smsSendID] FROM [smsSend] WHERE 1=1 " + strWhere + strKey + Include + Order + ")");
             }
             else
             {
                 strSql.Append(" WHERE 1=1");
             }
-            strSql.Append(strWhere1 + strWhere2 + Include + Order);
+            strSql.Append(strWhere + strKey + Include + Order);
             return SqlHelper.GetTable(strSql.ToString());
         }
 
